@@ -1,0 +1,9 @@
+namespace BELVOLIO
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class NoClass
+    {
+    }
+}
