@@ -217,7 +217,7 @@ namespace BELVOLIO
             string desc = string.Format("Gsb Location {0}, {1}", _gsb_location, _testPoint.ToString());
             // A probe with no test point but a nonzero address is shown by its address in hex,
             // e.g. location 2 and address 4096 give "Gsb Location 2, ADDR: 1000".
-            if (_testPoint == TEST_POINT.NONE && _probeAddress != 0)
+            if (_testPoint == TEST_POINT.NULL_TEST_POINT && _probeAddress != 0)
                 desc = string.Format("Gsb Location {0}, ADDR: {1}", _gsb_location, _probeAddress.ToString("X"));
             return desc;
         }

@@ -202,6 +202,29 @@ namespace TM2SharedClasses
   } // end of Class definition PointXY
   #endregion // end of Class PointXY
 
+  #region Class PointXYZ
+  /// <summary>
+  /// Immutable once built: X, Y and Z have getters only.
+  /// </summary>
+  public class PointXYZ
+  {
+    public PointXYZ(double a, double b, double c)
+    {
+      x = a; y = b; z = c;
+    }
+
+    private double x;
+    private double y;
+    private double z;
+
+    public double X { get { return x; } }
+
+    public double Y { get { return y; } }
+
+    public double Z { get { return z; } }
+  } // end of Class definition PointXYZ
+  #endregion // end of Class PointXYZ
+
   #region Class PointXYList
   /// <summary>
   /// A list of 2D points with a shortcut that builds each point from two doubles.

@@ -39,19 +39,19 @@ namespace XMLwrapper
                 fileFound = u.GetFileName("TuneMaster", "TM2", us.LoadDir, ref fname);
 
                 if (!fileFound)
-                    return TM2ENGINE_RC.USER_CANCELLED;
+                    return TM2ENGINE_RC.CANCELLED;
             }
 
             if (fileFound)
             {
                 // call BELVOLIO readTune
-                rc = ReadXml(ref tm, fname, XML_MODE.RESTORE, 0, 0); //0 will restore everything
-                // A BAD_XML_FILE result gets one repair attempt and one retry; if the repair finds
+                rc = ReadXml(ref tm, fname, XML_MODE.ALL_STRUCTURES, 0, 0); //0 will restore everything
+                // A parse error result gets one repair attempt and one retry; if the repair finds
                 // nothing, the original error is returned.
-                if (rc == TM2ENGINE_RC.BAD_XML_FILE)
+                if (rc == TM2ENGINE_RC.TM2ENGINE_XML_PARSE_ERROR)
                 {
                     if (CorrectedFileFormat(fname))
-                        rc = ReadXml(ref tm, fname, XML_MODE.RESTORE, 0, 0);    
+                        rc = ReadXml(ref tm, fname, XML_MODE.ALL_STRUCTURES, 0, 0);    
                 }
                 if (rc == TM2ENGINE_RC.SUCCESS)
                 {
@@ -74,7 +74,7 @@ namespace XMLwrapper
                 }
             }
             else
-                rc = TM2ENGINE_RC.FILE_NOT_FOUND;
+                rc = TM2ENGINE_RC.FAILED;
 
             return rc;
         }
@@ -101,12 +101,12 @@ namespace XMLwrapper
             }
             catch (OutOfMemoryException e)
             {
-                return TM2ENGINE_RC.ERROR_READING_XML;
+                return TM2ENGINE_RC.TM2ENGINE_UNKNOWN_EXCEPTION_CAUGHT;
             }
             catch (System.Exception e)
             {
                 Console.WriteLine(e.ToString());
-                return TM2ENGINE_RC.ERROR_READING_XML;
+                return TM2ENGINE_RC.TM2ENGINE_UNKNOWN_EXCEPTION_CAUGHT;
             }
         }
 
@@ -116,7 +116,7 @@ namespace XMLwrapper
         {
             // The "*" unsaved marker is stripped so it never reaches the file system.
             String my_filename = filename.Replace("*", "");
-            TM2ENGINE_RC rc = WriteXml(tm, my_filename, XML_MODE.BACKUP, 0, 0);
+            TM2ENGINE_RC rc = WriteXml(tm, my_filename, XML_MODE.ALL_STRUCTURES, 0, 0);
 
             return rc;
         }
@@ -155,7 +155,7 @@ namespace XMLwrapper
                 }
             }
             else
-                rc = TM2ENGINE_RC.USER_CANCELLED;
+                rc = TM2ENGINE_RC.CANCELLED;
 
             return rc;
         }
@@ -177,12 +177,12 @@ namespace XMLwrapper
             }
             catch (OutOfMemoryException e)
             {
-                return TM2ENGINE_RC.ERROR_WRITING_XML;
+                return TM2ENGINE_RC.TM2ENGINE_UNKNOWN_EXCEPTION_CAUGHT;
             }
             catch (System.Exception e)
             {
                 Console.WriteLine(e.ToString());
-                return TM2ENGINE_RC.ERROR_WRITING_XML;
+                return TM2ENGINE_RC.TM2ENGINE_UNKNOWN_EXCEPTION_CAUGHT;
             }
         }
 

@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds the native stand-ins in stubs/, every part in TM2.slnx and the tests, then runs the tests
+# under Mono (inside Xvfb when there is no display).  Everything lands in bin/Debug.
+set -euo pipefail
+cd "$(dirname "$0")"
+out=bin/Debug
+mkdir -p "$out"
+for d in stubs/*/; do
+  n=$(basename "$d")
+  if compgen -G "$d*.c" > /dev/null; then
+    gcc -shared -fPIC -O2 -Wall -o "$out/lib$n.so" "$d"*.c -lpthread -lm
+  fi
+done
+dotnet build TM2.slnx -nologo -v q
+runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)
+export MONO_IOMAP=all
+if [ -z "${DISPLAY:-}" ]; then xvfb=(xvfb-run -a); else xvfb=(); fi
+"${xvfb[@]}" mono "$runner" "$out/Tests.dll" -parallel none -noappdomain
