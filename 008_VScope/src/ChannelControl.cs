@@ -411,9 +411,6 @@ namespace VScope
         protected override void OnLayout(LayoutEventArgs e)
         {
             int horizontalMargin = 2;
-            // The combo box sits 4 px below the caption. For example, a 16 px caption puts the
-            // combo's top at 20.
-            int topMargin = CaptionControl.Bounds.Height + 4;
             int verticalMargin = 4;
 
             int controlWidth = ExpandedSize.Width;
@@ -421,6 +418,9 @@ namespace VScope
             // if there is a combo box, position it
             if (cbChannelChoices != null)
             {
+                // The combo box sits 4 px below the caption. For example, a 16 px caption puts the
+                // combo's top at 20.
+                int topMargin = CaptionControl.Bounds.Height + 4;
                 int left = CaptionControl.Location.X + horizontalMargin;
                 int top = topMargin;
 

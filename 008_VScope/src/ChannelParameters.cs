@@ -159,7 +159,7 @@ ref PointPairList ptList, String name, double sampleRate)
             Description = testPointDescription;
             SourceType = ChannelSource.FromProbe;
             ProbeTestPoint = testPoint;
-            XAxisUnitsType = AxisUnits.TIME_s;
+            XAxisUnitsType = AxisUnits.s;
             // Only the Y unit depends on the test point. X is always time in seconds.
             YAxisUnitsType = GetProbeUnits(testPoint);
         }
@@ -178,14 +178,14 @@ ref PointPairList ptList, String name, double sampleRate)
         private void InitParameters()
         {
             // X Axis params
-            XAxisUnitsType    = AxisUnits.TIME_s;
+            XAxisUnitsType    = AxisUnits.s;
             // X units per division 0 means no X scale has been set yet. Y defaults to 1 per
             // division, both as a number and as a label.
             XUnitsPerDivision = 0.0;
             XUnitsPerDivisionName = null;
 
             // Y Axis params
-            YAxisUnitsType    = AxisUnits.VOLTS;
+            YAxisUnitsType    = AxisUnits.V;
             YUnitsPerDivision = 1.0;
             YUnitsPerDivisionName = "1";
 
@@ -361,7 +361,7 @@ ref PointPairList ptList, String name, double sampleRate)
         /// <summary>
         /// X axis attributes; units Type, such as volts, etc.
         /// </summary>
-        public AxisUnits XAxisUnitsType = AxisUnits.TIME_s;
+        public AxisUnits XAxisUnitsType = AxisUnits.s;
         /// <summary>
         /// X axis attributes; units per Division.
         /// </summary>
@@ -385,7 +385,7 @@ ref PointPairList ptList, String name, double sampleRate)
         /// <summary>
         /// Y axis attributes; units Type, such as volts, etc.
         /// </summary>
-        public AxisUnits YAxisUnitsType = AxisUnits.VOLTS;
+        public AxisUnits YAxisUnitsType = AxisUnits.V;
         /// <summary>
         /// Y axis attributes; units per Division.
         /// </summary>
@@ -397,7 +397,7 @@ ref PointPairList ptList, String name, double sampleRate)
         /// <summary>
         /// Second Y axis attributes; units Type, such as volts, etc.
         /// </summary>
-        public AxisUnits YAxisUnitsType2 = AxisUnits.VOLTS;
+        public AxisUnits YAxisUnitsType2 = AxisUnits.V;
         /// <summary>
         /// Second Y axis attributes; units per Division.
         /// </summary>
@@ -567,8 +567,8 @@ ref PointPairList ptList, String name, double sampleRate)
         public AxisUnits GetProbeUnits(TEST_POINT testPoint)
         {
             // Every test point returns VOLTS, whatever ProbeUnits reports.
-            AxisUnits units = AxisUnits.VOLTS;
-            string unit = ProbeUnits.GetUnit(testPoint);
+            AxisUnits units = AxisUnits.V;
+            AxisUnits unit = ProbeUnits.GetUnit(testPoint);
 
             return units;
         }

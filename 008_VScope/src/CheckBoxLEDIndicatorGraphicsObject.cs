@@ -6,7 +6,7 @@ namespace VScope
     /// Legend item for one channel: an LED image and a label inside a gradient-shadowed pill (Oval)
     /// or bullet shape. Clicking the LED toggles Activated.
     /// </summary>
-    class CheckBoxLEDIndicatorGraphicsObject : TM2CustomControls.GraphicsObject
+    class CheckBoxLEDIndicatorGraphicsObject : GraphicsObject
     {
         private System.Drawing.Font _font = new System.Drawing.Font("Microsoft Verdana", 10.0F, System.Drawing.FontStyle.Bold);
         private System.Drawing.Rectangle rectCheckbox = new System.Drawing.Rectangle(1, 1, 12, 12);

@@ -291,7 +291,7 @@ namespace VScope
             }
             itemList = new System.Collections.Generic.List<TM2SharedClasses.TextAndInt>();
             itemList.Add(new TextAndInt("Hz", (int)BELVOLIO.AxisUnits.Hz));
-            itemList.Add(new TextAndInt("Sec", (int)BELVOLIO.AxisUnits.Seconds));
+            itemList.Add(new TextAndInt("Sec", (int)BELVOLIO.AxisUnits.s));
         }
 
         public static System.Collections.Generic.List<TextAndInt> Items
@@ -367,17 +367,17 @@ namespace VScope
                 return;
             }
             itemList = new System.Collections.Generic.List<TM2SharedClasses.TextAndInt>();
-            itemList.Add(new TextAndInt("Amps", (int)BELVOLIO.AxisUnits.Amps));
+            itemList.Add(new TextAndInt("Amps", (int)BELVOLIO.AxisUnits.A));
             itemList.Add(new TextAndInt("dB", (int)BELVOLIO.AxisUnits.dB));
             itemList.Add(new TextAndInt("Deg/Sec", (int)BELVOLIO.AxisUnits.DegPerSec));
-            itemList.Add(new TextAndInt("Deg/Sec^2", (int)BELVOLIO.AxisUnits.DegPerSec_2));
+            itemList.Add(new TextAndInt("Deg/Sec^2", (int)BELVOLIO.AxisUnits.DegPerSecSquared));
             itemList.Add(new TextAndInt("Deg", (int)BELVOLIO.AxisUnits.Degrees));
-            itemList.Add(new TextAndInt("Deg*Sec", (int)BELVOLIO.AxisUnits.DegreeSeconds));
-            itemList.Add(new TextAndInt("Nm", (int)BELVOLIO.AxisUnits.NewtonMeters));
-            itemList.Add(new TextAndInt("Rad", (int)BELVOLIO.AxisUnits.Radians));
-            itemList.Add(new TextAndInt("Rad/Sec^2", (int)BELVOLIO.AxisUnits.RadPerSec_2));
+            itemList.Add(new TextAndInt("Deg*Sec", (int)BELVOLIO.AxisUnits.DegSec));
+            itemList.Add(new TextAndInt("Nm", (int)BELVOLIO.AxisUnits.Nm));
+            itemList.Add(new TextAndInt("Rad", (int)BELVOLIO.AxisUnits.Rad));
+            itemList.Add(new TextAndInt("Rad/Sec^2", (int)BELVOLIO.AxisUnits.RadPerSecSquared));
             itemList.Add(new TextAndInt("Rad/Sec", (int)BELVOLIO.AxisUnits.RadPerSec));
-            itemList.Add(new TextAndInt("Volts", (int)BELVOLIO.AxisUnits.Volts));
+            itemList.Add(new TextAndInt("Volts", (int)BELVOLIO.AxisUnits.V));
         }
 
         public static System.Collections.Generic.List<TextAndInt> Items

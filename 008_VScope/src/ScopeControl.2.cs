@@ -274,9 +274,9 @@ namespace VScope
             UpdateAxisStyle();
 
             _listOfBackgroundColors = new List<ColorAndStyle>();
-            _listOfBackgroundColors.Add(new ColorAndStyle("Black", Color.Black, Color.White,FillStyle.Solid));
-            _listOfBackgroundColors.Add(new ColorAndStyle("White", Color.White, Color.Black, FillStyle.Solid));
-            _listOfBackgroundColors.Add(new ColorAndStyle("Tek blue", Color.SkyBlue, Color.Black, FillStyle.ColorGradient));
+            _listOfBackgroundColors.Add(new ColorAndStyle("Black", Color.Black, Color.White,FillStyle.SOLID));
+            _listOfBackgroundColors.Add(new ColorAndStyle("White", Color.White, Color.Black, FillStyle.SOLID));
+            _listOfBackgroundColors.Add(new ColorAndStyle("Tek blue", Color.SkyBlue, Color.Black, FillStyle.GRADIENT));
 
             // Index 2 is the gradient style, which matches the SkyBlue gradient already assigned
             // to _backgroundFill above. Reordering the list changes the default.
@@ -663,9 +663,9 @@ namespace VScope
             activeChannelIndex = channelIndex;
 
             // used to display the channel control parameters
-            if (fireEvent && ad != null)
+            if (fireEvent && ChangedActiveChannel != null)
             {
-                ad(activeChannelIndex);
+                ChangedActiveChannel(activeChannelIndex);
             }
         }
 
@@ -692,9 +692,9 @@ namespace VScope
             listOfChannels[channelIndex].PrimaryDisplayCurveIndex = displayCurveIndex;
 
             // used to display the channel control parameters
-            if (fireEvent && ad != null)
+            if (fireEvent && ChangedActiveChannel != null)
             {
-                ad(activeChannelIndex);
+                ChangedActiveChannel(activeChannelIndex);
             }
 
             UpdateUIToReflectChannels();
@@ -794,7 +794,7 @@ namespace VScope
                 if (changed)
                 {
                     // refresh the background fill
-                    if (_displayColorAndStyle.FillStyle == FillStyle.ColorGradient)
+                    if (_displayColorAndStyle.FillStyle == FillStyle.GRADIENT)
                     {
                         // Gradient styles run from white to the chosen colour at 45 degrees,
                         // matching the default built in CreateGraph. The fill is only stored here;

@@ -58,7 +58,7 @@ namespace VScope
 
             bool xyMode = (ActiveChannelIndex != -1 && listOfChannels[ActiveChannelIndex].Parameters.XYPlotMode == true);
 
-            if (scalingMode == AXIS_EFFECTED.BOTH || scalingMode == AXIS_EFFECTED.X_ONLY)
+            if (scalingMode == AXIS_EFFECTED.X_AND_Y || scalingMode == AXIS_EFFECTED.X_ONLY)
                 {
                 // With no qualifying channel, X scaling exits before any axis or UI update,
                 // including the Y part. Y_ONLY goes on with an empty list and just resets the Y
@@ -159,7 +159,7 @@ namespace VScope
                 zedPane.XAxis.Scale.MajorStepAuto = xAuto;
                 }
 
-            if (scalingMode == AXIS_EFFECTED.BOTH || scalingMode == AXIS_EFFECTED.Y_ONLY)
+            if (scalingMode == AXIS_EFFECTED.X_AND_Y || scalingMode == AXIS_EFFECTED.Y_ONLY)
                 {
                 // If no trace has a Y span, zero sits mid-screen. Otherwise the ratio is the
                 // largest below-zero fraction over the sum of the largest above and below
@@ -241,7 +241,7 @@ namespace VScope
                     }
 
                 //Redo XAxis to suit Y axis setting
-                if (xyMode && ActiveChannelIndex != -1 && scalingMode == AXIS_EFFECTED.BOTH)
+                if (xyMode && ActiveChannelIndex != -1 && scalingMode == AXIS_EFFECTED.X_AND_Y)
                     {
                     double unitsPerDivision = 1;
                     for (int ii = 0; ii < listOfChannels.Count; ii++)
@@ -335,7 +335,7 @@ namespace VScope
 
             bool xyMode = (ActiveChannelIndex != -1 && listOfChannels[ActiveChannelIndex].Parameters.XYPlotMode == true);
 
-            if (scalingMode == AXIS_EFFECTED.BOTH || scalingMode == AXIS_EFFECTED.X_ONLY)
+            if (scalingMode == AXIS_EFFECTED.X_AND_Y || scalingMode == AXIS_EFFECTED.X_ONLY)
                 {
                 double biggestXValue = 1;
                 double xRange = 0;
@@ -398,7 +398,7 @@ namespace VScope
                 zedPane.XAxis.Scale.MajorStepAuto = xAuto;
                 }
 
-            if (scalingMode == AXIS_EFFECTED.BOTH || scalingMode == AXIS_EFFECTED.Y_ONLY)
+            if (scalingMode == AXIS_EFFECTED.X_AND_Y || scalingMode == AXIS_EFFECTED.Y_ONLY)
                 {
                 double ratioFromZeroToPos = 0.5;
                 if (isXAxisOutside)
@@ -453,7 +453,7 @@ namespace VScope
                 ch.Parameters.YUnitsPerDivisionName = _genericUnitsPerDivList.Items[lcv].Text;
 
                 //Redo XAxis to suit Y axis setting
-                if (xyMode && ActiveChannelIndex != -1 && scalingMode == AXIS_EFFECTED.BOTH)
+                if (xyMode && ActiveChannelIndex != -1 && scalingMode == AXIS_EFFECTED.X_AND_Y)
                     {
                     double unitsPerDivision = 1;
                     unitsPerDivision = listOfChannels[ActiveChannelIndex].Parameters.YUnitsPerDivision;

@@ -288,7 +288,7 @@ namespace VScope
         private string YAxisCursorScaleFormat(double valueInScopeDivisions, out double scaleVal, out string unitsStr)
         {
             string s = "";
-            FormatCursorValue(AxisDomain.POSITION, yUnitsPerDivision, valueInScopeDivisions, out scaleVal, out unitsStr);
+            FormatCursorValue(AxisDomain.Position, yUnitsPerDivision, valueInScopeDivisions, out scaleVal, out unitsStr);
             if (Math.Abs(scaleVal) < 100)
                 s = string.Format("Y={0:F8}{1}", scaleVal, unitsStr);
             else
@@ -339,19 +339,19 @@ namespace VScope
         {
             try
             {
-                if (axisDomain == AxisDomain.TIME)
+                if (axisDomain == AxisDomain.Time)
                 {
                     int index = _timesList.IndexOfClosestValue(realValue);
                     scale = _timesList.Items[index].Value;
                     valString = _timesList.Items[index].Text;
                 }
-                else if (axisDomain == AxisDomain.POSITION)
+                else if (axisDomain == AxisDomain.Position)
                 {
                     int index = _genericUnitsPerDivList.IndexOfClosestValue(realValue);
                     scale = _genericUnitsPerDivList.Items[index].Value;
                     valString = _genericUnitsPerDivList.Items[index].Text;
                 }
-                else if (axisDomain == AxisDomain.FREQUENCY)
+                else if (axisDomain == AxisDomain.Frequency)
                 {
                     int index = _freqencyList.IndexOfClosestValue(realValue);
                     scale = _freqencyList.Items[index].Value;
@@ -442,8 +442,8 @@ namespace VScope
 
         public void tsBtnResetLinearAvgClick()
         {
-            if (ah != null)
-                ah(this, EventArgs.Empty);
+            if (ResetLinearAverageButtonClick != null)
+                ResetLinearAverageButtonClick(this, EventArgs.Empty);
         }
 
         private void tsBtnHScale_Click(object sender, EventArgs e)
@@ -529,11 +529,11 @@ namespace VScope
             xUnitsPerDivisionString = tad.Text;
             // The chosen per-division value is also kept for the current domain, so switching
             // domains can restore each one separately.
-            if (xAxisDomain == AxisDomain.FREQUENCY)
+            if (xAxisDomain == AxisDomain.Frequency)
                 xUnitsPerDivisionForFrequencyDomain = xUnitsPerDivision;
-            else if (xAxisDomain == AxisDomain.TIME)
+            else if (xAxisDomain == AxisDomain.Time)
                 xUnitsPerDivisionForTimeDomain = xUnitsPerDivision;
-            else if (xAxisDomain == AxisDomain.POSITION)
+            else if (xAxisDomain == AxisDomain.Position)
                 xUnitsPerDivisionForPositionDomain = xUnitsPerDivision;
             UpdateUIToReflectChannels();
 
@@ -546,10 +546,10 @@ namespace VScope
             triggerMode = TriggerType.AUTO;
             ScaleAxis(xAxisType, yAxisType);
             SetDomainSettings(xAxisDomain, XAxisUnits, zedPane.XAxis.Scale.Min, zedPane.XAxis.Scale.Max, zedPane.YAxis.Scale.Min, zedPane.YAxis.Scale.Max);
-            if (ag != null)
+            if (ProbeDataBufferingModeChanged != null)
             {
                 object s = new object();
-                ag(s, EventArgs.Empty);
+                ProbeDataBufferingModeChanged(s, EventArgs.Empty);
             }
 
             RefreshDisplay();
@@ -583,8 +583,8 @@ namespace VScope
         {
             _LinearAverageMaxCount = (int)tsNudN.Value;
 
-            if (ai != null)
-                ai(this, EventArgs.Empty);
+            if (LinearAverageMaxCountChanged != null)
+                LinearAverageMaxCountChanged(this, EventArgs.Empty);
         }
         public bool IsVisibleRMS { get { return _isVisibleRMS; } set { _isVisibleRMS = value; } }
 
@@ -604,7 +604,7 @@ namespace VScope
             if (points.Count < 2)
                 return false;
 
-            if (_RMSmode != RMSMODE.OFF)
+            if (_RMSmode != RMSMODE.HIDE_RMS)
             {
                 CalculateRMS(points, ref _dc_rms, ref _ac_rms, ref _mean);
 
@@ -679,9 +679,9 @@ namespace VScope
             this.prevRotationSign = this._signOfXYPlotRotationDirection;
 
             // Fire an event
-            if (changedDirection && ac != null)
+            if (changedDirection && RotationDirectionChanged != null)
             {
-                ac(this.ActiveChannelIndex, 0, this._signOfXYPlotRotationDirection);
+                RotationDirectionChanged(this.ActiveChannelIndex, 0, this._signOfXYPlotRotationDirection);
             }
         }
 

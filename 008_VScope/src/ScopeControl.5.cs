@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing.Printing;
 
-using VScope.CommonCode;
-using VScope.ALLI_API;
-
 namespace VScope
 {
     public partial class ScopeControl : UserControl
@@ -445,14 +442,14 @@ namespace VScope
             if (!GetNumberOfCurves(filename, out nCurves, out errMsg) || nCurves <= 0) return false;
             isLogScale = ReadLine2(filename, out H_Scale, out H_ListType, out V_Scale);
             // Any list type that is not an exact AxisDomain name, including empty, falls back to
-            // FREQUENCY.
-            if (H_ListType == TM2SharedClasses.AxisDomain.FREQUENCY.ToString())
-                xAxisDomain = TM2SharedClasses.AxisDomain.FREQUENCY;
-            else if (H_ListType == TM2SharedClasses.AxisDomain.TIME.ToString())
-                xAxisDomain = TM2SharedClasses.AxisDomain.TIME;
-            else if (H_ListType == TM2SharedClasses.AxisDomain.USER_DEFINED.ToString())
-                xAxisDomain = TM2SharedClasses.AxisDomain.USER_DEFINED;
-            else xAxisDomain = TM2SharedClasses.AxisDomain.FREQUENCY; // default
+            // Frequency.
+            if (H_ListType == TM2SharedClasses.AxisDomain.Frequency.ToString())
+                xAxisDomain = TM2SharedClasses.AxisDomain.Frequency;
+            else if (H_ListType == TM2SharedClasses.AxisDomain.Time.ToString())
+                xAxisDomain = TM2SharedClasses.AxisDomain.Time;
+            else if (H_ListType == TM2SharedClasses.AxisDomain.Position.ToString())
+                xAxisDomain = TM2SharedClasses.AxisDomain.Position;
+            else xAxisDomain = TM2SharedClasses.AxisDomain.Frequency; // default
             for (int i = 0; i < nCurves; i++)
             {
                 nLine = 0;

@@ -49,10 +49,6 @@ namespace VScope
 
         private delegate double mathFunc(double v);
 
-        public delegate void ImportCurvesEventHandler(string message);
-
-        public delegate void MouseHoverEventHandler(string message);
-
         public delegate void TestDelegateDel(ProbeDescription pd);
 
         private enum RunStateEnum

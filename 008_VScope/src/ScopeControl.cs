@@ -37,10 +37,8 @@ namespace VScope
         #region Delegates, Events
 
         // RotationDirectionChanged
-        public delegate void RotationDirectionChangedEvent(object sender, EventArgs e);
         public event RotationDirectionChangedEvent RotationDirectionChanged;
 
-        public delegate void TestDelegateDel(Delegate del);
         public TestDelegateDel TestDelegate;
 
         #region ResetLinearAverageButton
@@ -61,10 +59,8 @@ namespace VScope
 
         #endregion
 
-        public delegate List<ProbeDescription> GetProbeList();
         public GetProbeList QueryEnabledProbesCallback;
 
-        public delegate void SnapshotDelegate(List<ProbeDescription> lstProbes);
         public SnapshotDelegate TakeSnapshotOfProbes;
 
         #region GetLinearAverageParameters
@@ -72,11 +68,9 @@ namespace VScope
         /// <summary>
         /// Hands back the current average count, reset count and maximum count in a single call.
         /// </summary>
-        public delegate void GetThreeInts(out int avgCnt, out int rstCount, out int maxCount);
         public GetThreeInts GetLinearAvgParameters;
         #endregion
 
-        public delegate int GetInt();
         public GetInt GetLastTimeProbeDataWasRecieved;
 
         /// <summary>
@@ -91,11 +85,6 @@ namespace VScope
         /// </summary>
         [Description("Event raised when user clicks on More Info button.")]
         public event ScopeControlPanel.ChannelSelectedEventHandler ClickedOnMoreInfoButton;
-
-        /// <summary>
-        /// Delegate to fire whenever a scope user control changes
-        /// </summary>
-        public delegate void ChannelControlEvent(object sender, Channel chan, object sIID);
 
         /// <summary>
         /// Event for when user changes anything on the scope the effects a channel, like editing a channel control
@@ -116,7 +105,7 @@ namespace VScope
         #region private variables
 
         private ZedGraph.GraphPane zedPane;
-        private AxisUnits XAxisUnits = AxisUnits.seconds; // sets original drop-down list value, in UnitsPerDivisionList
+        private AxisUnits XAxisUnits = AxisUnits.s; // sets original drop-down list value, in UnitsPerDivisionList
         /// <summary>
         /// Works with xUnitsPerDivisionScale: 0.001 sec per division times a scale of 1000 shows as
         /// 1 ms per division.
@@ -141,23 +130,10 @@ namespace VScope
         /// </summary>
         public int ProbeStatusMask = 0x80;
         private string title = string.Empty;
-        private char[] Numbers = new char[] { '0', '1', '3', '4', '5', '6', '7', '8', '9' };
+        private char[] Numbers = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
 
-        private AxisDomain xAxisDomain = AxisDomain.TIME;
+        private AxisDomain xAxisDomain = AxisDomain.Time;
 
-        /// <summary>
-        /// Saved axis state for one domain, kept so switching between time, frequency and position
-        /// views can restore that domain's units and ranges. Min and max are zero until
-        /// SetDomainSettings writes them.
-        /// </summary>
-        private struct DomainInfo
-        {
-            public AxisUnits XAxisUnits;
-            public double XAxisMin;
-            public double XAxisMax;
-            public double YAxisMin;
-            public double YAxisMax;
-        }
         /// <summary>
         /// One entry per AxisDomain, indexed by the enum's integer value.
         /// </summary>
@@ -184,7 +160,6 @@ namespace VScope
 
         public int pnlLeftWidthBeforeHiding;
 
-        enum RMSMODE { AC_RMS, DC_RMS, MEAN };
         private RMSMODE _RMSmode = RMSMODE.AC_RMS;
 
         /// <summary>
@@ -229,7 +204,7 @@ namespace VScope
 
         private void GetDomainSettings(AxisDomain axisDomain, out AxisUnits units, out double xmin, out double xmax, out double ymin, out double ymax)
         {
-            // AxisDomain is cast straight to an array index, so TIME, FREQUENCY and POSITION must
+            // AxisDomain is cast straight to an array index, so Time, Frequency and Position must
             // map to 0, 1 and 2; any other value throws IndexOutOfRangeException.
             int domain = (int)axisDomain;
             units = domainSettings[domain].XAxisUnits;
@@ -241,9 +216,7 @@ namespace VScope
 
         private void SetDomainSettings(AxisDomain axisDomain, AxisUnits units, double xmin, double xmax, double ymin, double ymax)
         {
-            // Fields are assigned through the array element itself. DomainInfo is a struct, so
-            // copying it to a local first and editing that copy would leave the stored settings
-            // unchanged.
+            // Fields are assigned through the array element itself.
             int domain = (int)axisDomain;
             domainSettings[domain].XAxisUnits = units;
             domainSettings[domain].XAxisMin = xmin;
@@ -340,7 +313,7 @@ namespace VScope
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
 
             // Domain settings are filled before InitializeComponent so the per-domain units
-            // already hold seconds, hertz and cm by the time the designer-generated setup runs.
+            // already hold seconds, hertz and none by the time the designer-generated setup runs.
             InitDomainSettings();
 
             InitializeComponent();
@@ -353,9 +326,9 @@ namespace VScope
             for (int i = 0, end = 2; i <= end; i++)
                 domainSettings[i] = new DomainInfo();
 
-            domainSettings[(int)AxisDomain.TIME].XAxisUnits = AxisUnits.seconds;
-            domainSettings[(int)AxisDomain.FREQUENCY].XAxisUnits = AxisUnits.hertz;
-            domainSettings[(int)AxisDomain.POSITION].XAxisUnits = AxisUnits.cm;
+            domainSettings[(int)AxisDomain.Time].XAxisUnits = AxisUnits.s;
+            domainSettings[(int)AxisDomain.Frequency].XAxisUnits = AxisUnits.Hz;
+            domainSettings[(int)AxisDomain.Position].XAxisUnits = AxisUnits.None;
         }
 
         #region private methods
@@ -364,8 +337,7 @@ namespace VScope
 
         #endregion
 
-        public enum ProgramType { notSet, scopeGlass }
-        public static ProgramType ProgramName = ProgramType.notSet;
+        public static ProgramType ProgramName = ProgramType.DEVELOPMENT;
 
         private bool flip = false;
 

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using TwoMeters2ndEdtnShrdClasses;
-using TwoMeters2ndEdtnCustCtrls;
+using TM2SharedClasses;
+using TM2CustomControls;
 
 namespace VScope
 {
