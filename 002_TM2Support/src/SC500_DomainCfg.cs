@@ -105,7 +105,7 @@ namespace TM2_Support
 		private	SC500DomCfgBkgrdProcessType currBkgrdProcess;
 		private	SC500DomCfgBkgrdProcessType retrieveType;
 		private	StringBuilder retrievedBuffer = new StringBuilder(HALF_SEGMENT_SIZE);
-		private SPK_RC spk_rc = SPK_RC.OK;
+		private SPK_RC spk_rc = SPK_RC.SPK_OPERATION_OK;
 		#endregion	// BACKGROUND WORKER VARIABLES
 
 		private	bool bEditHelpMouseDown = false;
@@ -377,7 +377,7 @@ namespace TM2_Support
 			if (!fileChanged)
 			{
 				RetCode.RC res = LoadFile(tsRtbFile.Text, prevFilename, tlvTreeView, ColorBG, ckbxExpand);
-				if (res == RetCode.RC.OK)
+				if (res == RetCode.RC.SUCCESS)
 				{
 					tsBtnSave.Enabled = tsBtnSaveAs.Enabled = tsBtnFlashSave.Enabled = true;
 					tsRtbFile.ForeColor = Color.DarkBlue;
@@ -406,7 +406,7 @@ namespace TM2_Support
 								TreeListViewDLL.TreeListView tlv, Color colorValueBG, CheckBox ckbx)
 		{
 			RetCode.RC res = FillTreesByFilename(filename, tlv, colorValueBG);
-			if (res == RetCode.RC.OK)
+			if (res == RetCode.RC.SUCCESS)
 			{
 				tlv.Items[1].Expand();
 				ckbx.Visible = true;
@@ -429,7 +429,7 @@ namespace TM2_Support
 			tsRtbFile.Text = LoadFilename;
 
 			RetCode.RC res = OpenFile(tsRtbFile, tlvTreeView, ColorBG, tsBtnReset, ckbxExpand, ref LoadFilename);
-			if (res == RetCode.RC.OK)
+			if (res == RetCode.RC.SUCCESS)
 			{
 				tsBtnSave.Enabled = tsBtnSaveAs.Enabled = tsBtnFlashSave.Enabled = true;
 				CreateResetFile();
@@ -460,12 +460,12 @@ namespace TM2_Support
 
 			bool res = ut.GetFileName(this.Text, "XML", dir, ref fn);
 
-			RetCode.RC retCode = RetCode.RC.Error;
+			RetCode.RC retCode = RetCode.RC.FAILED;
 
 			if (res)
 			{
 				retCode = FillTreesByFilename(fn, tlv, colorValueBG);
-				if (retCode == RetCode.RC.OK)
+				if (retCode == RetCode.RC.SUCCESS)
 				{
 					tsRtb.Text = LoadFilename = fn;
 					tlv.Items[1].Expand();
@@ -481,7 +481,7 @@ namespace TM2_Support
 					if (fn.Length > 0)
 					{
 						retCode = FillTreesByFilename(fn, tlv, colorValueBG);
-						if (retCode == RetCode.RC.OK)
+						if (retCode == RetCode.RC.SUCCESS)
 						{
 							tsRtb.Text = LoadFilename = fn;
 							tlv.Items[1].Expand();
@@ -585,7 +585,7 @@ namespace TM2_Support
 				tlv.Items.Clear();
 				tlv.EndUpdate();
 				reader.Close();
-				return RetCode.RC.Error;
+				return RetCode.RC.FAILED;
 			}
 
 			tlv.EndUpdate();
@@ -594,7 +594,7 @@ namespace TM2_Support
 			// value.
 			tlv.Items[1].Items[0].SubItems[1].BackColor = ColorNoEdit;		// 5/9/2012 moved to here since the top element is now the SC500_DomCfg_Root node.
 			timerFileChanged.Enabled = true;
-			return	tlv.Items.Count > 0 ? RetCode.RC.OK : RetCode.RC.Error;
+			return	tlv.Items.Count > 0 ? RetCode.RC.SUCCESS : RetCode.RC.FAILED;
 		}
 		/// <summary>
 		/// Adds the children of tlvi one element at a time, recursing for nested folders. Any
@@ -754,7 +754,7 @@ namespace TM2_Support
 			if (fileChanged)
 			{
 				string s = "Do you want to save changes to\n" + tsRtbFile.Text.Replace("*", "") + "?";
-				Notification mydlg = new Notification(this.Text, s, (int)Notification.enumButtonSet.YesNoCancel, Notification.BitmapType.Warning,
+				Notification mydlg = new Notification(this.Text, s, 0, Notification.BitmapType.Warning,
 											Location, Size, "Yes", "No", "Cancel");
 				DialogResult res = mydlg.ShowDialog();
 				mydlg.Dispose();
@@ -980,7 +980,7 @@ namespace TM2_Support
 			dc.Device.ConfigReset[0] = count++;
 			dc.Device.ConfigReset[1] = count++;
 			dc.Device.MOFOffset = count++;
-			return SPK_RC.OK;
+			return SPK_RC.SPK_OPERATION_OK;
 		}
 
 		private void tsmiXmlFile_Click(object sender, System.EventArgs e)
@@ -1029,7 +1029,7 @@ namespace TM2_Support
 			
 			// Read the saved file into the structure
 			TM2ENGINE_RC res = EI.Read_SC500_DomainConfig(tsRtbFile.Text, ref SC500_DomCfg);
-			if (res == TM2ENGINE_RC.Error)
+			if (res == TM2ENGINE_RC.FAILED)
 			{
 				string err_msg = "Failed Reading data from file " + tsRtbFile.Text;
 				BaseForm.NotifyError("Error", err_msg, this.Location, this.Size);
@@ -1071,7 +1071,7 @@ namespace TM2_Support
 			if (tsRtbFile.Text.Contains("*"))
 			{
 				string s = "The SC500 Domain Configuration data has changed and\nwill be replaced, do you want to save it?";
-				Notification mydlg = new Notification("Save before Retrieve?", s, (int)Notification.enumButtonSet.YesNoCancel, Notification.BitmapType.Warning,
+				Notification mydlg = new Notification("Save before Retrieve?", s, 0, Notification.BitmapType.Warning,
 										this.Location, this.Size, "Yes", "No", "Cancel");
 				DialogResult res = mydlg.ShowDialog();
 				mydlg.Dispose();
@@ -1185,7 +1185,7 @@ namespace TM2_Support
 		private void BkgrdWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			CleanupBackgroundRun();
-			if (spk_rc != SPK_RC.OK)
+			if (spk_rc != SPK_RC.SPK_OPERATION_OK)
 			{
 				string err_msg = string.Empty;
 				if (currBkgrdProcess == SC500DomCfgBkgrdProcessType.Retrieve_Binary_Struct)
@@ -1208,7 +1208,7 @@ namespace TM2_Support
 				fn = tsRtbFile.Text;
 				if (isFileReadOnly(fn)) return;
 				TM2ENGINE_RC te_rc = EI.Write_SC500_DomainConfig(fn, ref SC500_DomCfg);
-				if (te_rc == TM2ENGINE_RC.Error)
+				if (te_rc == TM2ENGINE_RC.FAILED)
 				{
 					string err_msg = "Failed Saving Retrieved SC500 Domain Config Binary Structure to file " + fn;
 					BaseForm.NotifyError("Error", err_msg, this.Location, this.Size);
@@ -1233,7 +1233,7 @@ namespace TM2_Support
 			}
 			// Read new file
 			res = FillTreesByFilename(fn, tlvTreeView, ColorBG);
-			if (res == RetCode.RC.OK)
+			if (res == RetCode.RC.SUCCESS)
 			{
 				tsRtbFile.Text = fn;
 				tlvTreeView.Items[1].Expand();
@@ -1351,7 +1351,7 @@ namespace TM2_Support
 		{
 			string MuxFilename = string.Empty;
 			int percentFullHeight = 0;
-			if (BaseForm.ProgramName == BaseForm.ProgramType.SL500)
+			if (BaseForm.ProgramName == BaseForm.ProgramType.SC500)
 			{
 				MuxFilename = "SC500 GPIO Map.pdf";	
 				percentFullHeight = 90;

@@ -51,7 +51,7 @@ namespace TM2_Support
                 CreateDir(developmentDir);
             }
 
-            if (!SetModule(ProgramType.Support))
+            if (!SetModule(ProgramType.SUPPORT))
             {
                 return false;
             }
@@ -127,7 +127,7 @@ namespace TM2_Support
             currGsbLoc = deviceInfo.Devices[currGsbLocIndex].gsbLocation;
             
             BELVOLIO.SPK_RC rc = RetrieveTuneMasterFile(false);
-            if (rc == BELVOLIO.SPK_RC.SPK_OK)
+            if (rc == BELVOLIO.SPK_RC.SPK_OPERATION_OK)
             {
                 SetFileRetrievedState();
                 tsmiSetupTuneMaster.Enabled = true;

@@ -1,4 +1,3 @@
-using Cti.Broadcast;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -19,8 +19,11 @@ namespace TM2Base
     public partial class BaseForm : Form
     {
         #region Event Handler and Delegate Declarations
-        public delegate void MotorChangedEventHandler(object sender, MotorChangedEventArgs e);
-        public static event MotorChangedEventHandler MotorHasChanged;
+        public static event MotorChangedEventHandler MotorHasChanged
+        {
+            add { ad += value; }
+            remove { ad -= value; }
+        }
         #endregion
 
 		#region IsUseTcpToSmc
@@ -415,7 +418,7 @@ namespace TM2Base
             }
             catch (Exception exp)
             {
-                NotifyWarning("Log File Creation", exp.Message, this.Location, this.Size);
+                NotifyWarning("Log File Creation", exp.Message, this.Location, this.Size, "OK", "");
             }
 
             // Get the available Sync Domains and add them to the sync domain combobox
@@ -444,7 +447,7 @@ namespace TM2Base
                 // one.
                 currGsbLoc = deviceInfo.Devices[currGsbLocIndex].gsbLocation;
             }
-            else if (rc == 0x143)
+            else if (rc == (SPK_RC)0x143)
             {
                 return false;
             }
@@ -774,7 +777,7 @@ namespace TM2Base
 
             uint errCode = 0;
             SPK_RC rc = EI.SendMsg_GetFirmwareVersion(BaseForm.currGsbLoc, ref versionInfo, ref errCode);
-            if (rc == SPK_RC.NONE)
+            if (rc == SPK_RC.SPK_OPERATION_OK)
             {
                 if (fwt == FirmwareType.DSP)
                 {
@@ -821,8 +824,8 @@ namespace TM2Base
             {
                 strVersionInfo = rc.ToString();
             }
-            // Appends the device error code only when the call returns ERROR.
-            if (rc == SPK_RC.ERROR)
+            // Appends the device error code only when the call returns SPK_TARGET_ERROR.
+            if (rc == SPK_RC.SPK_TARGET_ERROR)
             {
                 strVersionInfo += " errCode = " + errCode;
             }
@@ -841,40 +844,40 @@ namespace TM2Base
             string text = string.Empty;
             switch (notice.notificationType)
             {
-                case AsyncNotification.NOTIFICATION_COMM_LOSS:
+                case (int)Notification_type.SYNC_DOMAIN_COMM_LOSS:
                     {
                         text = "WARNING: SYNC_DOMAIN_COMM_LOSS: ";
                     }
                     break;
-                case AsyncNotification.NOTIFICATION_DEVICE_ADDED:
+                case (int)Notification_type.SYNC_DOMAIN_ADDED:
                     {
                         text = "WARNING: SYNC_DOMAIN_ADDED: ";
                         syncDomainsReported = SyncDomainsReported.ADDED;
                     }
                     break;
-                case AsyncNotification.NOTIFICATION_NEW_STATUS:
+                case (int)Notification_type.NEW_STATUS:
                     {
                         text = "INFO: NEW_STATUS: ";
                     }
                     break;
-                case AsyncNotification.NOTIFICATION_FIFO_LEVELS:
+                case (int)Notification_type.FIFO_LEVELS:
                     {
                         text = "INFO: FIFO_LEVELS: ";
                         // FIFO level notices are dropped here before they reach the message queue.
                         return;
                     }
-                case AsyncNotification.NOTIFICATION_ERROR_PRESENT:
+                case (int)Notification_type.ERROR_PRESENT:
                     {
                         text = "ERROR: ERROR_PRESENT: ";
                     }
                     break;
-                case AsyncNotification.NOTIFICATION_DEVICE_LOST:
+                case (int)Notification_type.SYNC_DOMAIN_LOST:
                     {
                         text = "WARNING: SYNC_DOMAIN_LOST: ";
                         syncDomainsReported = SyncDomainsReported.LOST;
                     }
                     break;
-                case AsyncNotification.NOTIFICATION_DEVICE_LIST_CHANGED:
+                case (int)Notification_type.DEVICE_LIST_CHANGED:
                     {
                         text = "WARNING: Change in Device List to the Sync Domain " + notice.syncDomainHandle + " ";
 
@@ -886,7 +889,7 @@ namespace TM2Base
                         }
                     }
                     break;
-                case AsyncNotification.notificationLogFile:
+                case (int)Notification_type.DEBUG_MESSAGE:
                     {
                         // Log file notices go to the session log with a timestamp and are not put
                         // in the message queue.

@@ -103,7 +103,7 @@ namespace TM2Base
             tbAPDeviceName.Text = Tunemaster.Axis[i].name;
             if (ProgramName != BaseForm.ProgramType.PRODUCTION)
             {
-                if (ProgramName == BaseForm.ProgramType.ENGINEERING)
+                if (ProgramName == BaseForm.ProgramType.DEVELOPMENT)
                 {
                     UpdateBodePlot(i, j);
                 }

@@ -14,7 +14,6 @@ using LorneLor.ECUtilsMain;
 using LorneLor.BroadcastMain;
 using System.Drawing.Printing;
 using TM2CustomControls;
-using ProgressBarEx;
 using System.Net.Sockets;
 namespace TM2Base
 {
@@ -440,61 +439,61 @@ namespace TM2Base
                 {
                     if (op == "Load")
                     {
-                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.Tuning_Targets_Params, iDevIndex, iTargetIndex);
+                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.TARGET_ONLY, iDevIndex, iTargetIndex);
                     }
                     else
                     {
                         EnsureSubDirExist(us.ComponentSubDirTargets, ref sCurrDir, ref sFN);
-                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.Tuning_Targets_Params, iDevIndex, iTargetIndex);
+                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.TARGET_ONLY, iDevIndex, iTargetIndex);
                     }
                 }
                 else if (tabControlAdvParams.SelectedTab.Text == tabMotor.Text)
                 {
                     if (op == "Load")
                     {
-                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.Motor_Params, iDevIndex, iTargetIndex);
+                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.MOTOR_ONLY, iDevIndex, iTargetIndex);
                     }
                     else
                     {
                         EnsureSubDirExist(us.ComponentSubDirMotors, ref sCurrDir, ref sFN);
-                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.Motor_Params, iDevIndex, iTargetIndex);
+                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.MOTOR_ONLY, iDevIndex, iTargetIndex);
                     }
                 }
                 else if (tabControlAdvParams.SelectedTab.Text == tabDriver.Text)
                 {
                     if (op == "Load")
                     {
-                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.Driver_Params, iDevIndex, iTargetIndex);
+                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.DRIVER_ONLY, iDevIndex, iTargetIndex);
                     }
                     else
                     {
                         EnsureSubDirExist(us.ComponentSubDirDrivers, ref sCurrDir, ref sFN);
-                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.Driver_Params, iDevIndex, iTargetIndex);
+                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.DRIVER_ONLY, iDevIndex, iTargetIndex);
                     }
                 }
                 else if (tabControlAdvParams.SelectedTab.Text == tabPositionDetector.Text)
                 {
                     if (op == "Load")
                     {
-                        int led = Tunemaster.Axis[iDevIndex].Motor.PositionDetector.Cfg_encoder_type.led[0];
-                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.Position_Detector_Params, iDevIndex, iTargetIndex);
+                        uint led = Tunemaster.Axis[iDevIndex].Motor.PositionDetector.Cfg_encoder_type.led[0];
+                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.POSITION_DETECTOR_ONLY, iDevIndex, iTargetIndex);
                     }
                     else
                     {
                         EnsureSubDirExist(us.ComponentSubDirPositionDetectors, ref sCurrDir, ref sFN);
-                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.Position_Detector_Params, iDevIndex, iTargetIndex);
+                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.POSITION_DETECTOR_ONLY, iDevIndex, iTargetIndex);
                     }
                 }
                 else if (tabControlAdvParams.SelectedTab.Text == tabAutoTune.Text)
                 {
                     if (op == "Load")
                     {
-                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.AutoTune_Params, iDevIndex, iTargetIndex);
+                        RC = XML.ReadXml(ref Tunemaster, sFN, XML_MODE.AUTOTUNE_ONLY, iDevIndex, iTargetIndex);
                     }
                     else
                     {
                         EnsureSubDirExist(us.ComponentSubDirAutoTunes, ref sCurrDir, ref sFN);
-                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.AutoTune_Params, iDevIndex, iTargetIndex);
+                        RC = XML.WriteXml(Tunemaster, sFN, XML_MODE.AUTOTUNE_ONLY, iDevIndex, iTargetIndex);
                     }
                 }
 

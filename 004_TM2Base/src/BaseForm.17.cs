@@ -6,10 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using BELVOLIO;
 using TM2SharedClasses;
-using TM2Common.Controls;
-using TM2Common.Controls.Grids.Matrix;
-using TM2Common.Controls.Grids.Matrix.Cells;
-using TM2Common.Controls.Wizard;
 
 
 namespace TM2Base

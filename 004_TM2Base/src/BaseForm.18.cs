@@ -10,16 +10,10 @@ using System.Xml.Serialization;
 using BELVOLIO;
 using TM2CustomControls;
 using VScope;
-using MiscMath;
 using Math = System.Math;
 
 using ZedGraph;
-using TM2SystemConfigWizard;
 
-using CGX = BELVOLIO.TM2_GCX2_API.CGX;
-using Var = BELVOLIO.TM2_GCX2_API.VariableType;
-using SimpleMath;
-using SR = TM2SharedClasses.SettingsReportClass;
 namespace TM2Base
 {
     public partial class BaseForm : Form
@@ -182,14 +176,14 @@ namespace TM2Base
 
             BELVOLIO.SPK_RC rc = BELVOLIO.EI.SendMsg_Set_DriverCfg(currGsbLoc, ref Tunemaster.Axis[i].Driver.Cfg_driver_type);
 
-            if (rc == (BELVOLIO.SPK_RC)(SPK_RC._SPK_RC_OK))
+            if (rc == (BELVOLIO.SPK_RC)(SPK_RC.SPK_OPERATION_OK))
                 StatusMsg("OK.\n");
             else
             {
                 StatusMsg("Failed: " + rc + ".\r\n");
                 // Records the failure in rc_tm2 without stopping; the other axes are still sent
                 // to.
-                rc_tm2 = TM2ENGINE_RC.SPK_RC_Driver_Failure;
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;
             }
         }
 
@@ -366,7 +360,7 @@ namespace TM2Base
 
             if (isUseTcpToSmc)  // 2013
             {
-                if (BELVOLIO.EI.SPK_LoginSMC() != TM2ENGINE_RC.EC_OK)
+                if (BELVOLIO.EI.SPK_LoginSMC() != TM2ENGINE_RC.SUCCESS)
                 {
                     traceStr = string.Format("ERROR -- Failed login to SMC.");
                     record(step, traceStr);
@@ -540,7 +534,7 @@ namespace TM2Base
                 // runs leave the scope and generator open.
                 if (WaitForDataCollection(ref vsf, 3, 2))
                 {
-                    vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.X_AND_Y_AXIS);
+                    vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.X_AND_Y);
                     traceStr = "Complete";
                     // vScope, export BMP and data file
                     Boolean exportData = true;

@@ -9,8 +9,8 @@ using System.Drawing.Imaging;
 using BELVOLIO;
 using TM2CustomControls;
 using TM2SharedClasses;
-using TuneMasterXmlWrapper;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace TM2Base
 {
@@ -540,7 +540,7 @@ namespace TM2Base
             string strMsgFormat = "{0}>>\t Device {1}: Gsb Location = {2}, Device Type = {3}";
             StatusMsg("Getting Available Devices... ");
             SPK_RC spkRc = EI.SPK_GetAvailableDevices(ref deviceInfo, ref Tunemaster.total_axes);
-            if (spkRc == SPK_RC.SUCCESS)
+            if (spkRc == SPK_RC.SPK_OPERATION_OK)
             {
                 strMsg = string.Format("Success. nDetectedDevices: {0}.\n", Tunemaster.total_axes.ToString());
                 // Zero devices or more than 12 skip all setup below, including the page layout and
@@ -634,7 +634,7 @@ namespace TM2Base
             UInt32 TroubleCountTotal = 0;
             UInt32 wrapCount = 0;
             SPK_RC SpkRc = EI.SendMsg_Get_DSPErrorCode(gsbLoc, TroubleCode, ref TroubleCountTotal, ref wrapCount);
-            if (SpkRc == SPK_RC.SUCCESS)
+            if (SpkRc == SPK_RC.SPK_OPERATION_OK)
             {
                 if (wrapCount > 0)
                 {
@@ -676,21 +676,21 @@ namespace TM2Base
             // 16u must equal the length of syncDomains allocated above, so the library never
             // writes past the array.
             SPK_RC spkRc = EI.SPK_GetSyncDomains(syncDomains, 16u, ref nSyncDomains);
-            if (spkRc == SPK_RC.SUCCESS)
+            if (spkRc == SPK_RC.SPK_OPERATION_OK)
             {
                 strMsg = "Success. nSyncDomains = " + nSyncDomains.ToString();
                 for (int i = 0; i < nSyncDomains; i++)
                 {
                     strMsg = string.Format("{0}. SyncDomain {1}: name = {2}, handle = {3}", strMsg, (i + 1).ToString(), syncDomains[i].name, syncDomains[i].handle);
                     // Each name is compared only with the names after it, so every pair is checked
-                    // once. Any duplicate name aborts with ERR_DUPLICATE_DOMAIN before the
+                    // once. Any duplicate name aborts with SPK_SYSTEM_ERROR before the
                     // controls are enabled.
                     for (int j = i + 1; j < nSyncDomains; j++)
                     {
                         if (syncDomains[i].name == syncDomains[j].name)
                         {
                             System.Windows.Forms.MessageBox.Show("One or More sync domains deteced with same name. TM2 cannot proceed further.Application will Close now. Power off the boards and remove the sync domain with duplicate nameand restart the TM2", "Getting Sync Domains", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            spkRc = SPK_RC.ERR_DUPLICATE_DOMAIN;
+                            spkRc = SPK_RC.SPK_SYSTEM_ERROR;
                             return spkRc;
                         }
                     }//end-for
@@ -767,10 +767,10 @@ namespace TM2Base
         private void CheckServoStatus()
         {
             string strMsg = string.Empty;
-            SPK_RC rcBridgeStatus = SPK_RC.SUCCESS;
+            SPK_RC rcBridgeStatus = SPK_RC.SPK_OPERATION_OK;
 
             rcBridgeStatus = EI.SPK_GetBridgeStatus(ref BridgeStat);
-            if (rcBridgeStatus != SPK_RC.SUCCESS)
+            if (rcBridgeStatus != SPK_RC.SPK_OPERATION_OK)
             {
                 // On failure the LED alternates between red and dark red on each call, so repeated
                 // polling makes it blink.
@@ -825,7 +825,7 @@ namespace TM2Base
                     int deviceIndex = GetDeviceFromGsbLocation(index);
                     if (deviceIndex < 0) continue;
 
-                    if (rcBridgeStatus == SPK_RC.SUCCESS)
+                    if (rcBridgeStatus == SPK_RC.SPK_OPERATION_OK)
                     {
                         if (BoardStat.ErrorStatusCode != 0)
                         {

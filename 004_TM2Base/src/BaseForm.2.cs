@@ -441,10 +441,10 @@ namespace TM2Base
 										listOfFitvScopes[fx].scopeControl1.tsBtnResetLinearAvgClick();							
 															
 										//autoscale
-										listOfFitvScopes[fx].scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.BOTH);
+										listOfFitvScopes[fx].scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.X_AND_Y);
 										Application.DoEvents();
 										//autoscale
-										listOfFitvScopes[fx].scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.BOTH);
+										listOfFitvScopes[fx].scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.X_AND_Y);
 										Application.DoEvents();
 
 										break;

@@ -81,7 +81,7 @@ namespace TM2Base
             Control ctl = sender as Control;
             Generate_And_Send_Tune(i, j, 0, inMsg, desc);
 
-            if (rc_tm2 == TM2ENGINE_RC.SPK_SUCCESS)
+            if (rc_tm2 == TM2ENGINE_RC.SUCCESS)
             {
                 if (ctl != null)
                     errProviderTuneGen.SetError(ctl, "");
@@ -125,7 +125,7 @@ namespace TM2Base
 
             // Each step stops at the first failure and leaves rc_tm2 set to a failure code.
             // ProcessValueChanged reads that code to show or clear the error marker.
-            if (rc_tm2 == TM2ENGINE_RC.SPK_SUCCESS)
+            if (rc_tm2 == TM2ENGINE_RC.SUCCESS)
                 StatusMsg("OK.\n");
             else
             {
@@ -153,7 +153,7 @@ namespace TM2Base
             cfg_sys.spring_const = 0;
 
             SPK_RC cfgSysRc = EI.SendMsg_Set_SystemCfg((uint)currGsbLoc, ref cfg_sys);
-            if (cfgSysRc == SPK_RC.SPK_SUCCESS)
+            if (cfgSysRc == SPK_RC.SPK_OPERATION_OK)
                 StatusMsg("OK.\n");
             else
             {
@@ -161,18 +161,18 @@ namespace TM2Base
                 // A failure while sending the system, driver or tune settings is reported as the
                 // same engine code, so callers cannot tell which send failed. The status text
                 // names the step.
-                rc_tm2 = TM2ENGINE_RC.SEND_CFG_CNTRL_TO_DSP_FAILED;
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;
                 return;
             }
 
             StatusMsg(" 3) Sending Driver Data...");
             SPK_RC driverCfg = EI.SendMsg_Set_DriverCfg((uint)currGsbLoc, ref Tunemaster.Axis[i].Driver.Cfg_driver_type);
-            if (driverCfg == SPK_RC.SPK_SUCCESS)
+            if (driverCfg == SPK_RC.SPK_OPERATION_OK)
                 StatusMsg("OK.\n");
             else
             {
                 StatusMsg("Failed: " + driverCfg.ToString() + "." + CRLF);
-                rc_tm2 = TM2ENGINE_RC.SEND_CFG_CNTRL_TO_DSP_FAILED;
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;
                 return;
             }
 
@@ -185,16 +185,16 @@ namespace TM2Base
                 tuneId,
                 resetAxis,
                 ref CfgCntrlType);
-            if (changeTuneRc == SPK_RC.SPK_SUCCESS)
+            if (changeTuneRc == SPK_RC.SPK_OPERATION_OK)
                 StatusMsg("OK.\n");
             else
             {
                 StatusMsg("Failed: " + changeTuneRc.ToString() + "." + CRLF);
-                rc_tm2 = TM2ENGINE_RC.SEND_CFG_CNTRL_TO_DSP_FAILED;
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;
                 return;
             }
 
-            if (ProgramName == ProgramName.TM2Gui)
+            if (ProgramName == ProgramType.DEVELOPMENT)
                 UpdateBodePlot(i, j);
         }
 
@@ -211,13 +211,13 @@ namespace TM2Base
                 ref bodeData,
                 TF_TYPEenumConsts[0]);
 
-            string finalMsg = (rc == TM2ENGINE_RC.SPK_SUCCESS) ? "OK" : "Failed: " + rc.ToString();
-            if (rc == TM2ENGINE_RC.SPK_SUCCESS)
+            string finalMsg = (rc == TM2ENGINE_RC.SUCCESS) ? "OK" : "Failed: " + rc.ToString();
+            if (rc == TM2ENGINE_RC.SUCCESS)
             {
                 DrawBodePlots(bodeData);
                 // The "i-j" key is removed only when both the Bode data fetch and the covariance
                 // initialisation succeed.
-                if (EI.TUNE_InitCovariance(i, j) == TM2ENGINE_RC.SPK_SUCCESS)
+                if (EI.TUNE_InitCovariance(i, j) == TM2ENGINE_RC.SUCCESS)
                     ListOfCovarianced.Remove(String.Format("{0}-{1}", i, j));
             }
             StatusMsg(finalMsg + CRLF);
@@ -354,7 +354,7 @@ namespace TM2Base
             {
                 uint gsbLoc = (uint)_listOfDetectedGsbLocs[i];
                 SPK_RC getCmdChanRc = EI.SendMsg_Get_CmdChan(gsbLoc, ref originalCmdChanPtr);
-                if (getCmdChanRc == SPK_RC.SPK_SUCCESS)
+                if (getCmdChanRc == SPK_RC.SPK_OPERATION_OK)
                 {
                     originalDataset += originalCmdChanPtr.ToString() + ", ";
                     orgList.Add(originalCmdChanPtr);
@@ -377,7 +377,7 @@ namespace TM2Base
             {
                 uint gsbLoc = deviceInfo.Devices[i].gsbLocation;
                 SPK_RC getCmdChanRc = EI.SendMsg_Get_CmdChan(gsbLoc, ref originalCmdChanPtr);
-                if (getCmdChanRc == SPK_RC.SPK_SUCCESS)
+                if (getCmdChanRc == SPK_RC.SPK_OPERATION_OK)
                 {
                     orgList[gsbLoc] = originalCmdChanPtr;
                 }
@@ -400,9 +400,9 @@ namespace TM2Base
             string rcStr = "Getting Data Config... ";  
             SPK_RC dataRc = EI.SendMsg_Get_DataConfig(
                 ref dataConfig);
-            rcStr = (dataRc == SPK_RC.SPK_SUCCESS) ? rcStr + "Success. " : rcStr + "Failed, rc = " + dataRc;
+            rcStr = (dataRc == SPK_RC.SPK_OPERATION_OK) ? rcStr + "Success. " : rcStr + "Failed, rc = " + dataRc;
 
-            if (dataRc == SPK_RC.SPK_SUCCESS)
+            if (dataRc == SPK_RC.SPK_OPERATION_OK)
             {
                 rcStr += "DataChannelMask = " + dataConfig.DataChannelMask;
                 
@@ -469,7 +469,7 @@ namespace TM2Base
             SPK_RC commandChanRc = EI.SendMsg_Set_CmdChan(
                         gsbLoc,
                         channelNum);
-            if (commandChanRc != SPK_RC.SPK_SUCCESS)
+            if (commandChanRc != SPK_RC.SPK_OPERATION_OK)
             {
                 // The replacements turn the success wording into a failure wording for any of the
                 // three caller labels. Renaming a label passed by a caller stops its message from
@@ -536,7 +536,7 @@ namespace TM2Base
                 uint originalCmdChanPtr = 99;
                 uint gsbLoc = (uint)_listOfDetectedGsbLocs[i];
                 SPK_RC getCmdChanRc = EI.SendMsg_Get_CmdChan(gsbLoc, ref originalCmdChanPtr);
-                if (getCmdChanRc == SPK_RC.SPK_SUCCESS)
+                if (getCmdChanRc == SPK_RC.SPK_OPERATION_OK)
                 {
                     // Locations below the first data channel are recorded so they can be moved and
                     // later restored. Locations already at or above it keep their channel, and

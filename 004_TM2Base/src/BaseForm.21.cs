@@ -374,7 +374,7 @@ namespace TM2Base
             {
                 if (IsFileLoaded)
                 {
-                    if (ProgramName == ProgramType.ACAN)
+                    if (ProgramName == ProgramType.DEVELOPMENT)
                     {
                         lblAPSelectOverlay.Visible = lblTPSelectOverlay.Visible = false;
 
@@ -528,7 +528,7 @@ namespace TM2Base
             }
 
             // Process results
-            if (rc_tm2 == TM2ENGINE_RC.TM2ENGINE_RC_NO_ERROR)
+            if (rc_tm2 == TM2ENGINE_RC.SUCCESS)
             {
                 if (currParams == ParametersType.Advanced) cbAPTarget = cbTarget;
                 if (ProgramName == ProgramType.PRODUCTION) cbAPTarget = cbTarget; //5.07.02 to keep consistency between AP tab and combos_AP combo boxes
@@ -563,7 +563,7 @@ namespace TM2Base
                 Tunemaster.Axis[axisIndex].TargetNames.Trg_name[targetIndex].Servo_Target.Cfg_wnoise_type,
                 Tunemaster.Axis[axisIndex].TargetNames.Trg_name[targetIndex].Servo_Target.Cfg_estim_override,
                 ref CfgCntrlType, axisIndex, targetIndex);
-            if (rc_tm2 == TM2ENGINE_RC.TM2ENGINE_RC_NO_ERROR)
+            if (rc_tm2 == TM2ENGINE_RC.SUCCESS)
             {
                 StatusMsg("OK.");
                 string s_i_j = String.Format("{0}-{1}", axisIndex, targetIndex);
@@ -595,11 +595,11 @@ namespace TM2Base
             tempSys.tc_gain = 1;
             tempSys.spring_const = 0;
             SPK_RC spkrc0 = EI.SendMsg_Set_SystemCfg(currGsbLoc, ref tempSys);
-            if (spkrc0 == SPK_RC.SPK_SUCCESS) StatusMsg(String.Concat("OK."));
+            if (spkrc0 == SPK_RC.SPK_OPERATION_OK) StatusMsg(String.Concat("OK."));
             else
             {
                 StatusMsg(String.Concat("Failed: ", spkrc0, ".\r\n"));
-                rc_tm2 = TM2ENGINE_RC.TM2ENGINE_RC_SEND_FAILED;//110
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;//110
                 return;
             }
             #endregion
@@ -607,11 +607,11 @@ namespace TM2Base
             #region Set Driver
             StatusMsg(" 3) Sending Driver Data...");
             SPK_RC spkrc = EI.SendMsg_Set_DriverCfg(currGsbLoc, ref Tunemaster.Axis[axisIndex].Driver.Cfg_driver_type);
-            if (spkrc == SPK_RC.SPK_SUCCESS) StatusMsg(String.Concat("OK."));
+            if (spkrc == SPK_RC.SPK_OPERATION_OK) StatusMsg(String.Concat("OK."));
             else
             {
                 StatusMsg(String.Concat("Failed: ", spkrc, ".\r\n"));
-                rc_tm2 = TM2ENGINE_RC.TM2ENGINE_RC_SEND_FAILED;//110
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;//110
                 return;
             }
             #endregion
@@ -623,7 +623,7 @@ namespace TM2Base
             StatusMsg(" 4) Sending Generated Tune...");
             // resetAxis is passed straight through to the board with the tune.
             SPK_RC spkrc_tune = EI.SendMsg_Set_Target(currGsbLoc, userSelectedTuneID, resetAxis, ref CfgCntrlType);
-            if (spkrc_tune == SPK_RC.SPK_SUCCESS)
+            if (spkrc_tune == SPK_RC.SPK_OPERATION_OK)
             {
                 StatusMsg("OK\r\n");
                 return;
@@ -631,7 +631,7 @@ namespace TM2Base
             else
             {
                 StatusMsg(String.Concat("Failed: ", spkrc_tune, ".\r\n"));
-                rc_tm2 = TM2ENGINE_RC.TM2ENGINE_RC_SEND_FAILED;//110
+                rc_tm2 = TM2ENGINE_RC.L2_ERROR;//110
             }
             #endregion
         }
@@ -706,8 +706,8 @@ namespace TM2Base
         private void FlashProbes(bool updateProbes)
         {
             Cursor = Cursors.WaitCursor;
-            // updateProbes picks the FlashUpdateProbe job instead of the plain FlashProbe job.
-            BkgrdProcessType theProc = (updateProbes) ? BkgrdProcessType.FlashUpdateProbe : BkgrdProcessType.FlashProbe;
+            // updateProbes picks the Flash_Probes_WithUpdate job instead of the plain Flash_Probes_NoUpdate job.
+            BkgrdProcessType theProc = (updateProbes) ? BkgrdProcessType.Flash_Probes_WithUpdate : BkgrdProcessType.Flash_Probes_NoUpdate;
             string retStr;
             RunBkgrdProcess(theProc, currGsbLoc, "Flash Probes", "Flashing Probes", 3.0f, 0, 0, out retStr);
             StatusMsg(retStr);

@@ -7,24 +7,18 @@ using System.Drawing;
 using System.Threading;
 
 
-using ATXML;
-using FirmwareCommon;
-using TuneMaster2;
 using TM2Base.Properties;
 using TM2CustomControls;
 using TM2SharedClasses;
 using TM2Common;
 
 using BELVOLIO;
-using Cti.Broadcast;
 using ProgressBar;
 using VScope;
 using GradientPanelControl;
 
 using ZedGraph;
 using Application = System.Windows.Forms.Application;
-using Ct.Reports;
-using TreeListView;
 
 namespace TM2Base
 {
@@ -525,7 +519,7 @@ namespace TM2Base
             
                 pnlNodes.Size = new Size(pnlNodes.Width, 61 + deltaHeight);
                 gbCmdCenter.Size = new Size(gbCmdCenter.Width, 138 + deltaHeight);
-                if (ProgramName == ProgramName_t.TM2Sdv)
+                if (ProgramName == ProgramType.DEVELOPMENT)
                 {
                     tsddbTools.DropDownItems.Remove(tsmiCustomizedPlot);               
                 }
@@ -1078,7 +1072,7 @@ namespace TM2Base
         private int GetNumberOfCustomizedPlotsForCurrentGsbLoc()
         {
             string dir = Production_PlotsDir;
-            if (ProgramName == ProgramName_t.TM2Sdv)
+            if (ProgramName == ProgramType.DEVELOPMENT)
             {
                 // The development tool counts files in the matching Development folder.
                 dir = dir.Replace("Production", "Development");
@@ -1174,7 +1168,7 @@ namespace TM2Base
                 record(step++, desc);
 
                 // If loading fails the step is abandoned and the caller moves on to the next unit.
-                if (LoadOrOpenFile("Load") != TM2ENGINE_RC.ALL_OK)
+                if (LoadOrOpenFile("Load") != TM2ENGINE_RC.SUCCESS)
                 {
                     return; // continue with the next unit for bodeplots
                 }

@@ -11,7 +11,6 @@ namespace TM2Base
     using TM2SharedClasses;
     using ZedGraph;
     using VScope;
-    using TreeListView;
 
     public partial class BaseForm : System.Windows.Forms.Form
     {
@@ -84,7 +83,7 @@ namespace TM2Base
             }
 
             string msg = string.Format("Main - Send \"{0}\" tune (with reset axis)", newTune);
-            if (ProgramName == ProgramType.THRLABTEST) {
+            if (ProgramName == ProgramType.DEVELOPMENT) {
                 pbContract.Image = global::TM2Base.Properties.Resources.Contract;
             } else if (ProgramName == ProgramType.PRODUCTION) {
                 pbContract.Image = global::TM2Base.Properties.Resources.CloseWindow;
@@ -145,7 +144,7 @@ namespace TM2Base
             RunBkgrdProcess(BkgrdProcessType.SendTargetTuneWithResetAxis, currGsbLoc, s, localStatusMsg, 8.0f, 0, 0, out string rc);
             StatusMsg(rc);
 
-            if (ProgramName == ProgramType.THRLABTEST) {
+            if (ProgramName == ProgramType.DEVELOPMENT) {
                 UpdateBodePlot(trueAxisIndex, i);
             } else {
                 StatusMsg(CRLF);
@@ -165,7 +164,7 @@ namespace TM2Base
             #region Connect to SMC - Disabled
             step = 1;
             // With TCP in use, a failed SMC login aborts before anything on the axis is changed.
-            if (isUseTcpToSmc && EI.SPK_LoginSMC() != TM2ENGINE_RC.TM2_RC_SUCCESS) {
+            if (isUseTcpToSmc && EI.SPK_LoginSMC() != TM2ENGINE_RC.SUCCESS) {
                 msg = "ERROR -- Failed login to SMC.";
                 record(step, msg);
                 return;
@@ -271,8 +270,8 @@ namespace TM2Base
             vsf.scopeControl1.tscbXAxis.SelectedIndex = 1;
             vsf.scopeControl1.tscbXAxis.SelectedText = "Log";
             vsf.scopeControl1.tscbXAxis.Invalidate();
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(10, -200, 100000, 0, VScope.ScopeControl.AXIS_EFFECTED.Y_AXIS, 4);
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(10, -200, 100000, 0, VScope.ScopeControl.AXIS_EFFECTED.Y_AXIS, 5);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(10, -200, 100000, 0, VScope.ScopeControl.AXIS_EFFECTED.Y_ONLY, 4);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(10, -200, 100000, 0, VScope.ScopeControl.AXIS_EFFECTED.Y_ONLY, 5);
 
             msg = "Main - Open Function Generator";
             record(step++, msg);
@@ -327,7 +326,7 @@ namespace TM2Base
             // Characterization tune in place. Only a batch run exports and then restores.
             if (isBatchRun) {
                 if (WaitForDataCollection(ref vsf, w, 2)) {
-                    vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.Y_AXIS);
+                    vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.Y_ONLY);
                     msg = "Complete";
                     bool isBode = true;
                     vsf.tsBtnExportClick(vsf, isBode);
@@ -366,7 +365,7 @@ namespace TM2Base
             step = 1;
             string msg = string.Empty;
             #region Connect to SMC - Disabled
-            if (isUseTcpToSmc && EI.SPK_LoginSMC() != TM2ENGINE_RC.TM2_RC_SUCCESS) {
+            if (isUseTcpToSmc && EI.SPK_LoginSMC() != TM2ENGINE_RC.SUCCESS) {
                 msg = "ERROR -- Failed login to SMC.";
                 record(step, msg);
                 return;
@@ -452,7 +451,7 @@ namespace TM2Base
 
             msg = "vScope - Set Horizontal scale to .05 and Vertical scale to .0002";
             record(step, msg);
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(-.2, -.001, .20, .001, VScope.ScopeControl.AXIS_EFFECTED.Y_AXIS, 4);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(-.2, -.001, .20, .001, VScope.ScopeControl.AXIS_EFFECTED.Y_ONLY, 4);
 
             msg = "Main - Open Function Generator";
             record(step++, msg);
@@ -508,7 +507,7 @@ namespace TM2Base
                 // On a timeout the generator is left running and the channels and tune are not
                 // restored. Only the scope is closed.
                 if (WaitForDataCollection(ref vsf, 5, 1)) {
-                    vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.Y_AXIS);
+                    vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.Y_ONLY);
                     msg = "Complete";
                     bool isBode = true;
                     vsf.tsBtnExportClick(vsf, isBode);

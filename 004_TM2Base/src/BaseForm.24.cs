@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BELVOLIO;
-using TM2BaseLib;
 using TM2Common;
 using TM2CustomControls;
 using VScope;
@@ -88,7 +87,7 @@ namespace TM2Base
 
                 record(rowIndex++, string.Format("Main - Send \"{0}\" tune (with reset axis)", _tuneToSendDown));
 
-                if (ProgramName == ProgramType.ENGINEERING)
+                if (ProgramName == ProgramType.DEVELOPMENT)
                 {
                     pbContract.Image = Properties.Resources.Contract;
                 }
@@ -113,7 +112,7 @@ namespace TM2Base
                 // The tune is sent before the probes are set, so the capture runs against the new
                 // tune.
                 Generate_And_Send_Tune(axisNumbeljr, tuneIndex, 1, "", targetName);
-                if (ProgramName == ProgramType.ENGINEERING)
+                if (ProgramName == ProgramType.DEVELOPMENT)
                 {
                     UpdateBodePlot(axisNumbeljr, tuneIndex);
                 }
@@ -495,7 +494,7 @@ namespace TM2Base
 
             if (isUseTcpToSmc)
             {
-                if (BELVOLIO.EI.SPK_LoginSMC() != TM2ENGINE_RC.TM2ENGINE_RC_SUCCESS)
+                if (BELVOLIO.EI.SPK_LoginSMC() != TM2ENGINE_RC.SUCCESS)
                 {
                     _output = string.Format("ERROR -- Failed login to SMC.");
                     record(step, _output);
@@ -548,8 +547,8 @@ namespace TM2Base
             _output = "vScope - Activate \"CH 1\" and \"CH 2\"";
             vsf.scopeControl1.scopeControlPanel1.ChannelControl1.activateChannel(true);
             vsf.scopeControl1.scopeControlPanel1.ChannelControl2.activateChannel(true);
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.2, 0.3, 0.2, ScopeControl.AXIS_EFFECTED.BOTH_AXES, 0);
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.2, 0.3, 0.2, ScopeControl.AXIS_EFFECTED.BOTH_AXES, 1);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.2, 0.3, 0.2, ScopeControl.AXIS_EFFECTED.X_AND_Y, 0);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.2, 0.3, 0.2, ScopeControl.AXIS_EFFECTED.X_AND_Y, 1);
             _output = "vScope - Invoke [Reset] and hit [Scale All]";
             record(step, _output);
 
@@ -602,7 +601,7 @@ namespace TM2Base
                 // and the channels and tune are left as changed.
                 if (WaitForDataCollection(ref vsf, 5, 2))
                 {
-                    vsf.scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.BOTH_AXES);
+                    vsf.scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.X_AND_Y);
                     _output = "Complete";
                     bool isBatchModeOn = true;
                     vsf.tsBtnExportClick(vsf, isBatchModeOn);
@@ -650,7 +649,7 @@ namespace TM2Base
 
             if (isUseTcpToSmc)
             {
-                if (BELVOLIO.EI.SPK_LoginSMC() != TM2ENGINE_RC.TM2ENGINE_RC_SUCCESS)
+                if (BELVOLIO.EI.SPK_LoginSMC() != TM2ENGINE_RC.SUCCESS)
                 {
                     _output = string.Format("ERROR -- Failed login to SMC.");
                     record(step, _output);
@@ -703,8 +702,8 @@ namespace TM2Base
             vsf.scopeControl1.scopeControlPanel1.ChannelControl2.activateChannel(true);
 
             _output = "vScope - Invoke [Reset] and hit [Scale All]";
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.03, 0.3, 0.03, ScopeControl.AXIS_EFFECTED.BOTH_AXES, 0);
-            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.0002, 0.3, 0.0002, ScopeControl.AXIS_EFFECTED.BOTH_AXES, 1);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.03, 0.3, 0.03, ScopeControl.AXIS_EFFECTED.X_AND_Y, 0);
+            vsf.scopeControl1.CalcBestPreFitForAllChannels(0, -0.0002, 0.3, 0.0002, ScopeControl.AXIS_EFFECTED.X_AND_Y, 1);
             record(step, _output);
 
             record(step, "Main - Open Function Generator");
@@ -750,7 +749,7 @@ namespace TM2Base
             {
                 if (WaitForDataCollection(ref vsf, 5, 2))
                 {
-                    vsf.scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.BOTH_AXES);
+                    vsf.scopeControl1.CalcBestFitForAllChannels(ScopeControl.AXIS_EFFECTED.X_AND_Y);
                     _output = "Complete";
                     bool isBatchModeOn = true;
                     vsf.tsBtnExportClick(vsf, isBatchModeOn);

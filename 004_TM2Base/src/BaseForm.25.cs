@@ -319,7 +319,7 @@ namespace TM2Base
             step = 1;
             // Only when talking to the SMC over TCP is a login required first; a failed login
             // records step 1 and aborts before anything is parked or changed.
-            if (isUseTcpToSmc && BELVOLIO.EI.SPK_LoginSMC() != BELVOLIO.TM2ENGINE_RC.S_OK)
+            if (isUseTcpToSmc && BELVOLIO.EI.SPK_LoginSMC() != BELVOLIO.TM2ENGINE_RC.SUCCESS)
             {
                 reportText = string.Format("ERROR -- Failed login to SMC.");
                 record(step, reportText);
@@ -420,7 +420,7 @@ namespace TM2Base
                         // The result is only recorded; a rejected command does not stop the
                         // sequence.
                         BELVOLIO.SPK_RC rc1 = SendNewEncoderPDValues();
-                        reportText = (rc1 == BELVOLIO.SPK_RC.Accept_Command) ?
+                        reportText = (rc1 == BELVOLIO.SPK_RC.SPK_OPERATION_OK) ?
                                 reportText + "Success" : reportText + "Failed: " + rc1.ToString();
                         record(step, reportText);
                         break;

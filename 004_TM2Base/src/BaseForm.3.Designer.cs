@@ -1,4 +1,3 @@
-using DevStuff;
 using TM2Base.Properties;
 
 

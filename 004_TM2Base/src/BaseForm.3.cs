@@ -7,9 +7,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Renbetix.ECUtils;
 
-using Renbetix.Broadcast;
 
 using ProgressBar;
 using BELVOLIO;
@@ -163,7 +161,7 @@ namespace TM2Base
             // poll has values to compare against.
             for (int i = 0; i < 16; i++)
             {
-                _listOfBoardStatuses_Saved.Add(SPK_RC.OK);
+                _listOfBoardStatuses_Saved.Add(SPK_RC.SPK_OPERATION_OK);
                 _listOfServoStates_Saved.Add(100u);
             }
 
@@ -287,7 +285,7 @@ namespace TM2Base
         /// <param name="e">Event arguments</param>
         void tmrMain_Tick(object sender, EventArgs e)
         {
-            tsmiRetrieveTuneMaster.Enabled = (bConnected && !IsAdapterBoard(this.currGsbLocIndex));
+            tsmiRetrieveTuneMaster.Enabled = (bConnected && !IsAdapterBoard(currGsbLocIndex));
 
             // The menu item above is set before this check, so it may touch a disposed form once.
             if (this.IsDisposed) return;
@@ -378,13 +376,13 @@ namespace TM2Base
             uint ulPrevHandle = 0;
             int iPrevSel = -1;
 
-            if (syncDomainsReported == SyncDomainsReported.FOUND)
+            if (syncDomainsReported == SyncDomainsReported.ADDED)
             {
                 syncDomainsReported = SyncDomainsReported.NO_CHANGE;
 
                 rc = GetSyncDomains();
 
-                if (rc == SPK_RC.OK && nSyncDomains > 0)
+                if (rc == SPK_RC.SPK_OPERATION_OK && nSyncDomains > 0)
                 {
                     bool bCurrSyncDomainNotFound = true;
                     if (cbSyncDomain.SelectedIndex >= 0)
@@ -460,7 +458,7 @@ namespace TM2Base
 
                     bConnected = true;
                 }
-                else if (rc == SPK_RC.BC_ERROR_NO_SERVICES)
+                else if (rc == SPK_RC.SPK_SYSTEM_ERROR)
                 {
                     isUserExit = false;
                     this.Close();
@@ -468,7 +466,7 @@ namespace TM2Base
                     Environment.Exit(0);
                 }
             }
-            else if (syncDomainsReported == SyncDomainsReported.LOST && IsAutoReConnectEnabled && GetSyncDomains() == SPK_RC.OK)
+            else if (syncDomainsReported == SyncDomainsReported.LOST && IsAutoReConnectEnabled && GetSyncDomains() == SPK_RC.SPK_OPERATION_OK)
             {
                 if (nSyncDomains > 0)
                 {

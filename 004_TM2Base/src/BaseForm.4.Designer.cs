@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using TM2CustomControls;
-using ProgressBarEx;
 using ZedGraph;
-using Cti.Broadcast;
 using TM2Common;
 
 

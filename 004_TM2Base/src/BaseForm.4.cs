@@ -128,9 +128,9 @@ namespace TM2Base
 
             FileInfo fi = null;
 
-            // The save prompt and the reload check run only in BASE mode. fi stays null in every
+            // The save prompt and the reload check run only in DEVELOPMENT mode. fi stays null in every
             // other case, which also skips the timestamp comparison below.
-            if (ProgramName == ProgramType.BASE)
+            if (ProgramName == ProgramType.DEVELOPMENT)
             {
                 //If file loaded and changes made through this program.
                 if (BaseForm.IsFileLoaded && this.IsFileDirty)
@@ -410,9 +410,9 @@ namespace TM2Base
 
             int axisIndex = _listOfReassignedIndex[currGsbLocIndex];
             int index = -1;
-            // PRODUCTION and BASE take the index straight from the advanced-params combo box.
+            // PRODUCTION and DEVELOPMENT take the index straight from the advanced-params combo box.
             // SUPPORT looks the name up in the axis's target list instead.
-            if (ProgramName == ProgramType.PRODUCTION || ProgramName == ProgramType.BASE)
+            if (ProgramName == ProgramType.PRODUCTION || ProgramName == ProgramType.DEVELOPMENT)
             {
                 index = cbAPTarget.SelectedIndex;
             }
@@ -450,7 +450,7 @@ namespace TM2Base
             _listOfCurrentTunes[currGsbLocIndex] = selectedTune; //For the BodePlot xml file.
             SendTargetTune(axisIndex, index, selectedTune);
 
-            if (ProgramName == ProgramType.BASE)
+            if (ProgramName == ProgramType.DEVELOPMENT)
             {
                 UpdateBodePlot(axisIndex, index);   
             }
@@ -531,9 +531,9 @@ namespace TM2Base
         private void btnLoadPDfromDSP_Click(object sender, EventArgs e)
         {
             int axisIndex = _listOfReassignedIndex[currGsbLocIndex];
-            // rc stays ERROR when the detector type is null, so that case is reported as a failed
+            // rc stays SPK_OPERATION_FAILED when the detector type is null, so that case is reported as a failed
             // read.
-            SPK_RC rc = SPK_RC.ERROR;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_FAILED;
 
             if (Tunemaster.Axis[axisIndex].Motor.PositionDetector.type != null)
             {
@@ -550,12 +550,12 @@ namespace TM2Base
             }
             
             string message = Tunemaster.Axis[axisIndex].Motor.PositionDetector.type + " from DSP: " + rc + ".";
-            if (rc == SPK_RC.NONE)
+            if (rc == SPK_RC.SPK_OPERATION_OK)
             {
                 message = "Successfully Read " + message;
                 int selectedIndex = cbAPTarget.SelectedIndex;
                 // The controls are refreshed from the read-back config only when the read returns
-                // NONE.
+                // SPK_OPERATION_OK.
                 UpdateAdvParamsControls(axisIndex, selectedIndex);
             }
             else
@@ -737,7 +737,7 @@ namespace TM2Base
             XMLwrapper.XML xml = new XMLwrapper.XML();
             // The label text is used as the path as is. This assumes no "*" dirty marker is
             // present when saving.
-            if (xml.SaveTuneMaster(this.tsRtbFilename.Text, Tunemaster) == TM2ENGINE_RC.OK)
+            if (xml.SaveTuneMaster(this.tsRtbFilename.Text, Tunemaster) == TM2ENGINE_RC.SUCCESS)
             {
                 // On success the saved copy becomes the new baseline for dirty detection, and undo
                 // history is cleared because it refers to changes that are now written.
@@ -774,7 +774,7 @@ namespace TM2Base
             XMLwrapper.XML xml = new XMLwrapper.XML();
             // A cancelled or failed Save As changes nothing: the filename, the save directory and
             // the undo stack all stay as they were.
-            if (xml.SaveTuneMasterAs(out filename, Tunemaster) == TM2ENGINE_RC.OK)
+            if (xml.SaveTuneMasterAs(out filename, Tunemaster) == TM2ENGINE_RC.SUCCESS)
             {
                 DeepClone_TM(ref OriginalTunemaster, Tunemaster);
                 this.Undo.Clear();
@@ -1121,9 +1121,9 @@ namespace TM2Base
             String message = String.Empty;
             StatusMsg("Getting Bridge Status... ");
             // Bridge status is filled in by reference, and its counters are reported only when the
-            // call returns NONE.
+            // call returns SPK_OPERATION_OK.
             rc = EI.SPK_GetBridgeStatus(ref bs); 
-            if (rc == SPK_RC.NONE)
+            if (rc == SPK_RC.SPK_OPERATION_OK)
             {
                 message = "Success. InFifoCount = " + bs.InFifoCount + 
                     ", OutFifoCount = " + bs.OutFifoCount + 

@@ -10,18 +10,12 @@ using System.Xml.Serialization;
 
 using MethodInvoker = System.Windows.Forms.MethodInvoker;
 
-using ECUtils;   // ECInfoInterface
-using ECUtils.Comm;  // ECInfoInterface
 
-using Cti.Broadcast;    // Broadcast_Channel
-using Cti.Broadcast.XML; // Broadcast_Channel.Message
 
 using TM2SharedClasses;
 using VScope;  // VP
-using Common_Utilities;
 using BELVOLIO;
 using TM2Common;
-using TreeListView;
 
 #endregion
 
@@ -32,7 +26,7 @@ namespace TM2Base {
 
         /// <summary>
         /// Reads the saved TuneMaster file from board flash at currGsbLoc, rewrites its embedded
-        /// &lt;file_name&gt; to the local save path, saves it and loads it. Returns SPK_SUCCESS
+        /// &lt;file_name&gt; to the local save path, saves it and loads it. Returns SPK_OPERATION_OK
         /// without reading when the user declines or cancels the dirty-file prompt.
         /// </summary>
         protected SPK_RC RetrieveTuneMasterFile(bool bOfferSaveAs) {
@@ -47,7 +41,7 @@ namespace TM2Base {
                     dlgResult = notification.ShowDialog();
                     notification.Dispose();
                     if (dlgResult != DialogResult.Yes)
-                        return SPK_RC.SPK_SUCCESS;
+                        return SPK_RC.SPK_OPERATION_OK;
 
                 } else {
                     sMessage = "The TuneMaster data has changed and will\nbe replaced, do you want to save it?";
@@ -55,7 +49,7 @@ namespace TM2Base {
                     dlgResult = notification.ShowDialog();
                     notification.Dispose();
                     if (dlgResult == DialogResult.Cancel)
-                        return SPK_RC.SPK_SUCCESS;
+                        return SPK_RC.SPK_OPERATION_OK;
 
                     // Yes saves through the toolbar button before the board data replaces the
                     // current file; No goes on and discards the changes.
@@ -81,7 +75,7 @@ namespace TM2Base {
             while (isTMRetrieveInProgress) {
                 Application.DoEvents();
             }
-            string resultMsg = rc == SPK_RC.SPK_SUCCESS ? "Success" : "Failed: " + rc;
+            string resultMsg = rc == SPK_RC.SPK_OPERATION_OK ? "Success" : "Failed: " + rc;
             StatusMsg(resultMsg + CRLF);
             if (readTmThread != null)
                 readTmThread = null;
@@ -90,7 +84,7 @@ namespace TM2Base {
 
             #endregion
 
-            if (rc == SPK_RC.SPK_SUCCESS) {
+            if (rc == SPK_RC.SPK_OPERATION_OK) {
                 // The buffer is released once copied, since a retrieve can hold up to 64 KB.
                 string sData = retrievedBuffer.ToString();
                 retrievedBuffer = null;
@@ -127,7 +121,7 @@ namespace TM2Base {
 
                         sName = GetSupportTMfilename();
 
-                    TM2ENGINE_RC fileRC = TM2ENGINE_RC.ERROR;
+                    TM2ENGINE_RC fileRC = TM2ENGINE_RC.FAILED;
                     if (bSaveRetrieve) {
                         try {
                             if (File.Exists(sName)) {
@@ -151,13 +145,13 @@ namespace TM2Base {
                         } catch {
                             StatusMsg("Trouble with file on path " + sName + ".\r\n");
                         }
-                        // A load failure or a file exception both leave fileRC at ERROR, so the
-                        // tuning groups are disabled and SPK_ERROR is returned.
+                        // A load failure or a file exception both leave fileRC at FAILED, so the
+                        // tuning groups are disabled and SPK_OPERATION_FAILED is returned.
                         if (fileRC != TM2ENGINE_RC.SUCCESS) {
-                            rc = SPK_RC.SPK_ERROR;
+                            rc = SPK_RC.SPK_OPERATION_FAILED;
                             EnableTabs(false);
                             gbTunes.Enabled = false;
-                        } // if problem with file, SPK_ERROR.
+                        } // if problem with file, SPK_OPERATION_FAILED.
                     } // if navigated ok.
                 } else {
                     MessageBox.Show("Cannot read from Board." +
@@ -274,7 +268,7 @@ namespace TM2Base {
         }
 
         private void tsmiGetSyncDomains_Click(object sender, EventArgs e) {
-            if (GetSyncDomains() == SPK_RC.SPK_SUCCESS)
+            if (GetSyncDomains() == SPK_RC.SPK_OPERATION_OK)
                 UpdateSyncDomainHandle();
         }
 
@@ -354,7 +348,7 @@ namespace TM2Base {
             dicOfStartupCmdChans = GetStartupCmdChannels();
 
             if (!bConnected) {
-                string s = "Device Not Connected: " + SPK_RC.SPK_ERROR_DEVICE_NOT_CONNECTED;
+                string s = "Device Not Connected: " + SPK_RC.SPK_NO_DEVICES;
                 StatusMsg(s + CRLF);
             }
 
@@ -729,7 +723,7 @@ namespace TM2Base {
             StatusMsg("Gsb Location " + currGsbLoc.ToString() + ", sending Encoder PD data... ");
             SPK_RC rcNew = SendNewEncoderPDValues();
 
-            sMsg = rcNew == SPK_RC.SPK_SUCCESS ? "Success " : "Failed: " + rcNew;
+            sMsg = rcNew == SPK_RC.SPK_OPERATION_OK ? "Success " : "Failed: " + rcNew;
             
             #endregion
 
@@ -738,7 +732,7 @@ namespace TM2Base {
                 // The wait time is max_iterations used as milliseconds, giving the scope time to
                 // show the new data before the best fit is drawn.
                 Thread.Sleep(max_iterations);
-                vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.PHASE_OFFSET_GAIN);
+                vsf.scopeControl1.CalcBestFitForAllChannels(VScope.ScopeControl.AXIS_EFFECTED.X_AND_Y);
             }
             #endregion
 

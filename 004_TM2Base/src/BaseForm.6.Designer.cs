@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 using System.Collections.Generic;
-using TM2Saved;
-using TS;
-using VCScope;
 namespace TM2Base
 {
     public partial class BaseForm : System.Windows.Forms.Form

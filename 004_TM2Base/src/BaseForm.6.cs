@@ -8,20 +8,12 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Cti.Broadcast;
-using Cti.ECUtils;
-using Cti.Xml;
-using MatrixSpyLib;
-using NCommon;
-using Servo;
 using BELVOLIO;
-using TM2base;
 using TM2Base.Properties;
 using TM2Common;
 using TM2CustomControls;
 using TM2SharedClasses;
 using File = System.IO.File;
-using Version = Servo.Version;
 
 namespace TM2Base
 {
@@ -222,7 +214,7 @@ namespace TM2Base
 
             // On failure the same message is kept, with its verb changed, so the log still shows
             // both names.
-            if (rc != SPK_RC.NO_ERRORS)
+            if (rc != SPK_RC.SPK_OPERATION_OK)
             {
               // Not successful.
               prompt = prompt.Replace("Changed", "Failed to change");

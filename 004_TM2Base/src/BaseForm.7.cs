@@ -84,7 +84,7 @@ namespace TM2Base
                 SPK_RC rc = SendNewEncoderPDValues();
                 // The status line is built in two parts. The first StatusMsg leaves the line open,
                 // and this one ends it with the result code.
-                StatusMsg((rc == SPK_RC.SPK_RC_SUCCESS) ? "Success\r\n" : "Failed: " + rc + CRLF);
+                StatusMsg((rc == SPK_RC.SPK_OPERATION_OK) ? "Success\r\n" : "Failed: " + rc + CRLF);
             }
         }//end method EncoderPDControl_ValueChangedByUser()
 
@@ -112,7 +112,7 @@ namespace TM2Base
 
                 PushUndoObjectOntoStack("AnalogPD", index, 0, strNumChangedMessage);
                 SPK_RC rc = SendNewAnalogPDValues();
-                StatusMsg((rc == SPK_RC.SPK_RC_SUCCESS) ? "Success\r\n" : "Failed: " + rc + CRLF);
+                StatusMsg((rc == SPK_RC.SPK_OPERATION_OK) ? "Success\r\n" : "Failed: " + rc + CRLF);
             }
         }// end method AnalogPDControl_ValueChangedByUser()
 
@@ -337,7 +337,7 @@ namespace TM2Base
 
             SPK_RC rc = EI.SendMsg_Set_CmdChan(index, switchedCmdChan);
 
-            if (rc != SPK_RC.SPK_RC_SUCCESS)
+            if (rc != SPK_RC.SPK_OPERATION_OK)
             {
                 strSwitchCmdChanMessage = strSwitchCmdChanMessage.Replace("Changed", "Failed to change");
                 strSwitchCmdChanMessage += " rc = " + rc;
@@ -485,7 +485,7 @@ namespace TM2Base
                     lblAPSelectOverlay.Visible = lblTPSelectOverlay.Visible = true;
                     TuningKnobsEnabledState(false);
                     targetIndex = cbAPTarget.SelectedIndex;
-                    if (ProgramName == ProgramType.TWEAKER)
+                    if (ProgramName == ProgramType.DEVELOPMENT)
                     {
                         EraseBodePlots();
                     }
@@ -508,7 +508,7 @@ namespace TM2Base
                         cbAPTarget.IsBypassSelectedIndexChanged = cbTPTarget.IsBypassSelectedIndexChanged = false;
                     }
                     targetIndex = cbAPTarget.SelectedIndex;
-                    if (ProgramName == ProgramType.TWEAKER)
+                    if (ProgramName == ProgramType.DEVELOPMENT)
                     {
                         gbBodePlot.Enabled = true;
                         SetPlotWindowColors(Color.Black, Color.White, Color.Black, Color.Yellow);
@@ -543,7 +543,7 @@ namespace TM2Base
             }
             else
             {
-                if (ProgramName == ProgramType.TWEAKER)
+                if (ProgramName == ProgramType.DEVELOPMENT)
                 {
                     EraseBodePlots();
                 }
@@ -735,9 +735,9 @@ namespace TM2Base
             Dictionary<string, bool> isPlottingType = sender as Dictionary<string, bool>;
             bool isPlottingAll = (isPlottingType == null);
             int nGsbLocsToBatchRun = 0;
-            if (ProgramName == ProgramType.TWEAKER || ProgramName == ProgramType.SUPPORT)
+            if (ProgramName == ProgramType.DEVELOPMENT || ProgramName == ProgramType.SUPPORT)
             {
-                // In TWEAKER and SUPPORT, the location menu is built the first time it is used.
+                // In DEVELOPMENT and SUPPORT, the location menu is built the first time it is used.
                 if (cmsBtnBatchRun.Items.Count == 0)
                 {
                     CreateBatchRunContextMenu();
@@ -765,7 +765,7 @@ namespace TM2Base
 
             // Login is attempted only when TCP to SMC is in use. The short circuit skips it
             // otherwise.
-            if (isUseTcpToSmc && EI.SPK_LoginSMC() != TM2ENGINE_RC.TM2ENGINE_RC_SUCCESS)
+            if (isUseTcpToSmc && EI.SPK_LoginSMC() != TM2ENGINE_RC.SUCCESS)
             {
                 string strMsg = string.Format("ERROR -- Failed login to SMC.");
                 Notification n = new Notification("Error", strMsg, 0, Notification.BitmapType.Error, Location, Size, "OK", "");
@@ -788,7 +788,7 @@ namespace TM2Base
 
             string strFolderPath = Production_PlotsDir;
             // Plots go to a folder for each program, made by swapping "Production" in the path.
-            if (ProgramName == ProgramType.TWEAKER)
+            if (ProgramName == ProgramType.DEVELOPMENT)
             {
                 strFolderPath = strFolderPath.Replace("Production", "Development");
             }
@@ -1005,8 +1005,8 @@ namespace TM2Base
 			// The two role items are kept mutually exclusive. The callback ac receives true when
 			// super user mode is on.
 			tsmiSuperUser.Checked = !tsmiOperator.Checked;
-			if (this.ac != null)
-				this.ac(tsmiSuperUser.Checked);
+			if (ac != null)
+				ac(tsmiSuperUser.Checked);
             if (ProgramName == ProgramType.PRODUCTION)
             {
                 // In PRODUCTION, only super users see the scope group.
@@ -1018,8 +1018,8 @@ namespace TM2Base
 		{
 			tsmiSuperUser.Checked = !tsmiSuperUser.Checked;
   			tsmiOperator.Checked = !tsmiSuperUser.Checked;
-   			if (this.ac != null)
-				this.ac(tsmiSuperUser.Checked);
+   			if (ac != null)
+				ac(tsmiSuperUser.Checked);
             if (ProgramName == ProgramType.PRODUCTION)
             {
                 gbVScope.Visible = tsmiSuperUser.Checked;

@@ -1,19 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Cti.SharedClasses;
-using Aerotech.Ensemble;
 using ZedGraph;
-using Cti.AppCommon;
-using Cti.Broadcast;
-using Cti.DCMotorLibrary;
-using Cti.NotificationLibrary;
-using Cti.RobotLibrary;
-using Cti.ETKlibrary;
-using Cti.MotionSystemLibrary;
-using txr1000ns;
-using ATLIRA;
-using vscope;
 using TM2CustomControls;
 
 

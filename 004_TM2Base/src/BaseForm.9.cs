@@ -5,40 +5,11 @@ using System.Windows.Forms;
 
 using TM2SharedClasses;
 using TM2Common;
-using ECUtils;
 
 namespace TM2Base
 {
     public partial class BaseForm : Form
     {
-    #region COMPONENTS
-
-        #region Controls
-        // This area defines the forms controls
-
-        // Current Sensor control.
-            
-        // Current Sensor Hardware Setup group box.
-        private System.Windows.Forms.GroupBox groupCurrentSensor;
-        /// <summary>
-        /// Laid out inside groupCurrentSensor by InitializeComponentPart9.
-        /// </summary>
-        private TM2CustomControls.NumericUpDownEx nudCurSenseFBCompB;
-        private System.Windows.Forms.Label lblXOverOffset;
-        private TM2CustomControls.NumericUpDownEx nudCurSenseFBCompA;
-        private System.Windows.Forms.Label lblXOverGain;
-        private TM2CustomControls.NumericUpDownEx nudCurSenseGainMatchB;
-        private TM2CustomControls.NumericUpDownEx nudCurSenseGainMatchA;
-        private TM2CustomControls.NumericUpDownEx nudCurSenseXoverOffset;
-        private TM2CustomControls.NumericUpDownEx nudCurSenseXoverGain;
-        private System.Windows.Forms.Label lblGainMatchA;
-        private System.Windows.Forms.Label lblGainMatchB;
-        private System.Windows.Forms.Label lblFBCompB;
-        private System.Windows.Forms.Label lblFBCompA;
-
-        #endregion
-
-    #endregion
 
 
 

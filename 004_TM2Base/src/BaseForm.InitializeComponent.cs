@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
-using Cti.Broadcast;
-using Cti.ECUtils;
 using BELVOLIO;
 using TM2CustomControls;
 using TM2SharedClasses;

@@ -9,7 +9,6 @@ using BELVOLIO;
 using TM2Common;
 using TM2CustomControls;
 using TM2SharedClasses;
-using ZedGraph;
 
 using VScope;
 
@@ -232,28 +231,27 @@ namespace TM2Base
         /// This field is used to change the appearance of the displayed 'images' by setting its
         /// value to different theme.
         /// </summary>
-        public static Theme DisplayTheme = Theme.Current;
+        public static Theme DisplayTheme = GetTheme();
 
         /// <summary>
         /// The value of the current theme is available through this field. 
         /// This field's information is used by all Forms that are displayed on screen.
         /// </summary>
-        readonly Image LED_Green = DisplayTheme.LedDarkGreen;
+        readonly Image LED_Green = global::TM2Base.Properties.Resources.LED_Green;
         /// <summary>
-        /// Field initializers run before the constructor and read DisplayTheme at that moment.
-        /// Changing DisplayTheme later does not change the images of a form that already exists.
+        /// Field initializers run before the constructor, which assigns the same project
+        /// resources again.
         /// </summary>
-        readonly Image LED_Yellow = DisplayTheme.LedDarkYellow;
-        readonly Image LED_Red = DisplayTheme.LedDarkRed;
+        readonly Image LED_Yellow = global::TM2Base.Properties.Resources.LED_Yellow;
+        readonly Image LED_Red = global::TM2Base.Properties.Resources.LED_Red;
         /// <summary>
-        /// Taken from the project resources rather than from the theme, so this image does not
-        /// follow a theme change.
+        /// Taken from the project resources, as are the other images.
         /// </summary>
-        readonly Image LED_DarkRed = global::TM2Base.Properties.Resources.LED_Small_Dark_Red;
-        readonly Image LED_DarkGray = DisplayTheme.LedDarkGray;
-        readonly Image LED_DarkGreen = DisplayTheme.LedDarkGreen;
-        readonly Image Disconnected_1 = DisplayTheme.Disconnected_1;
-        readonly Image Disconnected_2 = DisplayTheme.Disconnected_2;
+        readonly Image LED_DarkRed = global::TM2Base.Properties.Resources.LED_DarkRed;
+        readonly Image LED_DarkGray = global::TM2Base.Properties.Resources.LED_DarkGray;
+        readonly Image LED_DarkGreen = global::TM2Base.Properties.Resources.LED_DarkGreen;
+        readonly Image Disconnected_1 = global::TM2Base.Properties.Resources.Disconnected_1;
+        readonly Image Disconnected_2 = global::TM2Base.Properties.Resources.Disconnected_2;
 
         /// <summary>
         /// Tool windows are created when first needed and are null until then.
@@ -271,8 +269,8 @@ namespace TM2Base
         /// <summary>
         /// Return codes from the last engine and scan pack calls. Both start as success.
         /// </summary>
-        private BELVOLIO.TM2ENGINE_RC rc_tm2 = BELVOLIO.TM2ENGINE_RC.ERR_OK;
-        private BELVOLIO.SPK_RC rc = BELVOLIO.SPK_RC.SPK_RC_OK;
+        private BELVOLIO.TM2ENGINE_RC rc_tm2 = BELVOLIO.TM2ENGINE_RC.SUCCESS;
+        private BELVOLIO.SPK_RC rc = BELVOLIO.SPK_RC.SPK_OPERATION_OK;
         /// <summary>
         /// Mouse-down flags that track a press on each picture-button, so that a release only acts
         /// on a press that began on the same control.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using Cti.Utilities;
 using ProgressBar;
 
 namespace TM2Base

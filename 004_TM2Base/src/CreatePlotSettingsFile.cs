@@ -10,7 +10,6 @@ using System.IO;
 using BELVOLIO;
 using TM2CustomControls;
 using TM2SharedClasses;
-using TM2Base.Control_Files;
 using TM2Common;
 
 namespace TM2Base
@@ -1490,7 +1489,7 @@ namespace TM2Base
             var util = new Utilities();
             var wd = BaseForm.Production_WorkingDir;
 
-            if(BaseForm.ProgramName == PROGRAM_NAME.Development)
+            if(BaseForm.ProgramName == BaseForm.ProgramType.DEVELOPMENT)
                 wd = wd.Replace("Production", "Development");
 
             var filepath = wd + "\\PlotSettings-1.txt";

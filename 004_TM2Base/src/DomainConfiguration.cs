@@ -86,7 +86,7 @@ namespace TM2Base
         /// </summary>
         StringBuilder retrievedBuffer = new StringBuilder(32768);
         string xmlFileName = string.Empty;
-        SPK_RC spk_rc = SPK_RC.SPK_SUCCESS;
+        SPK_RC spk_rc = SPK_RC.SPK_OPERATION_OK;
 
         public enum L2DomCfgBkgrdProcessType
         {
@@ -422,7 +422,7 @@ namespace TM2Base
                 // reset copy.
                 RetCode.RC rc = LoadFile(tsRtbFile.Text, prevFilename, tlvTreeView, ColorBG, ckbxExpand);
 
-                if (rc == RetCode.RC.RC_SUCCESS)
+                if (rc == RetCode.RC.SUCCESS)
                 {
                     tsBtnSave.Enabled = tsBtnSaveAs.Enabled = tsBtnFlashSave.Enabled = true;
                     tsRtbFile.ForeColor = (BaseForm.ProgramName == BaseForm.ProgramType.PRODUCTION) ?
@@ -462,7 +462,7 @@ namespace TM2Base
             // requested file is still returned.
             RetCode.RC rc = FillTreesByFilename(filename, tlv, colorValueBG);
 
-            if (rc == RetCode.RC.RC_SUCCESS)
+            if (rc == RetCode.RC.SUCCESS)
             {
                 tlv.Items[1].Expand();
                 ckbx.Visible = true;
@@ -488,7 +488,7 @@ namespace TM2Base
             }
 
             RetCode.RC rc = OpenFile(tsRtbFile, tlvTreeView, ColorBG, tsBtnReset, ckbxExpand, ref LoadFilename);
-            if (rc == RetCode.RC.RC_SUCCESS)
+            if (rc == RetCode.RC.SUCCESS)
             {
                 tsBtnSave.Enabled = tsBtnSaveAs.Enabled = tsBtnFlashSave.Enabled = true;
                 CreateResetFile();
@@ -516,14 +516,14 @@ namespace TM2Base
 
             bool success = ut.GetFileName(Text, "XML", initDir, ref restoreCurrFile);
 
-            RetCode.RC rcOpen = RetCode.RC.RC_FAILURE;
+            RetCode.RC rcOpen = RetCode.RC.FAILED;
 
             if (success)
             {
                 // On success the tree shows the new file. On failure the tree has been cleared, so
                 // the previously saved load file is reloaded to avoid leaving an empty view.
                 rcOpen = FillTreesByFilename(restoreCurrFile, tlv, colorValueBG);
-                if (rcOpen == RetCode.RC.RC_SUCCESS)
+                if (rcOpen == RetCode.RC.SUCCESS)
                 {
                     // New file loaded successfully
                     LoadFilename = tsRtb.Text = restoreCurrFile;
@@ -539,7 +539,7 @@ namespace TM2Base
                     {
                         rcOpen = FillTreesByFilename(restoreCurrFile, tlv, colorValueBG);
 
-                        if (rcOpen == RetCode.RC.RC_SUCCESS)
+                        if (rcOpen == RetCode.RC.SUCCESS)
                         {
                             // Restore the GUI to the previously loaded file
                             LoadFilename = tsRtb.Text = restoreCurrFile;
@@ -663,7 +663,7 @@ namespace TM2Base
                 if(xmlReader != null)
                     xmlReader.Close();
 
-                return RetCode.RC.RC_FAILURE;
+                return RetCode.RC.FAILED;
             }
             tlv.EndUpdate();
             xmlReader.Close();
@@ -680,9 +680,9 @@ namespace TM2Base
             }
 
             if (tlv.Items.Count > 0)
-                return RetCode.RC.RC_SUCCESS;
+                return RetCode.RC.SUCCESS;
             else
-                return RetCode.RC.RC_FAILURE;
+                return RetCode.RC.FAILED;
         }
 
         void FillTreesByLine(XmlTextReader reader, TreeListViewItem tlvi, Color colorValueBG)
@@ -1100,7 +1100,7 @@ namespace TM2Base
                 dc.Device[i].ConfigReset[1] = start++;
                 dc.Device[i].MOFOffset = start++;
             }
-            return SPK_RC.SPK_SUCCESS;
+            return SPK_RC.SPK_OPERATION_OK;
         }
 
 
@@ -1152,7 +1152,7 @@ namespace TM2Base
             // DomCfg is filled from the file here, and its revision is checked before it is sent.
             TM2ENGINE_RC rc = BELVOLIO.EI.Read_DomainConfig(xmlFileName, ref DomCfg);
             
-            if (rc == TM2ENGINE_RC.TM2ENGINE_RC_FAILURE)
+            if (rc == TM2ENGINE_RC.FAILED)
             {
                 BaseForm.NotifyError("Error", "Failed Reading data from file " + xmlFileName, Location, Size);
                 return;
@@ -1301,7 +1301,7 @@ namespace TM2Base
         {
             CleanupBackgroundRun();
 
-            if (spk_rc != SPK_RC.SPK_SUCCESS)
+            if (spk_rc != SPK_RC.SPK_OPERATION_OK)
             {
                 string err = string.Empty;
                 string spkErr = string.Empty;
@@ -1310,16 +1310,16 @@ namespace TM2Base
                 // the code name.
                 switch (spk_rc)
                 {
-                    case SPK_RC.SPK_BAD_RESPONSE_SIZE:
+                    case SPK_RC.SPK_BUFFER_PROVIDED_TOO_SMALL:
                         spkErr = "The size specified is too long to read";
                         break;
-                    case SPK_RC.SPK_BAD_SEND_DATA_SIZE:
+                    case SPK_RC.SPK_MESSAGE_TOO_LARGE:
                         spkErr = "The size specified is too long to write";
                         break;
-                    case SPK_RC.SPK_SIZE_MISMATCH:
+                    case SPK_RC.SPK_MESSAGE_RESPONSE_ERROR:
                         spkErr = "Mismatch in expected byte size";
                         break;
-                    case SPK_RC.SPK_FAILED_TO_SEND_MSG:
+                    case SPK_RC.SPK_DEVICE_WRITE_DATA_ERROR:
                         spkErr = "Failed to send the Message";
                         break;
                 }
@@ -1367,8 +1367,8 @@ namespace TM2Base
                 if (isFileReadOnly(fileToOpen))
                     return;
 
-                TM2ENGINE_RC rc = BELVOLIO.EI.Write_DomainConfig(fileToOpen, ref DomCfg);
-                if (rc == TM2ENGINE_RC.TM2ENGINE_RC_FAILURE)
+                TM2ENGINE_RC te_rc = BELVOLIO.EI.Write_DomainConfig(fileToOpen, ref DomCfg);
+                if (te_rc == TM2ENGINE_RC.FAILED)
                 {
                     string tmpErr = string.Format("Failed Saving Retrieved Domain Config Binary Structure to file {0}", fileToOpen);
                     BaseForm.NotifyError("Error", tmpErr, Location, Size);
@@ -1409,7 +1409,7 @@ namespace TM2Base
             // failure the previous file is shown again if it still exists.
             RetCode.RC rc = FillTreesByFilename(fileToOpen, tlvTreeView, ColorBG);
 
-            if (rc == RetCode.RC.RC_SUCCESS)
+            if (rc == RetCode.RC.SUCCESS)
             {
                 tsRtbFile.Text = fileToOpen;
                 tlvTreeView.Items[1].Expand();
@@ -1430,7 +1430,7 @@ namespace TM2Base
             }
 
             // Remembered folders and file are updated only when the retrieved file loaded.
-            if (rc == RetCode.RC.RC_SUCCESS)
+            if (rc == RetCode.RC.SUCCESS)
             {
                 // Save as the last used directory
                 Properties.Settings.Default.DomainConfiguration_SaveAsDir = tsRtbFile.Text.Remove(tsRtbFile.Text.LastIndexOf("\\"));

@@ -80,7 +80,7 @@ namespace TM2Base
 
          SPK_RC rc = EI.SendMsg_Get_SyncDomainName(GsbLoc, text);
          // On any code other than RC_OK the buffer is ignored and the box is cleared.
-         if(rc != SPK_RC.RC_OK)
+         if(rc != SPK_RC.SPK_OPERATION_OK)
          {
             rtbSyncDomainName.Text = string.Empty;
             return;
@@ -101,7 +101,7 @@ namespace TM2Base
          rc_set = EI.SendMsg_Set_SyncDomainName(GsbLoc, text.Length, text);
 
          string Res = String.Empty;
-         if (rc_set == SPK_RC.RC_OK)
+         if (rc_set == SPK_RC.SPK_OPERATION_OK)
          {
             Res = "Saved OK";
             MessageBox.Show("Sync Domain changed successfully to " + text + ".\nRecycle the Power for the name change take effect", "Sync Domain Name Change", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -484,7 +484,7 @@ namespace TM2Base
                 const int maxProbes = 64;
                 Probe_exhaustive_setting_t[] pSettings = new Probe_exhaustive_setting_t[maxProbes / 8];
                 TM2ENGINE_RC rc = EI.ProbeMonitor_GetTotalProbesFromImage(pSettings, maxProbes, ref numProbes);
-                if (rc != TM2ENGINE_RC.TM2_OK)
+                if (rc != TM2ENGINE_RC.SUCCESS)
                     return false;
                 // Marked as applied once the probe list is read. A failure later in this method
                 // leaves it marked.
@@ -502,7 +502,7 @@ namespace TM2Base
                     if (gsbLoc_u == this.currGsbLoc) continue;
 
                     // set command channel (comm setting)
-                    if (EI.SendMsg_Set_CmdChan(gsbLoc_u, pAxisNum) != SPK_RC.PASSED)
+                    if (EI.SendMsg_Set_CmdChan(gsbLoc_u, pAxisNum) != SPK_RC.SPK_OPERATION_OK)
                         return false;
 
                     //select the axis for each GSB hop (current setting) 
@@ -515,7 +515,7 @@ namespace TM2Base
                     }
                 }
                 // Writes back the full probe list with the enable flags changed above.
-                if (EI.ProbeMonitor_SetDesiredProbes(numProbes, pSettings) != TM2ENGINE_RC.TM2_OK)
+                if (EI.ProbeMonitor_SetDesiredProbes(numProbes, pSettings) != TM2ENGINE_RC.SUCCESS)
                     return false;
            }
             return true;

@@ -331,7 +331,7 @@ namespace TM2Base
                     int sampleCount = 0;
                     // The sample count is queried when the queued update runs, not when the event
                     // was raised.
-                    EI.ProbeMonitor_SamplesInBuffer(out sampleCount);
+                    EI.ProbeMonitor_SamplesInBuffer(ref sampleCount);
 
                     tsslFuncGen2.Text = string.Format(
                         "Buffer: {0}, Samples: {1}",
@@ -441,7 +441,7 @@ namespace TM2Base
             {
                 this.UpdateRunGCXButton();
                 int sampleCount = 0;
-                EI.ProbeMonitor_SamplesInBuffer(out sampleCount);
+                EI.ProbeMonitor_SamplesInBuffer(ref sampleCount);
                 tsslFuncGen2.Text = String.Format("Job complete. Samples Count: {0}", sampleCount.ToString()); 
                 // Schedules the next repeat in TickCount milliseconds. Example: TickCount 100000
                 // and a delay of 5000 give 105000. tmrRepeat_Tick starts the next run on the first
@@ -687,7 +687,7 @@ namespace TM2Base
                 // Login is attempted each time the form becomes visible while TCP is in use. A
                 // failure only shows a notice, and the form stays usable.
                 TM2ENGINE_RC ret = EI.SPK_LoginSMC();
-                if (ret != TM2ENGINE_RC.TM2ENGINE_RC_OK)
+                if (ret != TM2ENGINE_RC.SUCCESS)
                 {
                     string info = "Can not login SMC. Job will not send to SMC";
                     Notification myInfo = new Notification("Info",
@@ -735,12 +735,12 @@ namespace TM2Base
         /// </summary>
         private void GetTransformMatrix()
         {
-            SPK_RC rc = SPK_RC.E_SPK_RC_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             float xSlope = 0f, ySlope = 0f;
             // The out parameters come back as x scale, x slope, y slope, y scale, x offset, y
             // offset. The two slopes are read but not kept.
-            rc = EI.SPK_GetXformMatrix(out xScale, out xSlope, out ySlope, out yScale, out xOffset, out yOffset);
-            if (rc == SPK_RC.E_SPK_RC_OK)
+            rc = EI.SPK_GetXformMatrix(ref xScale, ref xSlope, ref ySlope, ref yScale, ref xOffset, ref yOffset);
+            if (rc == SPK_RC.SPK_OPERATION_OK)
             {
                 nudXScale.Value = (decimal)xScale;
                 nudYScale.Value = (decimal)yScale;
@@ -760,11 +760,11 @@ namespace TM2Base
         /// </summary>
         private void SetTransformMatrix()
         {
-            SPK_RC rc = SPK_RC.E_SPK_RC_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             // The arguments use the same order as SPK_GetXformMatrix. Both slopes are sent as 0,
             // so any slope on the device is cleared by the first scale or offset edit.
             rc = EI.SPK_SetXformMatrix(xScale, 0, 0, yScale, xOffset, yOffset);
-            if (rc != SPK_RC.E_SPK_RC_OK)
+            if (rc != SPK_RC.SPK_OPERATION_OK)
             {
                 string t = "SPK_SetXformMatrix() failed. rc = " + rc;
                 BaseForm.NotifyError("Error", t, this.Location, this.Size);
@@ -921,7 +921,7 @@ namespace TM2Base
             this.Top = Properties.Settings.Default.FuncGen_Top;
 
             Point newPos = new Point();
-            if (Utilities.AdjustScreenPosition(Left, Top, Width, Height, out newPos))
+            if (Utilities.AdjustScreenPosition(Left, Top, Width, Height, ref newPos))
             {
                 this.Left = newPos.X;
                 this.Top = newPos.Y;

@@ -34,7 +34,7 @@ namespace TM2Base
         public BkgrdProcessType currentProcess; // Type of the current task
         BkgrdProcessType        _process;       // Task requested.
         public string FlashTarget = string.Empty;
-        public BaseForm.FlashStatus enumFlashStatus = BaseForm.FlashStatus.Idle;
+        public BaseForm.FlashStatus enumFlashStatus = BaseForm.FlashStatus.Flashing;
 
         public int PercentCompleted
         {
@@ -130,7 +130,7 @@ namespace TM2Base
                 // Send the new DSP firmware file.
                 rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, BaseForm.fpgaFile, BaseForm.niosFile, _fpga_err, BaseForm.boardRev);
 
-                if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+                if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
                 {
                     result = ("Success.");
                 }
@@ -154,26 +154,26 @@ namespace TM2Base
             case BkgrdProcessType.UpdateDSP:
                 rc = (SPK_RC) EI.SendMsg_UpdateDSP(BaseForm.currGsbLoc, BaseForm.dspFile, ref _errCode);
 
-                    if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+                    if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
                     {
                         // A transport-level success can still carry a device error in _errCode, so
                         // both must pass before the servo is reset.
-                        if (_errCode == (uint)TM2ENGINE_RC.E_SUCCESS) /* errCode == 0 */
+                        if (_errCode == (uint)TM2ENGINE_RC.SUCCESS) /* errCode == 0 */
                         {
                             result = "Success. DSP updated to version " + BaseForm.GetFirmwareVersion(BaseForm.FirmwareType.DSP) + ".\r\n" + BaseForm.indent + "Resetting Servo...";
                             // The reset is sent only after the DSP image was accepted; the log
                             // then gets "Success." or the failure code appended on the same line.
                             rc = (SPK_RC) EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref _errCode);
-                            if (rc == SPK_RC.e_SPK_OK)  //                           Ok because this isn't a TM2 Err)
+                            if (rc == SPK_RC.SPK_OPERATION_OK)  //                           Ok because this isn't a TM2 Err)
                             {
                                 result += "Success.";
                             }
                             else
                             {
                                 result += "Failed: " + rc;
-                                // _errCode is meaningful only for e_SPK_TM2_ERR, so it is logged
+                                // _errCode is meaningful only for SPK_TARGET_ERROR, so it is logged
                                 // for that code alone.
-                                if (rc == SPK_RC.e_SPK_TM2_ERR)
+                                if (rc == SPK_RC.SPK_TARGET_ERROR)
                                 {
                                     result += " errCode = " + _errCode;
                                 }
@@ -194,9 +194,9 @@ namespace TM2Base
 
             case BkgrdProcessType.ResetServo:
                 rc = (SPK_RC)EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref _errCode);
-                result = (rc == SPK_RC.e_SPK_OK) ? ("Success") : ("Failed: " + rc);  //                   Ok because this isn't a TM2 Err)
+                result = (rc == SPK_RC.SPK_OPERATION_OK) ? ("Success") : ("Failed: " + rc);  //                   Ok because this isn't a TM2 Err)
 
-                if (rc == SPK_RC.e_SPK_TM2_ERR)
+                if (rc == SPK_RC.SPK_TARGET_ERROR)
                 {
                     result += " errCode = " + _errCode;
                 }
@@ -448,7 +448,7 @@ namespace TM2Base
                                          ref CC,
                                          ref BaseForm.ServoParamsRecord, axis, slot);
 
-            if (rc == TM2ENGINE_RC.E_SUCCESS)
+            if (rc == TM2ENGINE_RC.SUCCESS)
             {
                 result = "OK.\n";
             }
@@ -471,7 +471,7 @@ namespace TM2Base
             Cfg_sys_type.tc_gain = 1.0F;
             Cfg_sys_type.spring_const= 0.0F;
             SPK_RC rc1 = (SPK_RC)EI.SendMsg_Set_SystemCfg(BaseForm.currGsbLoc, ref Cfg_sys_type);
-            if (rc1 == SPK_RC.e_SPK_OK)
+            if (rc1 == SPK_RC.SPK_OPERATION_OK)
             {
                 result += "OK.\n";
             }
@@ -479,21 +479,21 @@ namespace TM2Base
             {
                 result += "Failed: " + rc1 + ".\r\n";
                 // The local rc is set but never returned; the caller only sees the log text.
-                rc = TM2ENGINE_RC.E_COMM_ERROR;
+                rc = TM2ENGINE_RC.L2_UNABLE_TO_WRITE_TO_DEVICE;
                 return result;
             }
 
             result += ">>\t3) Sending Driver Data...";
             rc1 = (SPK_RC)EI.SendMsg_Set_DriverCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Driver.Cfg_driver_type);
 
-            if (rc1 == SPK_RC.e_SPK_OK)
+            if (rc1 == SPK_RC.SPK_OPERATION_OK)
             {
                 result += "OK.\n";
             }
             else
             {
                 result += "Failed: " + rc1 + ".\r\n";
-                rc = TM2ENGINE_RC.E_COMM_ERROR;
+                rc = TM2ENGINE_RC.L2_UNABLE_TO_WRITE_TO_DEVICE;
                 return result;
             }
 
@@ -504,14 +504,14 @@ namespace TM2Base
 
             rc1 = (SPK_RC)EI.SendMsg_Set_Target(BaseForm.currGsbLoc, tuneID, resetAxis, ref CC);
 
-            if (rc1 == SPK_RC.e_SPK_OK)
+            if (rc1 == SPK_RC.SPK_OPERATION_OK)
             {
                 result += "OK.\n";
             }
             else
             {
                 result += "Failed: " + rc1 + ".\r\n";
-                rc = TM2ENGINE_RC.E_COMM_ERROR;
+                rc = TM2ENGINE_RC.L2_UNABLE_TO_WRITE_TO_DEVICE;
                 return result;
             }
 
@@ -530,7 +530,7 @@ namespace TM2Base
             int slot    = BaseForm.jG;  // selected tune target Name Slot
             string result = string.Empty;
             string indent2 = string.Empty;
-            SPK_RC rc = SPK_RC.e_SPK_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             string strScaleCaption = string.Empty;
 
             // In all-targets mode the sub-steps get a four-space indent; FlashTargetAndTuneMaster
@@ -557,7 +557,7 @@ namespace TM2Base
             // the UI can show both states.
             ReportProgress();
             rc = EI.SendMsg_Flash_SystemCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Motor.Cfg_sys_type);
-            if (rc == SPK_RC.e_SPK_OK)                                                            //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)                                                            //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -578,7 +578,7 @@ namespace TM2Base
             ReportProgress();
             result += BaseForm.indent +indent2 + "Flashing " + caption + "...";
             rc = EI.SendMsg_Flash_DriverCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Driver.Cfg_driver_type);
-            if (rc ==  SPK_RC.e_SPK_OK)                         //                   Ok because this isn't a TM2 Err)
+            if (rc ==  SPK_RC.SPK_OPERATION_OK)                         //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -600,7 +600,7 @@ namespace TM2Base
                 // generation or communication failures.
                 for (int position = 0; position < total; position++)
                 {
-                    if (FlashOneTarget(axis, position, false, indent2, out strScaleCaption) != TM2ENGINE_RC.E_SUCCESS)
+                    if (FlashOneTarget(axis, position, false, indent2, out strScaleCaption) != TM2ENGINE_RC.SUCCESS)
                     {
                         count++;
                     }
@@ -632,7 +632,7 @@ namespace TM2Base
         /// </summary>
         string returnString(SPK_RC rc)
         {
-            if (rc == SPK_RC.e_SPK_OK)                          //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)                          //                   Ok because this isn't a TM2 Err)
             {
                 return "Success\r\n";
             }
@@ -667,7 +667,7 @@ namespace TM2Base
             if (slot == -1)
             {
                 retStr = BaseForm.indent + indent2 + "Flashing \"" + targetName + "\"...SKIPPED\r\n";
-                return TM2ENGINE_RC.E_SUCCESS;
+                return TM2ENGINE_RC.SUCCESS;
             }
             retStr += BaseForm.indent + indent2 + "Flashing \"" + targetName + "\" to Slot " + slot + "...Generating \"" + targetName + "\"...";
             TM2ENGINE_RC rc =
@@ -679,7 +679,7 @@ namespace TM2Base
                                              ref CC,
                                              ref SPT, i, j);
 
-            if (rc == TM2ENGINE_RC.E_SUCCESS)
+            if (rc == TM2ENGINE_RC.SUCCESS)
             {
                 retStr += "Success, ";
             }
@@ -698,7 +698,7 @@ namespace TM2Base
 
             SPK_RC rc1 = (SPK_RC)EI.SendMsg_Flash_Target(BaseForm.currGsbLoc, slot, ref CC, ref SPT);
 
-            if (rc1 ==  SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc1 ==  SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -711,16 +711,16 @@ namespace TM2Base
             retStr += returnString(rc1);
 
           
-            if (rc1 != SPK_RC.e_SPK_OK)  //   it's a comm error.  Ok because this isn't a TM2 Err)
+            if (rc1 != SPK_RC.SPK_OPERATION_OK)  //   it's a comm error.  Ok because this isn't a TM2 Err)
             {
-                return TM2ENGINE_RC.E_COMM_ERROR;
+                return TM2ENGINE_RC.L2_UNABLE_TO_WRITE_TO_DEVICE;
             }
             else
             {
                 string err_by_port = string.Empty;    // using "" but none are returned
                 retStr += err_by_port;
             }
-            return TM2ENGINE_RC.E_SUCCESS;
+            return TM2ENGINE_RC.SUCCESS;
        }
 
         private string Flash_Motor()
@@ -736,7 +736,7 @@ namespace TM2Base
             currentProcess = BkgrdProcessType.Flash_Motor;
             ReportProgress();
             SPK_RC rc = EI.SendMsg_Flash_SystemCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Motor.Cfg_sys_type);
-            if (rc == SPK_RC.e_SPK_OK)                          //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)                          //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -759,7 +759,7 @@ namespace TM2Base
             currentProcess = BkgrdProcessType.Flash_Driver;
             ReportProgress();
             SPK_RC rc = EI.SendMsg_Flash_DriverCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Driver.Cfg_driver_type);
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -775,7 +775,7 @@ namespace TM2Base
         {
             int axis = BaseForm.iG;
             string result;
-            SPK_RC rc = SPK_RC.e_SPK_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             // The detector type string selects the message: any type containing "Encoder" sends
             // the encoder config, anything else sends the analog config.
             string pdType = BaseForm.Tunemaster.Axis[axis].Motor.PositionDetector.type;
@@ -793,7 +793,7 @@ namespace TM2Base
             {
                 rc = EI.SendMsg_Flash_AnalogCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Motor.PositionDetector.Cfg_analog_pd_type);
             }
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -812,7 +812,7 @@ namespace TM2Base
         /// </summary>
         private string FlashTM()
         {
-            SPK_RC rc = SPK_RC.e_SPK_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             uint errCode = 0;;
             string result = string.Empty;
 
@@ -868,7 +868,7 @@ namespace TM2Base
             // the TuneMaster file is sent to the EC via the DLL.
              rc = (SPK_RC)EI.SendMsg_Flash_TuneMaster(BaseForm.currGsbLoc, (uint)tuneMasterFileData.Length, tuneMasterFileData, ref errCode);
 
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -880,8 +880,8 @@ namespace TM2Base
 
             ReportProgress();
             strTmFilenameAndIndent += returnString(rc);
-            // errCode is appended only for e_SPK_TM2_ERR, where it holds the device error.
-            if (rc == SPK_RC.e_SPK_TM2_ERR)
+            // errCode is appended only for SPK_TARGET_ERROR, where it holds the device error.
+            if (rc == SPK_RC.SPK_TARGET_ERROR)
             {
                 strTmFilenameAndIndent += " errCode = " + errCode + "\r\n";
             }
@@ -970,14 +970,14 @@ namespace TM2Base
                     }
                 }
 
-                SPK_RC rc1 = SPK_RC.e_SPK_OK;
+                SPK_RC rc1 = SPK_RC.SPK_OPERATION_OK;
 
                 // A location with no matching probe sends nothing and is marked failed with
-                // e_SPK_TM2_ERR.
+                // SPK_TARGET_ERROR.
                 if (count != 0)  // Only GSB locs with products...
                 {
                     rc1 = EI.SendMsg_Flash_ProbesCfg(BaseForm.currGsbLoc, ref CPT);
-                    if (rc1 != SPK_RC.e_SPK_OK)          //                   Ok because this isn't a TM2 Err)
+                    if (rc1 != SPK_RC.SPK_OPERATION_OK)          //                   Ok because this isn't a TM2 Err)
                         result += "Failed FLASH PROBES MESSAGE\r\n";
                     else
                         result += "Success\r\n";
@@ -985,11 +985,11 @@ namespace TM2Base
                 else
                 {
                     result += "Failed NO PROBES FOR THIS DEVICE. Final location: GSB " + iUltimateGsbLocation.ToString() + "\r\n";
-                    rc1 = SPK_RC.e_SPK_TM2_ERR;
+                    rc1 = SPK_RC.SPK_TARGET_ERROR;
                 }
 
 
-                if (rc1 == SPK_RC.e_SPK_OK)
+                if (rc1 == SPK_RC.SPK_OPERATION_OK)
                 {
                     enumFlashStatus = BaseForm.FlashStatus.Flashed;
                 }
@@ -1024,7 +1024,7 @@ namespace TM2Base
         {
             currentProcess = BkgrdProcessType.Flash_DomCfg;
 
-            SPK_RC rc = SPK_RC.e_SPK_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             string strDomainConfigFilenameandIndent = string.Format("{0}  Flashing Domain Config File {1}...", BaseForm.indent, BaseForm.currDomCfgfn);
 
             enumFlashStatus = BaseForm.FlashStatus.Flashing;
@@ -1082,7 +1082,7 @@ namespace TM2Base
 
             rc = (SPK_RC)EI.SendMsg_Flash_DomCfg(BaseForm.currGsbLoc, ref domCfg, (uint)domainConfig.Length, domainConfig);
             
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Flashed;
             }
@@ -1106,7 +1106,7 @@ namespace TM2Base
         private string BurnFirmware()
         {
             string results = string.Empty;
-            SPK_RC rc = SPK_RC.e_SPK_OK;
+            SPK_RC rc = SPK_RC.SPK_OPERATION_OK;
             
             currentProcess = BkgrdProcessType.UpdateFPGAandNios;
             enumFlashStatus = BaseForm.FlashStatus.Burning;
@@ -1118,7 +1118,7 @@ namespace TM2Base
             // Send the new FPGA and NIOS firmware files.
             rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, tempPath, niosPath, _fpga_err, BaseForm.boardRev);
  
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 results += "Success. FPGA and NIOS updated";
             }
@@ -1133,7 +1133,7 @@ namespace TM2Base
                     results += "Failed: " + _fpga_err;
                 }
             }
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Burned;
             }
@@ -1153,7 +1153,7 @@ namespace TM2Base
             
             rc = (SPK_RC) EI.SendMsg_UpdateDSP(BaseForm.currGsbLoc, tempPath, ref tempErrCode);
 
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 enumFlashStatus = BaseForm.FlashStatus.Burned;
             }
@@ -1163,7 +1163,7 @@ namespace TM2Base
             }
              ReportProgress();
 
-            if (rc == SPK_RC.e_SPK_OK)  //                   Ok because this isn't a TM2 Err)
+            if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
                 results += "Success. DSP updated to version " + BaseForm.GetFirmwareVersion(BaseForm.FirmwareType.DSP) + ".\r\n";
                 results += BaseForm.indent + "Resetting servo... ";
@@ -1172,7 +1172,7 @@ namespace TM2Base
                 // Refreshes the probe image after the reset, whether or not the reset succeeded.
                 EI.ProbeMonitor_UpdateProbeImage();
 
-                if (rc == SPK_RC.e_SPK_OK)          //                   Ok because this isn't a TM2 Err)
+                if (rc == SPK_RC.SPK_OPERATION_OK)          //                   Ok because this isn't a TM2 Err)
                 {
                     results += "Success";
                 }
@@ -1181,17 +1181,17 @@ namespace TM2Base
                     // In quality tracking a TM2 error after reset is logged as the new DSP being
                     // active and changed to OK, so the following check appends the code instead of
                     // the run-tune failure.
-                    if (BaseForm.isFromQualityTracking && rc == SPK_RC.e_SPK_TM2_ERR)
+                    if (BaseForm.isFromQualityTracking && rc == SPK_RC.SPK_TARGET_ERROR)
                     {
                         results += "New DSP active, running Target RESET\r\n";
-                        rc = SPK_RC.e_SPK_OK;                        
+                        rc = SPK_RC.SPK_OPERATION_OK;                        
                     }
                     else
                         results += "Failed: ";
                 }
-                // rc is still e_SPK_TM2_ERR only outside quality tracking; the log then reads
+                // rc is still SPK_TARGET_ERROR only outside quality tracking; the log then reads
                 // "Failed:  FAILED TO ENTER RUN TUNE AFTER RESET".
-                if (rc == SPK_RC.e_SPK_TM2_ERR)
+                if (rc == SPK_RC.SPK_TARGET_ERROR)
                 {
                     results += " FAILED TO ENTER RUN TUNE AFTER RESET";
                 }

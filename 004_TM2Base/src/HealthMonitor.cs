@@ -441,27 +441,27 @@ namespace TM2Base
                 // runs on the thread that raised the event.
                 this.BeginInvoke((MethodInvoker)(() =>
                 {
-                    if (0 != (arg.notificationType & ProbeNotificationType.ProbeDataChanged))
+                    if (0 != (arg.notificationType & ProbeNotificationType.DATA_RECEIVED))
                     {
                         int nSamplesInBuffer = 0;
                         EI.ProbeMonitor_SamplesInBuffer(ref nSamplesInBuffer);
                         string s = "";
-                        if (0 != (arg.notificationType & ProbeNotificationType.SOTDetected)) s += "SOT Detected: ";
+                        if (0 != (arg.notificationType & ProbeNotificationType.DATA_START_OF_TRANSFER)) s += "SOT Detected: ";
                         // Plain assignment, so when both SOT and EOT bits are set only the
                         // end-of-transfer text is shown.
-                        if (0 != (arg.notificationType & ProbeNotificationType.EOTDetected)) s = "EndOfTransfer Detected: ";
+                        if (0 != (arg.notificationType & ProbeNotificationType.DATA_END_OF_TRANSFER)) s = "EndOfTransfer Detected: ";
                         string s2 = string.Format("No. of points in Buffer = {0}", arg.nPoints);
                         DisplayStatus(s + s2);
 
                     }
-                    if (0 != (arg.notificationType & ProbeNotificationType.ProbeChanged))
+                    if (0 != (arg.notificationType & ProbeNotificationType.PROBE_SETTTINGS_CHANGED))
                     {
                         DisplayStatus("Probe Settings Changed");
                     }
                 }));
 
 
-                if (0 != (arg.notificationType & ProbeNotificationType.EOTDetected))
+                if (0 != (arg.notificationType & ProbeNotificationType.DATA_END_OF_TRANSFER))
                 {
                     List<PointXYZList> lstprobeData = GetProbeData();
                     if (lstprobeData[0].Count > 0)

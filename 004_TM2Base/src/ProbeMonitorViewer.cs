@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BELVOLIO;
 using TM2Common;
-using XMLUtils;
 using GradientPanelControl;
 
 namespace TM2Base
@@ -99,7 +98,7 @@ namespace TM2Base
                 {
                     String text = "";
                     // notificationType is a set of flags, and several can arrive together.
-                    if ((BELVOLIO.PROBE_NOTIFICATION_TYPE.SAMPLE_DATA_RECEIVED & arg.notificationType) == BELVOLIO.PROBE_NOTIFICATION_TYPE.SAMPLE_DATA_RECEIVED)
+                    if ((BELVOLIO.ProbeNotificationType.DATA_RECEIVED & arg.notificationType) == BELVOLIO.ProbeNotificationType.DATA_RECEIVED)
                     {
                         int samplesInBuffer = 0;
                         BELVOLIO.EI.ProbeMonitor_SamplesInBuffer(ref samplesInBuffer);
@@ -108,20 +107,20 @@ namespace TM2Base
                         String sampleCount = string.Format("[{0}] Npts: {1}, Samples: {2}",
                             arg.nReturnedBufferCount, arg.nPoints, samplesInBuffer
                             );
-                        if ((BELVOLIO.PROBE_NOTIFICATION_TYPE.SOT_NOTIFICATION & arg.notificationType) != 0x0)
+                        if ((BELVOLIO.ProbeNotificationType.DATA_START_OF_TRANSFER & arg.notificationType) != 0x0)
                         {
                             // A blank line before an SOT entry separates one trace from the next.
                             preamble = string.Format(CRLF);
                             more += ", SOT Detected";
                         }
-                        if ((BELVOLIO.PROBE_NOTIFICATION_TYPE.EOT_NOTIFICATION & arg.notificationType) != 0x0)
+                        if ((BELVOLIO.ProbeNotificationType.DATA_END_OF_TRANSFER & arg.notificationType) != 0x0)
                         {
                             more += ", EOT Detected";
                         }
                         text = preamble + sampleCount + more;
                     }
 
-                    if ((BELVOLIO.PROBE_NOTIFICATION_TYPE.SETTINGS_CHANGED & arg.notificationType) == BELVOLIO.PROBE_NOTIFICATION_TYPE.SETTINGS_CHANGED)
+                    if ((BELVOLIO.ProbeNotificationType.PROBE_SETTTINGS_CHANGED & arg.notificationType) == BELVOLIO.ProbeNotificationType.PROBE_SETTTINGS_CHANGED)
                     {
                         text = string.Format("Probe Settings Changed");
                         Probe_exhaustive_setting_t setting = new Probe_exhaustive_setting_t();

@@ -11,7 +11,7 @@ namespace TM2Base
 	/// </summary>
 	public class ScanPackWorkerThread : System.ComponentModel.BackgroundWorker
 	{
-		private BELVOLIO.TM2ENGINE_RC rcCode = BELVOLIO.TM2ENGINE_RC.ENGINE_OK;
+		private BELVOLIO.TM2ENGINE_RC rcCode = BELVOLIO.TM2ENGINE_RC.SUCCESS;
 		private bool retCode = true;
 		private const int TickBetweenProgressReports = 500;
 		private BELVOLIO.Probe_exhaustive_setting_t[] pc = new BELVOLIO.Probe_exhaustive_setting_t[64];
@@ -212,21 +212,21 @@ namespace TM2Base
 						// IsScanPackOpenSpecial is read only here. Setting it after a successful
 						// init has no effect.
 						rcCode = BELVOLIO.EI.SPK_L2_Init(isScanPackOpenSpecial);
-						retCode = rcCode == BELVOLIO.TM2ENGINE_RC.ENGINE_OK;
-						if (rcCode == BELVOLIO.TM2ENGINE_RC.ENGINE_OK)
+						retCode = rcCode == BELVOLIO.TM2ENGINE_RC.SUCCESS;
+						if (rcCode == BELVOLIO.TM2ENGINE_RC.SUCCESS)
 						{
 							// Kept in a field so the delegate stays reachable while subscribed.
 							// Dispose unsubscribes with this same instance.
 							callbackDelegateForProbeMonitor = new BELVOLIO.EI.ProbeNotifyCallback(instance.OnProbeHasData);
 							rcCode = BELVOLIO.EI.ProbeMonitor_SubscribeToNotification(callbackDelegateForProbeMonitor);
-							retCode = rcCode == BELVOLIO.TM2ENGINE_RC.ENGINE_OK;
+							retCode = rcCode == BELVOLIO.TM2ENGINE_RC.SUCCESS;
 							AsyncNotificationCB = new BELVOLIO.EI.AsyncNotificationCallback(instance.OnAsyncNotify);
 							BELVOLIO.SPK_RC spkStatus = BELVOLIO.EI.SPK_L2_RegisterNotificationCallback(AsyncNotificationCB);
 							// The registration status can only lower retCode when the subscription
 							// succeeded. The init flag is set either way, so a later Init will not
 							// subscribe again.
 							if (retCode)
-								retCode = spkStatus == BELVOLIO.SPK_RC.SPK_OK;
+								retCode = spkStatus == BELVOLIO.SPK_RC.SPK_OPERATION_OK;
 							_isScanPackInitialized = true;
 
 						}
@@ -256,7 +256,7 @@ namespace TM2Base
 		{
 			string currentThreadName = Thread.CurrentThread.Name;
 			Thread.CurrentThread.Name = "ScanPackWorkerThread";
-			rcCode = BELVOLIO.TM2ENGINE_RC.ENGINE_OK;
+			rcCode = BELVOLIO.TM2ENGINE_RC.SUCCESS;
 			try
 			{
 
@@ -271,7 +271,7 @@ namespace TM2Base
 			}
 			// If either call throws, rcCode keeps its last assigned value, ENGINE_OK or the
 			// LoadJob code.
-			retCode = rcCode == BELVOLIO.TM2ENGINE_RC.ENGINE_OK;
+			retCode = rcCode == BELVOLIO.TM2ENGINE_RC.SUCCESS;
 			return retCode;
 		}
 
@@ -285,7 +285,7 @@ namespace TM2Base
 		public bool ScanPackSetProbes(int numProbes, BELVOLIO.Probe_exhaustive_setting_t[] pc)
 		{
 			BELVOLIO.TM2ENGINE_RC rc = BELVOLIO.EI.ProbeMonitor_SetDesiredProbes(numProbes, pc);
-			return rc == BELVOLIO.TM2ENGINE_RC.ENGINE_OK;
+			return rc == BELVOLIO.TM2ENGINE_RC.SUCCESS;
 		}
 
 

@@ -51,7 +51,7 @@ namespace TM2Base
         /// Defaults: software trigger, 1000 frames, single shot, no auto-repeat, delay 5. A fresh
         /// instance or a clone of an untouched one carries these values.
         /// </summary>
-        private TriggerMode _mode = TriggerMode.Software;
+        private TriggerMode _mode = TriggerMode.SOFT_TRIGGER_ONE_SHOT;
         private int _numberOfFrames = 1000;
         private bool _singleShotTriggering = true;
         private bool _autoRepeat = false;

@@ -89,10 +89,10 @@ namespace TM2Base
             this.scopeControl1.LinearAverageMaxCount = 999;
             this.scopeControl1.Location = new System.Drawing.Point(0, 0);
             this.scopeControl1.Name = "scopeControl1";
-            this.scopeControl1.RMSmode = VScope.ScopeControl.RMSMODE.time_domain;
+            this.scopeControl1.RMSmode = VScope.ScopeControl.RMSMODE.DC_RMS;
             this.scopeControl1.Size = new System.Drawing.Size(674, 522);
             this.scopeControl1.TabIndex = 99;
-            this.scopeControl1.TriggerMode = VScope.ScopeControl.TriggerType.MostRecentData;
+            this.scopeControl1.TriggerMode = VScope.ScopeControl.TriggerType.FREE_RUN;
             this.scopeControl1.ResetLinearAverageButtonClick += new System.EventHandler(this.scopeControl1_ResetLinearAverageButtonClick);
             this.scopeControl1.ClickedOnMoreInfoButton += new VScope.ScopeControlPanel.ChannelSelectedEventHandler(this.scopeControl1_ClickedOnMoreInfoButton);
             this.scopeControl1.ChannelSettingsChanged += new VScope.ScopeControl.ChannelControlEvent(this.scopeControl1_ChannelSettingsChanged);

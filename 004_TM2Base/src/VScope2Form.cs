@@ -271,7 +271,7 @@ namespace TM2Base
 
             AddExportButton();
 
-            ScopeControl.ProgramName = BaseForm.ProgramName;
+            ScopeControl.ProgramName = (ScopeControl.ProgramType)BaseForm.ProgramName;
             scopeMuseHoverEventHandler = (string text) => tsslVScope.Text = text;
             importCurvesEventHandler = (string text) => NotifyCurvesImported(text);
             channelMouseHoverEventHandler = (string text) => tsslVScope.Text = text;
@@ -302,12 +302,12 @@ namespace TM2Base
                 // still referenced by the hover and probe handlers.
                 ssVScope.Dispose();
                 this.FormBorderStyle = FormBorderStyle.SizableToolWindow;
-                scopeControl1.DisplayColorAndStyle = new ColorAndStyle("", Color.LemonChiffon, Color.Black, FillStyle.None);
+                scopeControl1.DisplayColorAndStyle = new ColorAndStyle("", Color.LemonChiffon, Color.Black, FillStyle.SOLID);
             }
             else
             {
                 Color col = Color.FromArgb(192, 255, 192);
-                scopeControl1.DisplayColorAndStyle = new ColorAndStyle("", col, Color.Black, FillStyle.None);
+                scopeControl1.DisplayColorAndStyle = new ColorAndStyle("", col, Color.Black, FillStyle.SOLID);
                 scopeControl1.SetTitle(this.Text);
             }
         }
@@ -414,7 +414,7 @@ namespace TM2Base
 
             // On any engine error, pointsA is returned empty, so the curve shows nothing rather
             // than stale data.
-            if( rc == TM2ENGINE_RC.OK )
+            if( rc == TM2ENGINE_RC.SUCCESS )
             {
 
                 for (int i = 0; i < bd_src.nPoints; i++)
@@ -602,7 +602,7 @@ namespace TM2Base
             MathFunctionItem myXYPlotFunc = new MathFunctionItem("XY Plot", new MathFunctionItem.MathFunction(MathXYPlot), 2);
             ChannelParameters xyPlotParms = new ChannelParameters(myXYPlotFunc);
             xyPlotParms.XYPlotMode = true;
-            xyPlotParms.XAxisDomain = AxisDomain.Generic;
+            xyPlotParms.XAxisDomain = AxisDomain.Position;
             xyPlotParms.ChildPanelType = typeof(ChildPanelGeneric);
             xyPlotParms.GetInfoStrings = new ChannelParameters.GetInfo(GetXYInfoStrings);
             listOfMathChannelChoices.Add(xyPlotParms);
@@ -651,7 +651,7 @@ namespace TM2Base
 
                     if (!alreadyAdded)
                     {
-                        ChannelParameters myTestPoint = new ChannelParameters(descriptionString, ChannelParameters.ChannelSource.BodePlot ) ;
+                        ChannelParameters myTestPoint = new ChannelParameters(descriptionString, ChannelParameters.ChannelSource.FromCallbackFunc ) ;
                         int gsbLocationIndex = i;
                         int plotIndex = j;
 
@@ -673,10 +673,10 @@ namespace TM2Base
 
                         myTestPoint.XAxisDomain = AxisDomain.Frequency;
                         myTestPoint.XAxisTitle = null;
-                        myTestPoint.XAxisUnitsType = AxisUnits.Frequency;
+                        myTestPoint.XAxisUnitsType = AxisUnits.Hz;
 
                         myTestPoint.YAxisTitle = null;
-                        myTestPoint.YAxisUnitsType = AxisUnits.Decibels;
+                        myTestPoint.YAxisUnitsType = AxisUnits.dB;
                         myTestPoint.DescriptionSubA = null;
                         myTestPoint.ChildPanelType = typeof(ChildPanelGeneric);
                         listOfChannelChoices.Add(myTestPoint);
@@ -732,13 +732,13 @@ namespace TM2Base
 
                 if (!alreadyAdded)
                 {
-                    ChannelParameters myTestPoint = new ChannelParameters(descriptionString, ChannelParameters.ChannelSource.BodePlot);
+                    ChannelParameters myTestPoint = new ChannelParameters(descriptionString, ChannelParameters.ChannelSource.FromCallbackFunc);
                     myTestPoint.UpdateChannelBufferCallback = BaseForm.listOfFitBodePlotDelegates[i];
                     myTestPoint.XAxisDomain = AxisDomain.Frequency;
                     myTestPoint.XAxisTitle = null;
-                    myTestPoint.XAxisUnitsType = AxisUnits.Frequency;
+                    myTestPoint.XAxisUnitsType = AxisUnits.Hz;
                     myTestPoint.YAxisTitle = null;
-                    myTestPoint.YAxisUnitsType = AxisUnits.Decibels;
+                    myTestPoint.YAxisUnitsType = AxisUnits.dB;
                     myTestPoint.DescriptionSubA = null;
                     myTestPoint.ChildPanelType = typeof(ChildPanelGeneric);
                     listOfChannelChoices.Add(myTestPoint);
@@ -792,14 +792,14 @@ namespace TM2Base
             string srcA = scopeControl1.GetChannelName(srcIndexA);
             string srcB = scopeControl1.GetChannelName(srcIndexB);
 
-            VScope.Channel c_a = scopeControl1.GetChannel(srcIndexA);
+            VScope.Channel c_a = scopeControl1.GetChannelFromList(srcIndexA);
             string infoStr = c_a.Parameters.Description;
             infoStrings.Add(infoStr);
 
             infoStr = "    minus";
             infoStrings.Add(infoStr);
 
-            VScope.Channel c_b = scopeControl1.GetChannel(srcIndexB);
+            VScope.Channel c_b = scopeControl1.GetChannelFromList(srcIndexB);
             infoStr = c_b.Parameters.Description;
             infoStrings.Add(infoStr);
 
@@ -820,11 +820,11 @@ namespace TM2Base
             string srcA = scopeControl1.GetChannelName(srcIndexA);
             string srcB = scopeControl1.GetChannelName(srcIndexB);
 
-            VScope.Channel c_a = scopeControl1.GetChannel(srcIndexA);
+            VScope.Channel c_a = scopeControl1.GetChannelFromList(srcIndexA);
             string infoStr = "X:" + c_a.Parameters.Description;
             infoStrings.Add(infoStr);
 
-            VScope.Channel c_b = scopeControl1.GetChannel(srcIndexB);
+            VScope.Channel c_b = scopeControl1.GetChannelFromList(srcIndexB);
             infoStr = "Y:" + c_b.Parameters.Description;
             infoStrings.Add(infoStr);
 
@@ -1003,7 +1003,7 @@ namespace TM2Base
 
                 // XY output is not time or frequency based, so the axis becomes generic and is
                 // titled with the source channel names.
-                outputChannel.Parameters.XAxisDomain = AxisDomain.Generic;
+                outputChannel.Parameters.XAxisDomain = AxisDomain.Position;
                 outputChannel.Parameters.XAxisTitle = channelA.ChannelName;
                 outputChannel.Parameters.YAxisTitle = channelB.ChannelName;
             }
@@ -1045,7 +1045,7 @@ namespace TM2Base
                 // Channel A supplies the command signal. An external channel is read from its
                 // points, while a probe channel is read from the engine's linear-average buffer
                 // for that probe.
-                if (channelA.Parameters.SourceType == ChannelParameters.ChannelSource.External)
+                if (channelA.Parameters.SourceType == ChannelParameters.ChannelSource.StaticData)
                 {
                     // presume that the FFT was pre-caluclated in the PointPair Buffer A
                     nsamples = channelA.PointsBufferA.Count;
@@ -1073,7 +1073,7 @@ namespace TM2Base
                     }
                 }
 
-                if (channelB.Parameters.SourceType == ChannelParameters.ChannelSource.External)
+                if (channelB.Parameters.SourceType == ChannelParameters.ChannelSource.StaticData)
                 {
                     // presume that the FFT was pre-caluclated in the PointPair Buffer A
                     nsamples = channelA.PointsBufferB.Count;
@@ -1105,7 +1105,7 @@ namespace TM2Base
                 float[] phase = new float[ncalc];
                 TM2ENGINE_RC rc = EI.TUNE_ExtractBode((uint)nsamples, bufferOfCommand, bufferOfSyncAttack, magnitude, phase, windowBode, smooth);
 
-                if (rc != TM2ENGINE_RC.OK)
+                if (rc != TM2ENGINE_RC.SUCCESS)
                     return false;
 
                 if (outputChannel.PointsBufferA != null)
@@ -1138,11 +1138,11 @@ namespace TM2Base
 
                 // set the channels parameters
                 outputChannel.Parameters.XAxisTitle = null;
-                outputChannel.Parameters.XAxisUnitsType = AxisUnits.Frequency;
+                outputChannel.Parameters.XAxisUnitsType = AxisUnits.Hz;
                 outputChannel.Parameters.XAxisDomain = AxisDomain.Frequency;
 
                 outputChannel.Parameters.YAxisTitle = null;
-                outputChannel.Parameters.YAxisUnitsType = AxisUnits.Decibels;
+                outputChannel.Parameters.YAxisUnitsType = AxisUnits.dB;
                 outputChannel.Parameters.DescriptionSubA = "Mag";
 
                 outputChannel.Parameters.YAxisTitle2 = null;
@@ -1281,7 +1281,7 @@ namespace TM2Base
                 // New probe choices start unbound, with no buffer index and no callback.
                 // SetupChannels attaches them once they occupy a channel.
                 newTestPoint.ProbeBufferIndex = -1;
-                newTestPoint.SourceType = ChannelParameters.ChannelSource.Probe;
+                newTestPoint.SourceType = ChannelParameters.ChannelSource.FromProbe;
                 newTestPoint.UpdateChannelBufferCallback = null;
 
                 newTestPoint.ChildPanelType = typeof(ChildPanelForProbes);
@@ -1307,9 +1307,9 @@ namespace TM2Base
                 }
 
 
-                // For ADC probes, the probe address replaces Buf_pos, so that matching in
-                // SetupChannels compares the ADC address.
-                if (p.TestPoint == TEST_POINT.ADC)
+                // For address probes (no test point, read by address), the probe address replaces
+                // Buf_pos, so that matching in SetupChannels compares that address.
+                if (p.TestPoint == TEST_POINT.NULL_TEST_POINT)
                 {
                     // special case: this test point has an address
                     newTestPoint.ProbeAddress = p.ProbeAddress;
@@ -1347,16 +1347,16 @@ namespace TM2Base
                     {
                         if (tsslVScope != null)
                         {
-                            if ((arg.notificationType & ProbeNotificationArgument.NotificationType.DataUpdated) != 0)
+                            if ((arg.notificationType & ProbeNotificationType.DATA_RECEIVED) != 0)
                             {
                                 // update the status bar
                                 int nSamplesInProbeBuffers = 0;
                                 string s = "";
 
-                                TM2ENGINE_RC rc = BELVOLIO.EI.ProbeMonitor_SamplesInBuffer(out nSamplesInProbeBuffers);
-                                if ((arg.notificationType & ProbeNotificationArgument.NotificationType.DataSOT) != 0)
+                                TM2ENGINE_RC rc = BELVOLIO.EI.ProbeMonitor_SamplesInBuffer(ref nSamplesInProbeBuffers);
+                                if ((arg.notificationType & ProbeNotificationType.DATA_START_OF_TRANSFER) != 0)
                                     s += "SOT Detected: ";
-                                if ((arg.notificationType & ProbeNotificationArgument.NotificationType.DataFinished) != 0)
+                                if ((arg.notificationType & ProbeNotificationType.DATA_END_OF_TRANSFER) != 0)
                                     s = "EndOfTransfer Detected: ";
 
 
@@ -1381,7 +1381,7 @@ namespace TM2Base
                                 // difference.
                                 _lastDataReceivedAt = Environment.TickCount;
                             }
-                            if ((arg.notificationType & ProbeNotificationArgument.NotificationType.UserSettings) != 0)
+                            if ((arg.notificationType & ProbeNotificationType.PROBE_SETTTINGS_CHANGED) != 0)
                             {
                                 tsslVScope2.Text = String.Format("Probe Settings Changed");
                             }
@@ -1390,7 +1390,7 @@ namespace TM2Base
 
                 }
 
-                if ((arg.notificationType & ProbeNotificationArgument.NotificationType.UserSettings) != 0)
+                if ((arg.notificationType & ProbeNotificationType.PROBE_SETTTINGS_CHANGED) != 0)
                 {
                     this.BeginInvoke((MethodInvoker)delegate()
                     {
@@ -1402,30 +1402,30 @@ namespace TM2Base
                 }
 
 
-                if ((arg.notificationType & ProbeNotificationArgument.NotificationType.DataUpdated) != 0)
+                if ((arg.notificationType & ProbeNotificationType.DATA_RECEIVED) != 0)
                 {
                     chartNeedsUpdate = true;
                 }
-                if ((arg.notificationType & ProbeNotificationArgument.NotificationType.LinearAvg) != 0)
+                if ((arg.notificationType & ProbeNotificationType.LINEAR_AVG_BUFFER_CHANGED) != 0)
                 {
                     // The averaging counters are refreshed before the per-probe data is read, so
                     // the info strings and MathBodePlotFunc use the size that matches the newly
                     // copied buffers.
-                    BELVOLIO.EI.ProbeMonitor_GetLinearAvgParameters(out this._linearAvg_nSamplesInBuffer, out this._linearAvg_AveragesPerformed, out this._linearAvg_MaxCount);
+                    BELVOLIO.EI.ProbeMonitor_GetLinearAvgParameters(ref this._linearAvg_nSamplesInBuffer, ref this._linearAvg_AveragesPerformed, ref this._linearAvg_MaxCount);
 
                     int probeCount = arg.nProbes;
                     int nRead = 0;
 
                     for (int i = 0; i < probeCount; i++)
                     {
-                        rc = BELVOLIO.EI.ProbeMonitor_GetLinearAvgDataFromBuffer(i, linearAvgBuffers[i], MAX_SAMPLES_BUFFERED, out nRead);
+                        rc = BELVOLIO.EI.ProbeMonitor_GetLinearAvgDataFromBuffer(i, linearAvgBuffers[i], MAX_SAMPLES_BUFFERED, ref nRead);
                     }
                     chartNeedsUpdate = true;
 
                 }
-                if ((arg.notificationType & ProbeNotificationArgument.NotificationType.LinearAvgReset) != 0)
+                if ((arg.notificationType & ProbeNotificationType.LINEAR_AVG_MAXCOUNT_CHANGED) != 0)
                 {
-                    BELVOLIO.EI.ProbeMonitor_GetLinearAvgParameters(out this._linearAvg_nSamplesInBuffer, out this._linearAvg_AveragesPerformed, out this._linearAvg_MaxCount);
+                    BELVOLIO.EI.ProbeMonitor_GetLinearAvgParameters(ref this._linearAvg_nSamplesInBuffer, ref this._linearAvg_AveragesPerformed, ref this._linearAvg_MaxCount);
                 }
                 if (chartNeedsUpdate)
                 {
@@ -1449,7 +1449,7 @@ namespace TM2Base
                 scopeControl1.RefreshDisplay();
                 int nSamplesInProbeBuffers = 0;
 
-                TM2ENGINE_RC rc = BELVOLIO.EI.ProbeMonitor_SamplesInBuffer(out nSamplesInProbeBuffers);
+                TM2ENGINE_RC rc = BELVOLIO.EI.ProbeMonitor_SamplesInBuffer(ref nSamplesInProbeBuffers);
                 tsslVScope2.Text = string.Format("Job Complete: Samples in Buffer={0}", nSamplesInProbeBuffers);
             }
             else
@@ -1489,7 +1489,7 @@ namespace TM2Base
             // save the current parameters, update new channel Probes
             for (int i = 0; i < 8; i++)
             {
-                Channel channel = this.scopeControl1.GetChannel(i);
+                Channel channel = this.scopeControl1.GetChannelFromList(i);
                 if (channel != null)
                 {
                     ChannelParameters oldChannel = new ChannelParameters(channel.Parameters);
@@ -1504,10 +1504,10 @@ namespace TM2Base
 
             for (int i = 0; i < 8; i++)
             {
-                Channel channel = this.scopeControl1.GetChannel(i);
+                Channel channel = this.scopeControl1.GetChannelFromList(i);
                 if (channel == null)
                     continue;
-                if (channel.Parameters.SourceType != VScope.ChannelParameters.ChannelSource.Probe)
+                if (channel.Parameters.SourceType != VScope.ChannelParameters.ChannelSource.FromProbe)
                     continue;
 
                 // look for the channel, it's index identifies the probeIndex
@@ -1569,7 +1569,7 @@ namespace TM2Base
             ChannelPropertiesDlg propertiesDlg = new ChannelPropertiesDlg(sampleRate);
 
             // pass values to the dialog
-            Channel c = scopeControl1.GetChannel(channelIndex);
+            Channel c = scopeControl1.GetChannelFromList(channelIndex);
             propertiesDlg.Channel = c;
 
             DialogResult rc = propertiesDlg.ShowDialog();
@@ -1617,8 +1617,8 @@ namespace TM2Base
 
                 int nProbesReturned = 0;
 
-                BELVOLIO.TM2ENGINE_RC tm2ec = BELVOLIO.EI.ProbeMonitor_GetTotalProbesFromImage(allocatedPcArr, 64, out nProbesReturned);
-                if (tm2ec != BELVOLIO.TM2ENGINE_RC.OK)
+                BELVOLIO.TM2ENGINE_RC tm2ec = BELVOLIO.EI.ProbeMonitor_GetTotalProbesFromImage(allocatedPcArr, 64, ref nProbesReturned);
+                if (tm2ec != BELVOLIO.TM2ENGINE_RC.SUCCESS)
                 {
                     // On an engine error, the method returns false and leaves listOfProbes
                     // untouched, so a caller may still hold null.
@@ -1644,7 +1644,7 @@ namespace TM2Base
                     pd.Wrap = allocatedPcArr[i].wrap == 0 ? false : true;
                     pd.Enabled = allocatedPcArr[i].enable == 0 ? false : true;
 
-                    if (pd.TestPoint == BELVOLIO.TEST_POINT.ADC)
+                    if (pd.TestPoint == BELVOLIO.TEST_POINT.NULL_TEST_POINT)
                     {
                         pd.ProbeAddress = allocatedPcArr[i].address;
                     }
@@ -1678,11 +1678,11 @@ namespace TM2Base
 
             float sampleRate = BaseForm.GetSampleRate(BaseForm.currGsbLocIndex);
 
-            rc = BELVOLIO.EI.ProbeMonitor_GetNumberOfProbesInBuffer(out nProbesInBuffer);
+            rc = BELVOLIO.EI.ProbeMonitor_GetNumberOfProbesInBuffer(ref nProbesInBuffer);
 
             for (int i = 0; i < nProbesInBuffer; i++)
             {
-                rc = BELVOLIO.EI.ProbeMonitor_GetSyncedProbeDataFromBuffer(i, tempBuffer, tempIntBuffer, tempBufferSize, out nPoints);
+                rc = BELVOLIO.EI.ProbeMonitor_GetSyncedProbeDataFromBuffer(i, tempBuffer, tempIntBuffer, tempBufferSize, ref nPoints);
 
 						// This is the same lock that GetPointsFromProbeBufferSYNC takes while
 						// copying. A reader therefore sees either the old buffer or the fully
@@ -1785,7 +1785,7 @@ namespace TM2Base
             BELVOLIO.EI.ProbeMonitor_ResetLinearAvgBuffers();
             // The counters are read again right after the reset so that the info strings show the
             // restarted state.
-            BELVOLIO.EI.ProbeMonitor_GetLinearAvgParameters(out this._linearAvg_nSamplesInBuffer, out this._linearAvg_AveragesPerformed, out this._linearAvg_MaxCount);
+            BELVOLIO.EI.ProbeMonitor_GetLinearAvgParameters(ref this._linearAvg_nSamplesInBuffer, ref this._linearAvg_AveragesPerformed, ref this._linearAvg_MaxCount);
 
         }
 
@@ -1849,7 +1849,7 @@ namespace TM2Base
                 Point pt = new Point();
                 // When AdjustScreenPosition returns true, the window is moved to the point it
                 // supplies.
-                if (TM2Common.Utilities.AdjustScreenPosition(this.Left, this.Top, this.Width, this.Height, out pt))
+                if (TM2Common.Utilities.AdjustScreenPosition(this.Left, this.Top, this.Width, this.Height, ref pt))
                 {
                     this.Left = pt.X;
                     this.Top = pt.Y;
