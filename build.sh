@@ -11,7 +11,12 @@ for d in stubs/*/; do
     gcc -shared -fPIC -O2 -Wall -o "$out/lib$n.so" "$d"*.c -lpthread -lm
   fi
 done
+cp stubs/TM2Engine/TM2Sim.tm2 "$out/"
 dotnet build TM2.slnx -nologo -v q
+# The options file that the program reads from the common application data folder (put there by
+# its installer on Windows; /usr/share under Mono).
+cfg=/usr/share/CTI/TM2_Support/options.cfg
+[ -f "$cfg" ] || { mkdir -p "$(dirname "$cfg")" && cp 002_TM2Support/options.cfg "$cfg"; } || echo "cannot install $cfg" >&2
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then xvfb=(xvfb-run -a); else xvfb=(); fi

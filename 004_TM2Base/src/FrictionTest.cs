@@ -483,7 +483,7 @@ namespace TM2Base
                 int numProbes = 0;
                 const int maxProbes = 64;
                 Probe_exhaustive_setting_t[] pSettings = new Probe_exhaustive_setting_t[maxProbes / 8];
-                TM2ENGINE_RC rc = EI.ProbeMonitor_GetTotalProbesFromImage(pSettings, maxProbes, ref numProbes);
+                TM2ENGINE_RC rc = EI.ProbeMonitor_GetTotalProbesFromImage(pSettings, pSettings.Length, ref numProbes);
                 if (rc != TM2ENGINE_RC.SUCCESS)
                     return false;
                 // Marked as applied once the probe list is read. A failure later in this method

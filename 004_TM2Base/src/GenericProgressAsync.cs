@@ -128,7 +128,7 @@ namespace TM2Base
             case BkgrdProcessType.UpdateFPGAandNios:
 
                 // Send the new DSP firmware file.
-                rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, BaseForm.fpgaFile, BaseForm.niosFile, _fpga_err, BaseForm.boardRev);
+                rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, BaseForm.niosFile, BaseForm.fpgaFile, _fpga_err, BaseForm.boardRev);
 
                 if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
                 {
@@ -1116,7 +1116,7 @@ namespace TM2Base
             ReportProgress();
 
             // Send the new FPGA and NIOS firmware files.
-            rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, tempPath, niosPath, _fpga_err, BaseForm.boardRev);
+            rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, niosPath, tempPath, _fpga_err, BaseForm.boardRev);
  
             if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {

@@ -151,7 +151,7 @@ namespace TM2Base
                 EI.ProbeMonitor_GetSyncedProbeDataFromBuffer(i, tempBuffer, tempIntBuffer, PROBE_BUFFER_SIZE, ref nPoints);
                 lstProbeData.Add(new PointXYZList());
                 // Caps the copy loop by the point count the engine reported.
-                int min = nPoints > (PROBE_BUFFER_SIZE + 1) ? PROBE_BUFFER_SIZE + 1 : nPoints;
+                int min = nPoints > PROBE_BUFFER_SIZE ? PROBE_BUFFER_SIZE : nPoints;
                 for (int j = 0; j < min; j++)
                 {
                     // sampleRate is used as seconds per sample, so x is the time offset of sample

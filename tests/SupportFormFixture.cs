@@ -1,0 +1,75 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using TM2_Support;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Starts the Support program's main window once, as Program.Main does, on a UI thread of its
+    /// own with a message loop, against the controller stand-in (one device by default). Tests run
+    /// code on that thread with <see cref="Ui"/> and let its timers run with <see cref="Wait"/>.
+    /// </summary>
+    public class SupportFormFixture : IDisposable
+    {
+        public SupportForm Form { get; private set; }
+        private readonly Thread ui;
+
+        public SupportFormFixture()
+        {
+            var ready = new ManualResetEvent(false);
+            Exception failure = null;
+            ui = new Thread(() =>
+            {
+                try
+                {
+                    Form = new SupportForm();
+                    Form.Shown += (s, e) => ready.Set();
+                    Application.Run(Form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    ready.Set();
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            ready.WaitOne(TimeSpan.FromSeconds(60));
+            if (failure != null)
+                throw failure;
+            Wait(1500);
+        }
+
+        /// <summary>Runs f on the window's thread and returns its result.</summary>
+        public T Ui<T>(Func<T> f)
+        {
+            return (T)Form.Invoke(f);
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        /// <summary>Lets the window's timers and the engine's notifications run for ms.</summary>
+        public static void Wait(int ms)
+        {
+            Thread.Sleep(ms);
+        }
+
+        public void Dispose()
+        {
+            if (Form != null && !Form.IsDisposed)
+                Form.BeginInvoke(new Action(() => Application.ExitThread()));
+            ui.Join(TimeSpan.FromSeconds(10));
+        }
+    }
+
+    [CollectionDefinition("SupportForm")]
+    public class SupportFormCollection : ICollectionFixture<SupportFormFixture>
+    {
+    }
+}
