@@ -68,8 +68,8 @@ namespace Tests
 
         private HealthMonitor OpenHealthMonitor()
         {
-            // Tools ▸ Run Health Monitor, through its handler: the item is disabled once a
-            // location has been clicked.
+            // Tools ▸ Run Health Monitor, through its handler: the item is enabled only while a
+            // tune file is loaded.
             app.Ui(() => typeof(BaseForm).GetMethod("tmsiRunHealthMonitor_Click", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(app.Form, new object[] { null, EventArgs.Empty }));
             return (HealthMonitor)WaitForm(f => f is HealthMonitor);
@@ -240,8 +240,11 @@ namespace Tests
             ClickLater("tsmiAbout");
             Form about = WaitForm(f => f is Aboutbox);
             string program = app.Ui(() => Field<Label>(about, "lblProgram").Text);
+            string version = app.Ui(() => Field<Label>(about, "lblVersion").Text);
             Later(about, () => Field<Button>(about, "btnOK").PerformClick());
             Assert.Equal("Module: SUPPORT", program);
+            // The version the program logged at start.
+            Assert.Contains("Support Module " + version, File.ReadAllText(Field<string>(app.Form, "sLogFileName")));
         }
     }
 }

@@ -25,13 +25,13 @@ namespace TM2Base
 
       /// <summary>
       /// programName is the program type (DEVELOPMENT, SUPPORT, ...); the other lines come from
-      /// the attributes of the program's assembly, or of TM2Base when there is no entry assembly.
+      /// the attributes of TM2Base, whose version the program reports at start.
       /// </summary>
       public Aboutbox(string programName)
       {
          InitializeComponent();
 
-         Assembly asm = Assembly.GetEntryAssembly() ?? typeof(Aboutbox).Assembly;
+         Assembly asm = typeof(Aboutbox).Assembly;
          string product = GetAttribute<AssemblyProductAttribute>(asm, a => a.Product);
          if (product == string.Empty)
             product = Application.ProductName;
