@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -49,9 +50,13 @@ namespace Tests
                 Assert.Equal(0, run.Process.ExitCode);
                 Assert.Contains("Restored Gsb Loc 1 Command Channel to", run.Log());
                 string settings = File.ReadAllText(Directory.GetFiles(run.Home, "user.config", SearchOption.AllDirectories).Single());
-                Assert.Matches("\"Support_Left\"[^>]*>\\s*<value>40</value>", settings);
-                Assert.Matches("\"Support_Top\"[^>]*>\\s*<value>30</value>", settings);
+                Assert.Equal("40 30", Setting(settings, "Support_Left") + " " + Setting(settings, "Support_Top"));
             }
+        }
+
+        static string Setting(string userConfig, string name)
+        {
+            return Regex.Match(userConfig, "\"" + name + "\"[^>]*>\\s*<value>([^<]*)</value>").Groups[1].Value;
         }
 
         /// <summary>TM2Support.exe started against the stand-in with the given settings.</summary>
@@ -86,7 +91,10 @@ namespace Tests
                 Process.ErrorDataReceived += (s, e) => { };
                 Process.BeginOutputReadLine();
                 Process.BeginErrorReadLine();
-                Window = Until(() => X.Windows(Title).Except(before).FirstOrDefault(), 60000);
+                // The window is made in the constructor and shown (mapped) once it has run.
+                Window = Until(() => X.Windows(Title).Except(before).FirstOrDefault(w => X.IsShown(w)), 60000);
+                if (Window == IntPtr.Zero)
+                    Dispose();
                 Assert.NotEqual(IntPtr.Zero, Window);
             }
 
@@ -135,6 +143,7 @@ namespace Tests
             [DllImport(Lib)] static extern int XSendEvent(IntPtr d, IntPtr w, bool propagate, IntPtr mask, long[] ev);
             [DllImport(Lib)] static extern int XMoveResizeWindow(IntPtr d, IntPtr w, int x, int y, uint width, uint height);
             [DllImport(Lib)] static extern int XFlush(IntPtr d);
+            [DllImport(Lib)] static extern int XGetWindowAttributes(IntPtr d, IntPtr w, long[] attributes);
 
             static void With(Action<IntPtr> a)
             {
@@ -164,6 +173,14 @@ namespace Tests
                         XFree(children);
                 });
                 return found;
+            }
+
+            /// <summary>map_state (an int at byte 92 of XWindowAttributes) is IsViewable (2).</summary>
+            public static bool IsShown(IntPtr w)
+            {
+                var attributes = new long[17];
+                With(d => XGetWindowAttributes(d, w, attributes));
+                return (int)(attributes[11] >> 32) == 2;
             }
 
             public static void MoveResize(IntPtr w, int x, int y, uint width, uint height)
