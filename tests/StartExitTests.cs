@@ -21,11 +21,12 @@ namespace Tests
         const string Title = "TuneMaster II - Support Module";
 
         [Fact]
-        public void WithNoDeviceTheProgramStartsWithItsControlsDisabledAndExits()
+        public void WithNoSyncDomainTheProgramStartsAndExitsWithoutACrash()
         {
             using (var run = new ProgramRun("0", "0"))
             {
-                // No sync domain: GetSyncDomains disables the controls and the start goes on.
+                // No sync domain: GetSyncDomains disables the controls (EnableControls(false)) and
+                // the start goes on to the window.
                 Assert.Contains("Success. nSyncDomains = 0", run.Log());
                 Thread.Sleep(2000);
                 Assert.False(run.Process.HasExited);
