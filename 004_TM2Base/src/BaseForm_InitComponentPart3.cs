@@ -173,6 +173,7 @@ namespace TM2Base
             // gbTunes
             // 
             this.gbTunes.BackColor = System.Drawing.Color.Transparent;
+            this.gbTunes.Controls.Add(this.pbExpand);
             this.gbTunes.Controls.Add(this.btnFlashTargets);
             this.gbTunes.Controls.Add(this.gbTarget);
             this.gbTunes.Controls.Add(this.gbMotor);
