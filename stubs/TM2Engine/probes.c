@@ -1,6 +1,7 @@
 /* Stand-in for TM2Engine.dll (see engine.c): the probe monitor and jobs.  The probe image holds
  * up to 8 probe channels, each a test point of one device.  A capture is taken at the next job
- * when the trigger is on a command flag (or at once for a soft trigger); its samples come from a
+ * when the trigger is on a command flag or off with frames to take (the default (0, 2000); (0, 0)
+ * stops the acquisition), or at once for a soft trigger; its samples come from a
  * simulation of each probed device: the job's command (its shape from the job file's name or the
  * last probe set-up, its size from the transform matrix) through the closed loop of the tune last
  * sent (bandwidth, damping) and the motor model last sent (R, L, Kt, J, b), sampled at the
@@ -72,6 +73,7 @@ void probes_reset(void)
     capture_clear();
     avg.n = avg.np = avg.done = 0;
     trig_mode = 0;
+    trig_frames = 2000;
     free(job);
     job = NULL;
     hint = W_SINE;
@@ -314,6 +316,7 @@ i32 ProbeMonitor_SetProbeDataTrigger(u32 mode, i32 frames)
     pthread_mutex_lock(&lk);
     trig_mode = mode;
     if (frames > 0) trig_frames = frames > MAX_SAMPLES ? MAX_SAMPLES : frames;
+    else if (mode == 0) trig_frames = 0;      /* (0, 0) stops the acquisition */
     if (mode == 0) capture_clear();
     if (mode == 3 || mode == 4) {             /* soft trigger: capture now, reported from the engine thread */
         capture(job_on ? wave_of_job() : W_IDLE, 0.05);
@@ -402,12 +405,12 @@ i32 SPK_L2_StartJob(void)
 {
     pthread_mutex_lock(&lk);
     if (!job || job_on) { pthread_mutex_unlock(&lk); return TM_FAILED; }
-    int armed = trig_mode == 1 || trig_mode == 2 || trig_mode == 5 || trig_mode == 6;
+    int armed = trig_mode == 1 || trig_mode == 2 || trig_mode == 5 || trig_mode == 6 || (trig_mode == 0 && trig_frames > 0);
     double dur = 0.2;
     if (armed) {
         capture(wave_of_job(), 0);
         dur = cap.dur;
-        if (trig_mode == 1 || trig_mode == 5) trig_mode = 0;
+        if (trig_mode == 1 || trig_mode == 5) { trig_mode = 0; trig_frames = 0; }
     }
     job_on = 1;
     job_exit = 0;
