@@ -122,5 +122,91 @@ namespace Tests
                 Settings["FuncGen_RecentGCXFullPathedFileName"] = lastGcx;
             }
         }
+
+        private static string[] EnabledProbesShown(VScope2Form vsf)
+        {
+            TreeView tv = vsf.scopeControl1.scopeControlPanel1.TreeViewEnabledProbes;
+            return tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Select(p => n.Text + " " + p.Text)).ToArray();
+        }
+
+        [Fact]
+        public void ProbeSetupChoiceBecomesTheVScopesChannelList()
+        {
+            VScope2Form vsf = Open<VScope2Form>("tsBtnVScope", "vsf");
+            ProbeSetForm psf = Open<ProbeSetForm>("tsBtnProbeSetup", "psf");
+            DataGridView grid = Field<DataGridView>(psf, "dgvProbes");
+            ToolStripButton set = Field<ToolStripButton>(psf, "tsBtnSetProbes");
+            try
+            {
+                string[] before = app.Ui(() => EnabledProbesShown(vsf));
+                Assert.True(before.Length >= 2, string.Join(", ", before));
+                // Switch off the last enabled probe and set the probes.
+                string dropped = app.Ui(() =>
+                {
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Last(r => (bool)r.Cells[0].Value);
+                    row.Cells[0].Value = false;
+                    set.PerformClick();
+                    return "Gsb Location " + row.Cells[1].Value + " " + row.Cells[4].Value;
+                });
+                Assert.Contains(dropped, before);
+                Assert.Equal(before.Where(p => p != dropped), app.Ui(() => EnabledProbesShown(vsf)));
+                Assert.DoesNotContain(app.Ui(() => vsf.scopeControl1.scopeControlPanel1.ChannelControl1.Items.Cast<object>()
+                    .Select(o => o.ToString()).ToArray()), c => c.Contains(dropped.Split(' ').Last()));
+
+                app.Ui(() =>
+                {
+                    grid.Rows.Cast<DataGridViewRow>().Last(r => !(bool)r.Cells[0].Value).Cells[0].Value = true;
+                    set.PerformClick();
+                });
+                Assert.Equal(before, app.Ui(() => EnabledProbesShown(vsf)));
+            }
+            finally
+            {
+                app.Ui(() =>
+                {
+                    psf.CloseProbeSetForm(false);
+                    vsf.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void VScopeDrawsTheStandInsCaptureOnAChannel()
+        {
+            EI.ProbeMonitor_SetProbeDataTrigger(0, 2000);
+            VScope2Form vsf = Open<VScope2Form>("tsBtnVScope", "vsf");
+            try
+            {
+                VScope.ScopeControl scope = vsf.scopeControl1;
+                // The user picks the first probe for CH 1 in its list.
+                string probe = app.Ui(() =>
+                {
+                    ComboBox cb = Field<ComboBox>(scope.scopeControlPanel1.ChannelControl1, "cbChannelChoices");
+                    cb.SelectedIndex = cb.Items.Cast<object>().ToList().FindIndex(o => o.ToString().Length > 0);
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(cb, new object[] { EventArgs.Empty });
+                    scope.scopeControlPanel1.ChannelControl1.activateChannel(true);
+                    return cb.Text;
+                });
+                string gcx = Path.Combine(Path.GetTempPath(), "ScopeJobsTests.gcx");
+                File.WriteAllText(gcx, string.Empty);
+                Assert.Equal(TM2ENGINE_RC.SUCCESS, EI.SPK_L2_LoadJob(gcx));
+                Assert.Equal(TM2ENGINE_RC.SUCCESS, EI.SPK_L2_StartJob());
+
+                float[] data = new float[65536];
+                int[] status = new int[65536];
+                int n = 0;
+                EI.ProbeMonitor_GetSyncedProbeDataFromBuffer(0, data, status, data.Length, ref n);
+                Assert.Equal(2000, n);
+                VScope.Channel ch = null;
+                Assert.True(WaitFor(() => app.Ui(() => (ch = scope.GetChannelFromList(0)).PointsBufferA.Count) == n), probe);
+                Assert.Equal(data.Take(n).Select(v => (double)v), app.Ui(() => ch.PointsBufferA.Select(p => p.Y).ToArray()));
+                Assert.Equal(n, app.Ui(() => ch.DisplayCurve.Points.Count));
+            }
+            finally
+            {
+                app.Ui(() => vsf.Close());
+            }
+        }
     }
 }
