@@ -217,6 +217,8 @@ static void capture_done(double delay)
 i32 ProbeMonitor_Init(void)
 {
     pthread_mutex_lock(&lk);
+    trig_mode = 0;                            /* monitoring starts with the default acquisition */
+    trig_frames = 2000;
     capture_clear();
     image_default();
     post_probe_note(0.01, N_SETTINGS, 0, 0);
