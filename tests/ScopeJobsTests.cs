@@ -91,6 +91,8 @@ namespace Tests
             try
             {
                 Assert.Equal(gcx, app.Ui(() => fg.tsRtbPathNameGCX.Text));
+                CheckBox repeat = Field<CheckBox>(fg, "ckbxAutoRepeat");
+                app.Ui(() => repeat.Checked = false);
                 float[] peaks = new float[2];
                 for (int scale = 1; scale <= 2; scale++)
                 {
@@ -109,14 +111,29 @@ namespace Tests
                 Assert.Equal(2f, a);
                 Assert.InRange(peaks[1] / peaks[0], 1.9, 2.1);
 
+                // Repeat runs the job again and again until Stop.
+                // Each captured job adds to the engine's linear average.
+                int n = 0, averaged = 0, max = 0;
+                EI.ProbeMonitor_ResetLinearAvgBuffers();
+                app.Ui(() => repeat.Checked = true);
+                Assert.True(WaitFor(() => EI.ProbeMonitor_GetLinearAvgParameters(ref n, ref averaged, ref max) == TM2ENGINE_RC.SUCCESS
+                    && averaged >= 3), status());
+                app.Ui(() => Field<ToolStripButton>(fg, "tsBtnStop").PerformClick());
+                Assert.True(WaitFor(() => !app.Ui(() => fg.IsJobRunning)), status());
+                SupportFormFixture.Wait(500);
+                Assert.False(app.Ui(() => fg.IsJobRunning));
+
                 app.Ui(() => Field<ToolStripButton>(fg, "tsBtnSave").PerformClick());
-                Assert.Contains("Sine.gcx", File.ReadAllText(Path.Combine(dir, "Sine.fg")));
+                string fgFile = File.ReadAllText(Path.Combine(dir, "Sine.fg"));
+                Assert.Contains("GCXFileName,System.String," + gcx + ",", fgFile);
+                Assert.Contains("RepeatON,System.Boolean,True", fgFile);
             }
             finally
             {
                 app.Ui(() =>
                 {
                     SetXScale(fg, 1);
+                    Field<CheckBox>(fg, "ckbxAutoRepeat").Checked = false;
                     fg.Close();
                 });
                 Settings["FuncGen_RecentGCXFullPathedFileName"] = lastGcx;
