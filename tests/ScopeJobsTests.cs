@@ -25,6 +25,17 @@ namespace Tests
         public ScopeJobsTests(SupportFormFixture app)
         {
             this.app = app;
+            // Mono posts every WindowsFormsSynchronizationContext callback (here the Function
+            // Generator's job-completed event) through one control, made on the first thread that
+            // made a control; in this test process that can be a test thread that other tests
+            // used for forms of their own. The program has one UI thread: so has this test.
+            app.Ui(() =>
+            {
+                var invoke = new Control();
+                invoke.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)
+                    .SetValue(null, invoke);
+            });
         }
 
         private static T Field<T>(object o, string name)
@@ -109,7 +120,7 @@ namespace Tests
                 float a = 0, b = 0, c = 0, d = 0, x0 = 0, y0 = 0;
                 EI.SPK_GetXformMatrix(ref a, ref b, ref c, ref d, ref x0, ref y0);
                 Assert.Equal(2f, a);
-                Assert.InRange(peaks[1] / peaks[0], 1.9, 2.1);
+                Assert.True(Math.Abs(peaks[1] / peaks[0] - 2) < 0.1, peaks[0] + " " + peaks[1]);
 
                 // Repeat runs the job again and again until Stop.
                 // Each captured job adds to the engine's linear average.
