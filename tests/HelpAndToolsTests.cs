@@ -115,6 +115,10 @@ namespace Tests
             Directory.CreateDirectory(folder);
             string[] scans = new string[0];
             Process job;
+            // The Health Monitor sets the probes it samples; the ones set before are put back after.
+            var probes = new BELVOLIO.Probe_exhaustive_setting_t[64];
+            int nProbes = 0;
+            BELVOLIO.EI.ProbeMonitor_GetTotalProbesFromImage(probes, probes.Length, ref nProbes);
             HealthMonitor hm = OpenHealthMonitor();
             using (MemoryMappedFile map = MemoryMappedFile.CreateOrOpen("test", 6))
             using (MemoryMappedViewAccessor flags = map.CreateViewAccessor(0, 6))
@@ -146,6 +150,7 @@ namespace Tests
                 finally
                 {
                     CloseHealthMonitor(hm);
+                    BELVOLIO.EI.ProbeMonitor_SetDesiredProbes(nProbes, probes);
                 }
             }
             Assert.NotEmpty(scans);

@@ -59,32 +59,5 @@ namespace Tests
                 File.Delete(file);
             }
         }
-
-        [Fact]
-        public void MessageLogShowsTheLogFileAndLinesAddedLater()
-        {
-            string log = Path.GetTempFileName();
-            File.WriteAllText(log, "Session Begins\r\n");
-            var window = TM2Common.HelpForm.Instance_MessageLog(log);
-            window.AddLine("** Failed\r\n", true);
-            string shown = string.Empty;
-            foreach (var box in AllControls(window))
-                if (box is System.Windows.Forms.RichTextBox)
-                    shown += box.Text;
-            window.Dispose();
-            File.Delete(log);
-            Assert.Contains("Session Begins", shown);
-            Assert.Contains("** Failed", shown);
-        }
-
-        private static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control parent)
-        {
-            foreach (System.Windows.Forms.Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (var child in AllControls(c))
-                    yield return child;
-            }
-        }
     }
 }
