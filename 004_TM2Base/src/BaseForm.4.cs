@@ -779,10 +779,8 @@ namespace TM2Base
                 DeepClone_TM(ref OriginalTunemaster, Tunemaster);
                 this.Undo.Clear();
                 this.tsSplitBtnUndo.DropDownItems.Clear();
-                // The directory is everything before the last backslash, so "C:\tunes\a.xml" gives
-                // "C:\tunes". A name with no backslash would make LastIndexOf return -1 and Remove
-                // throw.
-                this.us.SaveAsDir = filename.Remove(filename.LastIndexOf("\\"));
+                // The directory of the chosen file, so "C:\tunes\a.xml" gives "C:\tunes".
+                this.us.SaveAsDir = Path.GetDirectoryName(filename);
                 StatusMsg("Saved TuneMaster to " + filename + CRLF);
                 this.tsRtbFilename.Text = this.us.LoadFile = filename;
             }

@@ -56,7 +56,7 @@ namespace XMLwrapper
                 if (rc == TM2ENGINE_RC.SUCCESS)
                 {
                     // Update load file field in config file
-                    String my_docs_dir = fname.Remove(fname.LastIndexOf(@"\")); // at this point the fname has a fully qualified filename
+                    String my_docs_dir = Path.GetDirectoryName(fname); // at this point the fname has a fully qualified filename
                     // The ref parameter and the struct both get the cleaned name, without the "*"
                     // marker.
                     tm.file_name = fn = fname; // this is the full pathname of the file TUNEMASTER struct
@@ -142,7 +142,7 @@ namespace XMLwrapper
                 if ( SaveTuneMaster(fn, tm) == TM2ENGINE_RC.SUCCESS)
                 {
                     // Update load file field in config file
-                    String my_docs_dir = fn.Remove(fn.LastIndexOf(@"\")); // at this point the fn has a fully qualified filename
+                    String my_docs_dir = Path.GetDirectoryName(fn); // at this point the fn has a fully qualified filename
                     us.SaveAsDir = my_docs_dir;
                     // Only the save-as folder is recorded; LoadFile and LoadDir stay as they were.
                     us.writeSettings();

@@ -1,0 +1,364 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using BELVOLIO;
+using TM2Base;
+using TM2CustomControls;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Jobs 9-19 of the Support program (retrieve, send, live-tune, extra features, undo, flash,
+    /// save, open), run from the started window against the controller stand-in's device 1.
+    /// </summary>
+    [Collection("SupportForm")]
+    public class TuneFileJobsTests
+    {
+        private readonly SupportFormFixture app;
+        private static readonly string dir = Path.Combine(Path.GetTempPath(), "TuneFileJobsTests");
+
+        public TuneFileJobsTests(SupportFormFixture app)
+        {
+            this.app = app;
+            Directory.CreateDirectory(dir);
+        }
+
+        private T Get<T>(string name)
+        {
+            for (Type t = app.Form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(app.Form);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Runs a on the window's thread and waits for it, modal progress windows included.</summary>
+        private void Run(Action a)
+        {
+            IAsyncResult r = app.Form.BeginInvoke(a);
+            Assert.True(r.AsyncWaitHandle.WaitOne(60000), "the job did not finish");
+            app.Form.EndInvoke(r);
+        }
+
+        /// <summary>Starts a on the window's thread, then answers the modal window titled title.</summary>
+        private void RunAnswering(Action a, string title, Action<Form> answer)
+        {
+            IAsyncResult r = app.Form.BeginInvoke(a);
+            Form dlg = null;
+            for (int i = 0; i < 200 && dlg == null; i++)
+            {
+                SupportFormFixture.Wait(100);
+                dlg = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible));
+            }
+            Assert.NotNull(dlg);
+            dlg.BeginInvoke(new Action(() => answer(dlg)));
+            Assert.True(r.AsyncWaitHandle.WaitOne(60000), "the job did not finish");
+            app.Form.EndInvoke(r);
+        }
+
+        /// <summary>What the user does in a file dialog: types the name and presses Save or Open.</summary>
+        private static Action<Form> Choose(string file)
+        {
+            return dlg =>
+            {
+                Control[] all = dlg.Controls.Cast<Control>().ToArray();
+                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        private string Log()
+        {
+            return app.Ui(() => Get<RichTextBox>("rtbMessageWindow").Text);
+        }
+
+        private static float Damping(int target = 0)
+        {
+            return BaseForm.Tunemaster.Axis[BaseForm._listOfReassignedIndex[0]].TargetNames.Trg_name[target].Servo_Target.Cfg_target_type.damping;
+        }
+
+        /// <summary>Job 9: the Support toolbar's Retrieve; earlier edits are given up.</summary>
+        private void Retrieve()
+        {
+            Run(() =>
+            {
+                app.Form.IsFileDirty = false;
+                Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick();
+            });
+        }
+
+        /// <summary>Job 11: the user picks a target in the tunes panel.</summary>
+        private void SelectTarget(string name)
+        {
+            Run(() =>
+            {
+                ComboBox cb = Get<ComboBox>("cbTPTarget");
+                cb.SelectedIndex = -1;
+                cb.SelectedIndex = cb.FindStringExact(name);
+            });
+        }
+
+        /// <summary>Keys pressed on a knob (Up/Left/Right move or step, characters are typed).</summary>
+        private void Press(string knob, params object[] keys)
+        {
+            Run(() =>
+            {
+                NumericUpDownEx n = Get<NumericUpDownEx>(knob);
+                foreach (object k in keys)
+                {
+                    if (k is Keys)
+                    {
+                        Message m = new Message();
+                        typeof(NumericUpDownEx).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(n, new object[] { m, k });
+                    }
+                    else
+                        typeof(NumericUpDownEx).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(n, new object[] { new KeyPressEventArgs((char)k) });
+                }
+            });
+        }
+
+        /// <summary>Damping one up in its ones place; the window's timer then marks the file changed.</summary>
+        private void StepUp()
+        {
+            Press("nudDamping", Keys.Left, Keys.Left, Keys.Right, Keys.Up);
+            SupportFormFixture.Wait(1500);
+        }
+
+        private static string Flash()
+        {
+            var text = new StringBuilder(65536);
+            Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_ReadFlash_TuneMaster(1, 65536, text));
+            return text.ToString();
+        }
+
+        private static void Burn(string text)
+        {
+            uint err = 0;
+            Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_Flash_TuneMaster(1, (uint)text.Length + 1, text, ref err));
+        }
+
+        [Fact]
+        public void RetrieveSavesTheBoardsTuneFileLoadsItAndEnablesTheTunesPanel()
+        {
+            Retrieve();
+            string file = app.Ui(() => app.Form.tsRtbFilename.Text);
+            Assert.EndsWith("Support_SIM0_Gsb_1.tm2", file);
+            Assert.Contains("<file_name>" + file + "</file_name>", File.ReadAllText(file));
+            Assert.Equal(file, BaseForm.Tunemaster.file_name);
+            Assert.True(app.Ui(() => Get<GroupBox>("gbTunes").Enabled && Get<ToolStripMenuItem>("tsmiBodePlot").Enabled));
+            // Characterization and ParameterTuning are not offered in the tunes panel.
+            Assert.Equal(new[] { "Standard", "MirrorAlign" }, app.Ui(() => Get<ComboBox>("cbTPTarget").Items.Cast<object>().Select(o => o.ToString()).ToArray()));
+        }
+
+        [Fact]
+        public void RetrieveFromTheToolsMenuSavesTheFileWhereTheUserChooses()
+        {
+            string file = Path.Combine(dir, "retrieved.TM2");
+            File.Delete(file);
+            RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripMenuItem>("tsmiRetrieveTuneMaster").PerformClick(); },
+                "Save Retrieved TuneMaster File As", Choose(file));
+            Assert.Equal(file, app.Ui(() => app.Form.tsRtbFilename.Text));
+            Assert.Contains("<file_name>" + file + "</file_name>", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void RetrieveFromABoardWithoutTuneFileSaysItCannotRead()
+        {
+            string flashed = Flash();
+            Burn("blank flash");
+            try
+            {
+                // The warning "Cannot read from Board..." comes in a message box titled so.
+                RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick(); },
+                    "Read Tune Master", box => box.Close());
+            }
+            finally
+            {
+                Burn(flashed);
+            }
+            Assert.True(app.Ui(() => !app.Form.IsDisposed));
+        }
+
+        [Fact]
+        public void ChoosingATargetSendsItsControllerToTheDevice()
+        {
+            Retrieve();
+            SelectTarget("MirrorAlign");
+            string log = Log();
+            Assert.Contains("Gsb Location 1, MirrorAlign:", log);
+            Assert.Contains("4) Sending Generated Tune...OK.", log.Substring(log.LastIndexOf("Gsb Location 1, MirrorAlign:")));
+            Assert.True(app.Ui(() => Get<ToolStripButton>("tsBtnFlashTargetAndTuneMaster").Enabled));
+        }
+
+        [Fact]
+        public void ChangingAKnobStoresTheValueKeepsUndoAndResends()
+        {
+            Retrieve();
+            SelectTarget("Standard");
+            float before = Damping();
+            StepUp();
+            decimal shown = app.Ui(() => Get<NumericUpDownEx>("nudDamping").Value);
+            Assert.NotEqual(before, Damping());
+            Assert.Equal((float)shown, Damping());
+            Assert.True(app.Form.IsFileDirty);
+            Assert.Equal(1, app.Ui(() => Get<ToolStripSplitButton>("tsSplitBtnUndo").DropDownItems.Count));
+            Assert.Contains("Damping Factor (1=Critically Damped) = " + shown + " | Gsb Location 1, Standard:", Log());
+        }
+
+        [Fact]
+        public void AKnobRefusesAValueAboveItsRange()
+        {
+            Retrieve();
+            SelectTarget("Standard");
+            // Typing 9 in the tens place of Damping (at most 10) gives 10 when Enter is pressed.
+            Press("nudDamping", Keys.Left, Keys.Left, '9', '\r');
+            Assert.Equal(10m, app.Ui(() => Get<NumericUpDownEx>("nudDamping").Value));
+            Assert.Equal(10f, Damping());
+        }
+
+        [Fact]
+        public void ExtraFeaturesShowsTheMotorAndDriverKnobs()
+        {
+            Retrieve();
+            SelectTarget("Standard");
+            CheckBox extra = app.Ui(() => Get<CheckBox>("cbExtendedFeatures"));
+            try
+            {
+                Run(() => extra.Checked = true);
+                Assert.True(app.Ui(() => Get<GroupBox>("gbMotor").Visible && Get<GroupBox>("gbDriver").Visible
+                    && Get<GroupBox>("gbMotor").Enabled && Get<GroupBox>("gbTunes").Bottom > Get<GroupBox>("gbDriver").Top));
+            }
+            finally
+            {
+                Run(() => extra.Checked = false);
+            }
+            Assert.False(app.Ui(() => Get<GroupBox>("gbMotor").Visible));
+        }
+
+        [Fact]
+        public void UndoPutsEarlierValuesBackAndResendsThem()
+        {
+            Retrieve();
+            SelectTarget("Standard");
+            float original = Damping();
+            StepUp();
+            float first = Damping();
+            StepUp();
+            Run(() => Get<ToolStripSplitButton>("tsSplitBtnUndo").PerformButtonClick());
+            Assert.Equal(first, Damping());
+            StepUp();
+            // The drop-down's last entry is the first change: clicking it undoes every later one too.
+            Run(() => { ToolStripItemCollection items = Get<ToolStripSplitButton>("tsSplitBtnUndo").DropDownItems; items[items.Count - 1].PerformClick(); });
+            Assert.Equal(original, Damping());
+            Assert.Equal((decimal)original, app.Ui(() => Get<NumericUpDownEx>("nudDamping").Value));
+            Assert.Contains("Undo \"1 - Changed", Log());
+        }
+
+        [Fact]
+        public void FlashBurnsTheSupportItemsAndALaterRetrieveReturnsThem()
+        {
+            string flashed = Flash();
+            try
+            {
+                Retrieve();
+                SelectTarget("Standard");
+                StepUp();
+                float changed = Damping();
+                Run(() => Get<Button>("btnFlashTargets").PerformClick());
+                Assert.Contains("Flash all Targets: All Succeeded", Log());
+                Retrieve();
+                Assert.Equal(changed, Damping());
+            }
+            finally
+            {
+                Burn(flashed);
+            }
+        }
+
+        [Fact]
+        public void ToolbarFlashBurnsTargetsAndTuneFileToTheCurrentDevice()
+        {
+            string flashed = Flash();
+            try
+            {
+                Retrieve();
+                SelectTarget("Standard");
+                StepUp();
+                float changed = Damping();
+                Run(() => Get<ToolStripButton>("tsBtnFlashTargetAndTuneMaster").PerformClick());
+                Assert.Contains("Flash Target & TuneMaster Ends", Log());
+                Retrieve();
+                Assert.Equal(changed, Damping());
+            }
+            finally
+            {
+                Burn(flashed);
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheChangedValuesThatReopenGivesBack()
+        {
+            Retrieve();
+            SelectTarget("Standard");
+            StepUp();
+            float changed = Damping();
+            string file = app.Ui(() => app.Form.tsRtbFilename.Text).TrimEnd('*');
+            Run(() => Get<ToolStripButton>("tsBtnSave").PerformClick());
+            Assert.Contains("Saved " + file, Log());
+            Assert.True(app.Ui(() => app.Form.LoadTm2File(file)));
+            Assert.Equal(changed, Damping());
+        }
+
+        [Fact]
+        public void SaveAsWritesTheChosenFileAndRemembersItsFolder()
+        {
+            Retrieve();
+            SelectTarget("Standard");
+            StepUp();
+            float changed = Damping();
+            string file = Path.Combine(dir, "saved as.TM2");
+            File.Delete(file);
+            RunAnswering(() => Get<ToolStripButton>("tsBtnSaveAs").PerformClick(), "Save TuneMaster File As", Choose(file));
+            Assert.Equal(file, app.Ui(() => app.Form.tsRtbFilename.Text));
+            Assert.Equal(dir, new UserSettings().SaveAsDir);
+            Retrieve();
+            Assert.True(app.Ui(() => app.Form.LoadTm2File(file)));
+            Assert.Equal(changed, Damping());
+        }
+
+        [Fact]
+        public void OpenAndRecentFilesLoadATuneFile()
+        {
+            string file = Path.Combine(dir, "opened.TM2");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(BaseForm).Assembly.Location), "TM2Sim.tm2"), file, true);
+            Retrieve();
+            RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", Choose(file));
+            Assert.Equal(file, BaseForm.Tunemaster.file_name);
+            Assert.Equal(0, BaseForm._listOfReassignedIndex[0]);
+            Assert.Contains("Loaded TuneMaster file " + file, Log());
+
+            Retrieve();
+            Run(() => Get<ToolStripMenuItemList>("tsmilRecentTuneMasterFiles").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == file).PerformClick());
+            Assert.Equal(file, BaseForm.Tunemaster.file_name);
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoTuneFileIsReportedAndKeepsTheLoadedData()
+        {
+            string file = Path.Combine(dir, "not a tune file.TM2");
+            File.WriteAllText(file, "just text");
+            Retrieve();
+            string loaded = BaseForm.Tunemaster.file_name;
+            RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", Choose(file));
+            Assert.Contains("Failed loading TuneMaster file " + file, Log());
+            Assert.Equal(loaded, BaseForm.Tunemaster.file_name);
+        }
+    }
+}
