@@ -25,17 +25,6 @@ namespace Tests
         public ScopeJobsTests(SupportFormFixture app)
         {
             this.app = app;
-            // Mono posts every WindowsFormsSynchronizationContext callback (here the Function
-            // Generator's job-completed event) through one control, made on the first thread that
-            // made a control; in this test process that can be a test thread that other tests
-            // used for forms of their own. The program has one UI thread: so has this test.
-            app.Ui(() =>
-            {
-                var invoke = new Control();
-                invoke.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)
-                    .SetValue(null, invoke);
-            });
         }
 
         private static T Field<T>(object o, string name)

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TM2_Support;
@@ -25,6 +26,17 @@ namespace Tests
                 try
                 {
                     Form = new SupportForm();
+                    // Mono posts every WindowsFormsSynchronizationContext callback (progress
+                    // windows' BackgroundWorker reports, job-completed events) through one control,
+                    // made by the first thread that used Windows Forms; when other tests were that
+                    // thread, it is made again on the window's, as the program has one UI thread.
+                    FieldInfo marshal = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+                    if (marshal != null && ((Control)marshal.GetValue(null)).InvokeRequired)
+                    {
+                        Control c = new Control();
+                        c.CreateControl();
+                        marshal.SetValue(null, c);
+                    }
                     Form.Shown += (s, e) => ready.Set();
                     Application.Run(Form);
                 }

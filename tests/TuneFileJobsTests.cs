@@ -25,19 +25,6 @@ namespace Tests
         {
             this.app = app;
             Directory.CreateDirectory(dir);
-            // Mono posts every WindowsFormsSynchronizationContext callback (the progress windows'
-            // BackgroundWorker reports) through one control, made by the first thread that used
-            // Windows Forms: when other tests were that thread, it is made again on the window's.
-            app.Ui(() =>
-            {
-                FieldInfo marshal = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-                if (marshal != null && ((Control)marshal.GetValue(null)).InvokeRequired)
-                {
-                    Control c = new Control();
-                    c.CreateControl();
-                    marshal.SetValue(null, c);
-                }
-            });
         }
 
         private T Get<T>(string name)
