@@ -215,7 +215,7 @@ namespace TM2_Support
 				if (isFileReadOnly(fileName)) return;
 				Properties.Settings.Default.SC500_DomCfg_LoadFile = tsRtbFile.Text;
 				SaveTreeViewToXmlFile(fileName, tlv);
-				Properties.Settings.Default.SC500_DomCfg_SaveAsDir = fileName.Remove(fileName.LastIndexOf(@"\"));
+				Properties.Settings.Default.SC500_DomCfg_SaveAsDir = Path.GetDirectoryName(fileName);
 				SaveSettings();
 
 				tsRtbFile.Text = fileName;
@@ -436,7 +436,7 @@ namespace TM2_Support
 				timerFileChanged.Enabled = true;
 
 				Properties.Settings.Default.SC500_DomCfg_LoadFile = LoadFilename;							// update properties settings file with new file name
-				Properties.Settings.Default.SC500_DomCfg_LoadDir = LoadFilename.Remove(LoadFilename.LastIndexOf(@"\"));
+				Properties.Settings.Default.SC500_DomCfg_LoadDir = Path.GetDirectoryName(LoadFilename);
 				SaveSettings();
 			}
 			else
@@ -454,7 +454,7 @@ namespace TM2_Support
 			string dir = string.Empty;
 			try
 			{
-				dir = LoadFilename.Remove(LoadFilename.LastIndexOf(@"\"));
+				dir = Path.GetDirectoryName(LoadFilename);
 			}
 			catch { }
 
@@ -834,9 +834,9 @@ namespace TM2_Support
 			{
 				// try xxx\TuneMasterFiles (three folders above the startup folder) first
 				string path = Application.StartupPath;
-				path = path.Remove(path.LastIndexOf(@"\"));
-				path = path.Remove(path.LastIndexOf(@"\"));
-				path = path.Remove(path.LastIndexOf(@"\")) + @"\TuneMasterFiles";
+				path = Path.GetDirectoryName(path);
+				path = Path.GetDirectoryName(path);
+				path = Path.GetDirectoryName(path) + @"\TuneMasterFiles";
 				DirectoryInfo di1 = new DirectoryInfo(path);
 				// try xxx\software\tm2\bin\Tunemaster Files next
 				string path2 = Application.StartupPath + @"\TuneMaster Files";
@@ -1242,9 +1242,9 @@ namespace TM2_Support
                 tsRtbFile.ForeColor = Color.DarkBlue;
 				CreateResetFile();
 				tsBtnSave.Enabled = tsBtnSaveAs.Enabled = tsBtnFlashSave.Enabled = true;
-				Properties.Settings.Default.SC500_DomCfg_SaveAsDir = tsRtbFile.Text.Remove(tsRtbFile.Text.LastIndexOf(@"\")); 
+				Properties.Settings.Default.SC500_DomCfg_SaveAsDir = Path.GetDirectoryName(tsRtbFile.Text); 
 				Properties.Settings.Default.SC500_DomCfg_LoadFile = tsRtbFile.Text;					// update properties settings file with new file name
-				Properties.Settings.Default.SC500_DomCfg_LoadDir = tsRtbFile.Text.Remove(tsRtbFile.Text.LastIndexOf(@"\"));
+				Properties.Settings.Default.SC500_DomCfg_LoadDir = Path.GetDirectoryName(tsRtbFile.Text);
 				SaveSettings();
 			}
 			else

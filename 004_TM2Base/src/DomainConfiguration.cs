@@ -250,7 +250,7 @@ namespace TM2Base
                 Properties.Settings.Default.DomainConfiguration_LoadFile = tsRtbFile.Text;
                 SaveTreeViewToXmlFile(fn, tlv);
                 // Later Save As dialogs start in the folder of the file just saved.
-                Properties.Settings.Default.DomainConfiguration_SaveAsDir = fn.Remove(fn.LastIndexOf("\\"));
+                Properties.Settings.Default.DomainConfiguration_SaveAsDir = Path.GetDirectoryName(fn);
                 SaveSettings();
                 tsRtbFile.Text = fn;
                 xmlFileName = fn;
@@ -494,7 +494,7 @@ namespace TM2Base
                 CreateResetFile();
                 Properties.Settings.Default.DomainConfiguration_LoadFile = LoadFilename;
                 // The next Open dialog starts in this file's folder.
-                Properties.Settings.Default.DomainConfiguration_LoadDir = LoadFilename.Remove(LoadFilename.LastIndexOf("\\"));
+                Properties.Settings.Default.DomainConfiguration_LoadDir = Path.GetDirectoryName(LoadFilename);
                 SaveSettings();
                 xmlFileName = tsRtbFile.Text;
             }
@@ -512,7 +512,7 @@ namespace TM2Base
 
             // With no remembered file the dialog gets an empty start folder.
             if (LoadFilename.Length > 0)
-                initDir = LoadFilename.Remove(LoadFilename.LastIndexOf("\\"));
+                initDir = Path.GetDirectoryName(LoadFilename);
 
             bool success = ut.GetFileName(Text, "XML", initDir, ref restoreCurrFile);
 
@@ -951,9 +951,9 @@ namespace TM2Base
             if(Properties.Settings.Default.DomainConfiguration_LoadDir == string.Empty)
             {
                 string file = Application.StartupPath;
-                file = file.Remove(file.LastIndexOf("\\"));
-                file = file.Remove(file.LastIndexOf("\\"));
-                file = file.Remove(file.LastIndexOf("\\"));
+                file = Path.GetDirectoryName(file);
+                file = Path.GetDirectoryName(file);
+                file = Path.GetDirectoryName(file);
                 
                 file += "\\TuneMasterFiles";
                 DirectoryInfo di0 = new DirectoryInfo(file);
@@ -1433,9 +1433,9 @@ namespace TM2Base
             if (rc == RetCode.RC.SUCCESS)
             {
                 // Save as the last used directory
-                Properties.Settings.Default.DomainConfiguration_SaveAsDir = tsRtbFile.Text.Remove(tsRtbFile.Text.LastIndexOf("\\"));
+                Properties.Settings.Default.DomainConfiguration_SaveAsDir = Path.GetDirectoryName(tsRtbFile.Text);
                 Properties.Settings.Default.DomainConfiguration_LoadFile = tsRtbFile.Text;
-                Properties.Settings.Default.DomainConfiguration_LoadDir = tsRtbFile.Text.Remove(tsRtbFile.Text.LastIndexOf("\\"));
+                Properties.Settings.Default.DomainConfiguration_LoadDir = Path.GetDirectoryName(tsRtbFile.Text);
                 SaveSettings();
             }
         }
