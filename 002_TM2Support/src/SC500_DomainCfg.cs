@@ -1081,7 +1081,7 @@ namespace TM2_Support
 			}
 
 			PrepareBackgroundRun();
-			currBkgrdProcess = SC500DomCfgBkgrdProcessType.Retrieve_Binary_Struct;
+			currBkgrdProcess = retrieveType;
 			currRunTime = (currBkgrdProcess == SC500DomCfgBkgrdProcessType.Retrieve_XML_File) ? TIME_RETRIEVE_XML
 						: TIME_RETRIEVE_BINSTRUCT;
 			bkgrdWorker.RunWorkerAsync();

@@ -84,7 +84,7 @@ namespace TM2Base
          InitializeComponent();
          _fileName = fileName;
          this.Text = Path.GetFileName(fileName);
-         _docReader = DocLib.Instance.GetDocReader(fileName, new PageDimensions(1.0));
+         _docReader = DocLib.Instance.GetDocReader(File.ReadAllBytes(fileName), new PageDimensions(1.0));
          _pageCount = _docReader.GetPageCount();
          if (_pageCount < 1)
             throw new InvalidDataException("\"" + fileName + "\" has no pages.");
@@ -111,7 +111,7 @@ namespace TM2Base
          double scale = (double)targetWidth / Math.Max(1, pts.Width);
 
          Bitmap bmp;
-         using (IDocReader reader = DocLib.Instance.GetDocReader(_fileName, new PageDimensions(scale)))
+         using (IDocReader reader = DocLib.Instance.GetDocReader(File.ReadAllBytes(_fileName), new PageDimensions(scale)))
          using (IPageReader pr = reader.GetPageReader(_pageIndex))
          {
             int w = pr.GetPageWidth();
