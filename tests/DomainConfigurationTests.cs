@@ -34,6 +34,8 @@ namespace Tests
             DomainConfiguration f = OpenFromMenu<DomainConfiguration>(BaseForm.ProgramType.SUPPORT, fn);
             try
             {
+                // The cell takes the value as an in-place edit commits it (the Support program's
+                // editor itself refuses in-place edits; its tree is still what is saved).
                 app.Ui(() =>
                 {
                     Leaf(F<TreeListView>(f, "tlvTreeView"), "DomainID").SubItems[1].Text = "300";
@@ -48,6 +50,84 @@ namespace Tests
                 StringBuilder xml = new StringBuilder(32768);
                 EI.SendMsg_ReadFlash_XML_DomCfg(BaseForm.currGsbLoc, 32768, xml);
                 Assert.Contains("<DomainID>300</DomainID>", xml.ToString());
+            }
+            finally
+            {
+                app.Ui(() => f.Close());
+            }
+        }
+
+        [Fact]
+        public void Sc500ConfigurationSavedToFlashIsRetrievedIntoTheTree()
+        {
+            string fn = CopyShipped("SC500_DomainIOConfig.xml");
+            string back = Path.Combine(Path.GetDirectoryName(fn), "Retrieved.xml");
+            File.Delete(back);
+            SC500_DomainCfg f = OpenFromMenu<SC500_DomainCfg>(BaseForm.ProgramType.SC500, fn);
+            try
+            {
+                TreeListView tlv = F<TreeListView>(f, "tlvTreeView");
+                app.Ui(() =>
+                {
+                    Leaf(tlv, "MaxWait").SubItems[1].Text = "7";
+                    F<ToolStripButton>(f, "tsBtnFlashSave").PerformClick();
+                });
+                CONTROLLER_DOMAIN_IO_CONFIG_TYPE cdc = new CONTROLLER_DOMAIN_IO_CONFIG_TYPE();
+                Until(() => !F<Control>(f, "progressBarSC500").Visible &&
+                    EI.SendMsg_SC500_ReadFlash_BinStruct_DomCfg(BaseForm.currGsbLoc, ref cdc) == SPK_RC.SPK_OPERATION_OK && cdc.Bridge.MaxWait == 7);
+
+                // Saved locally as 9, then the XML medium brings the 7 back from flash.
+                app.Ui(() =>
+                {
+                    Leaf(tlv, "MaxWait").SubItems[1].Text = "9";
+                    F<ToolStripButton>(f, "tsBtnSave").PerformClick();
+                    F<ToolStripMenuItem>(f, "tsmiXmlFile").PerformClick();
+                    F<ToolStripButton>(f, "tsBtnFlashRetrieve").PerformClick();
+                });
+                AnswerFileDialog(back);
+                Until(() => F<ToolStripItem>(f, "tsRtbFile").Text == back);
+                Assert.Contains("<MaxWait>9</MaxWait>", File.ReadAllText(fn));
+                Assert.Equal("7", app.Ui(() => Leaf(tlv, "MaxWait").SubItems[1].Text));
+            }
+            finally
+            {
+                app.Ui(() => f.Close());
+            }
+        }
+
+        [Fact]
+        public void FileThatIsNoDomainConfigurationGivesTheFileErrorAndKeepsTheOpenFile()
+        {
+            string fn = CopyShipped("DomainIOConfig.xml");
+            DomainConfiguration f = OpenFromMenu<DomainConfiguration>(BaseForm.ProgramType.SUPPORT, fn);
+            try
+            {
+                f.BeginInvoke(new Action(() => F<ToolStripButton>(f, "tsBtnOpen").PerformClick()));
+                AnswerFileDialog(CopyShipped("SC500_DomainIOConfig.xml"));
+                Assert.Contains("The file is not in the right format", AnswerNotification());
+                Until(() => F<TreeListView>(f, "tlvTreeView").Items.Count == 2);
+                Assert.Equal("DomainIOConfig", F<TreeListView>(f, "tlvTreeView").Items[1].Text);
+                Assert.Equal(fn, F<ToolStripItem>(f, "tsRtbFile").Text);
+            }
+            finally
+            {
+                app.Ui(() => f.Close());
+            }
+        }
+
+        [Fact]
+        public void RevisionOneIsNotFlashedToAGsbLocationBelow16()
+        {
+            string fn = CopyShipped("DomainIOConfig.xml");
+            File.WriteAllText(fn, File.ReadAllText(fn).Replace("<DomainID>256</DomainID>", "<Rev>1</Rev>\r\n  <DomainID>555</DomainID>"));
+            DomainConfiguration f = OpenFromMenu<DomainConfiguration>(BaseForm.ProgramType.SUPPORT, fn);
+            try
+            {
+                f.BeginInvoke(new Action(() => F<ToolStripButton>(f, "tsBtnFlashSave").PerformClick()));
+                Assert.Contains("Check Revision", AnswerNotification());
+                DOMAIN_IO_CONFIG_TYPE dc = new DOMAIN_IO_CONFIG_TYPE();
+                EI.SendMsg_ReadFlash_BinStruct_DomCfg(BaseForm.currGsbLoc, ref dc);
+                Assert.NotEqual(555u, dc.DomainID);
             }
             finally
             {
