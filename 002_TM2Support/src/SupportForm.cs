@@ -188,7 +188,7 @@ namespace TM2_Support
 
             gbVScope.Location = new Point(gbCmdCenter.Left + gbCmdCenter.Width + 10, gbVScope.Top);
 
-            for (int i = 0; i < nConnectedDevices; i++)
+            for (int i = 0; i < nConnectedDevices && i < _listOfGsbLocations.Count; i++)
             {
                 _listOfGsbLocations[i].ForeColor = ClrDisabledFG;
                 _listOfGsbLocations[i].BackColor = ClrNormalBG;

@@ -75,16 +75,15 @@ namespace TM2Base
 
         protected void UpdateNodesLabels()
         {
-            // startIdx is advanced but never read.
             int startIdx = (CurrentPage - 1) * 8; // General translation of the indices from 0-7 to 0-3,4-7,*8-11and*12-15                        
-            for (int i = 0; i < nConnectedDevices; i++)
+            for (int i = 0; i < NumberOfItemsOnCurrentPage; i++)
             {
 				// Get the GsbLocation and Command Channel from DspApi.dll and 
 				// update the GsbLocation and CmdChan labels.
-                _listOfGsbLocations[i].Text = ((deviceInfo.Devices[i].gsbLocation)).ToString();
+                _listOfGsbLocations[i].Text = ((deviceInfo.Devices[startIdx].gsbLocation)).ToString();
                 // Two-digit locations are shifted 5 px left so the wider text stays centred over
                 // the node.
-                if ((deviceInfo.Devices[i].gsbLocation) > 9) _listOfGsbLocations[i].Left = (_listOfnnLeftPositions[i] - 5);
+                if ((deviceInfo.Devices[startIdx].gsbLocation) > 9) _listOfGsbLocations[i].Left = (_listOfnnLeftPositions[i] - 5);
                 _listOfGsbLocations[i].Visible = true;
                 // The location is parsed back from the label text set just above.
                 UInt32 gsbLoc = (UInt32)Convert.ToInt32(_listOfGsbLocations[i].Text);
@@ -820,17 +819,18 @@ namespace TM2Base
                 {
                     rcBridgeStatus = EI.SPK_GetServoStatus(index, ref BoardStat);
 
-                    // The result indexes _listOfServoStatuses directly, without the page mapping
-                    // used above. Locations with no matching device are skipped.
+                    // The result goes to the LED of the device's slot when the device is on the
+                    // current page. Locations with no matching device are skipped.
                     int deviceIndex = GetDeviceFromGsbLocation(index);
                     if (deviceIndex < 0) continue;
+                    indexOnPage = (deviceIndex >= StartIndex && deviceIndex < EndIndex) ? deviceIndex % 8 : -1;
 
                     if (rcBridgeStatus == SPK_RC.SPK_OPERATION_OK)
                     {
                         if (BoardStat.ErrorStatusCode != 0)
                         {
                             // Update the LED to display error
-                            if(deviceIndex >= 0) _listOfServoStatuses[deviceIndex].Image = LED_Red;
+                            if (indexOnPage >= 0) _listOfServoStatuses[indexOnPage].Image = LED_Red;
 
                             // Setup the string message
                             if (BoardStat.ServoState != _listOfServoStates_Saved[deviceIndex])
@@ -843,7 +843,7 @@ namespace TM2Base
                         else if (BoardStat.WarningStatusCode != 0)
                         {
                             // Update the LED to display error
-                            if (deviceIndex >= 0) _listOfServoStatuses[deviceIndex].Image = LED_Yellow;
+                            if (indexOnPage >= 0) _listOfServoStatuses[indexOnPage].Image = LED_Yellow;
 
                             // Setup the string message
                             if (BoardStat.ServoState != _listOfServoStates_Saved[deviceIndex]) // if different from the previous
@@ -856,7 +856,7 @@ namespace TM2Base
                         else
                         {
                             // Update the LED to normal
-                            if (deviceIndex >= 0) _listOfServoStatuses[deviceIndex].Image = LED_Green;
+                            if (indexOnPage >= 0) _listOfServoStatuses[indexOnPage].Image = LED_Green;
 
                             // Reset the state
                             _listOfServoStates_Saved[deviceIndex] = 100;
@@ -865,7 +865,7 @@ namespace TM2Base
                     }
                     else // error
                     {
-                        if (deviceIndex >= 0) _listOfServoStatuses[deviceIndex].Image = LED_Red;
+                        if (indexOnPage >= 0) _listOfServoStatuses[indexOnPage].Image = LED_Red;
 
                         // Like the bridge error above, a failed board read is logged only when its
                         // return code changes.

@@ -288,7 +288,7 @@ namespace TM2Base
             if (retStr.Contains("Success"))
             {
                 // Save the directory of the chosen file
-                us.FirmwareDir = fpgaFile.Remove((fpgaFile.LastIndexOf("\\")));
+                us.FirmwareDir = Path.GetDirectoryName(fpgaFile);
                 us.writeSettings();
             }
             StatusMsg(retStr);
@@ -319,7 +319,7 @@ namespace TM2Base
             if (!retStr.Contains("Failed"))
             {
                 // Save the directory of the chosen file
-                us.FirmwareDir = dspFile.Remove((dspFile.LastIndexOf("\\")));
+                us.FirmwareDir = Path.GetDirectoryName(dspFile);
                 us.writeSettings();
                 EI.ProbeMonitor_UpdateProbeImage(); //5.03.25 added to update probe status to "online" after successfully updating firmware
             }

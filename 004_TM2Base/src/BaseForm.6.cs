@@ -221,9 +221,9 @@ namespace TM2Base
             }
               StatusMsg(prompt + CRLF);
 
-            // Change the name in the cbSyncDomain drop down list.
+            // Change the name in the cbSyncDomain drop down list, once the device took it.
             int currIndex = cbSyncDomain.FindStringExact(orgName);
-            if (currIndex != -1)
+            if (currIndex != -1 && rc == SPK_RC.SPK_OPERATION_OK)
             {
               cbSyncDomain.Items.Insert(currIndex, newName);
               cbSyncDomain.Items.RemoveAt(currIndex + 1);

@@ -229,11 +229,18 @@ static void build_topology(void)
     cur = 0;
 }
 
+/* A start while a program listens (its callback registered) stands for devices plugged in or
+ * out: the change is reported as the controller reports it. */
 i32 init_TM2Engine(i32 isUseTcpToSmc, const char *pcIp, const char *smcIp, const char *smcFriendlyName)
 {
     (void)isUseTcpToSmc; (void)pcIp; (void)smcIp; (void)smcFriendlyName;
     pthread_mutex_lock(&lk);
+    int ndom0 = ndom, ndev0 = ndom ? dom[0].ndev : 0;
     build_topology();
+    if (async_cb && ndom != ndom0)
+        post_async_note(ndom > ndom0 ? 0 /* SYNC_DOMAIN_ADDED */ : 5 /* SYNC_DOMAIN_LOST */, 0, "");
+    else if (async_cb && ndom && dom[0].ndev != ndev0)
+        post_async_note(6 /* DEVICE_LIST_CHANGED */, 0, "");
     probes_reset();
     memcpy(xform, (float[6]){ 1, 0, 0, 1, 0, 0 }, sizeof xform);
     pthread_mutex_unlock(&lk);
@@ -340,11 +347,22 @@ i32 SPK_GetBridgeStatus(Bridge_status_t *b)
     return SPK_OK;
 }
 
+/* The servo judges the driver configuration in its DSP RAM: a nominal supply voltage outside
+ * stop..max voltage is an error (VOLTAGE_ERR), the ambient temperature at or above the coil's
+ * warning temperature a warning.  A new error code goes into the DSP trouble codes. */
 i32 SPK_GetServoStatus(u32 gsb, Servo_status_t *st)
 {
     pthread_mutex_lock(&lk);
     Device *d = find_dev(gsb);
-    if (d) *st = (Servo_status_t){ 0, 0, 8 /* ENABLED */, 0 };
+    if (d) {
+        const CONFIG_DRIVER_TYPE *v = &d->drv;
+        u32 err = (v->nominal_voltage < v->stop_voltage || v->nominal_voltage > v->max_voltage) ? 0x16 : 0;
+        u32 warn = v->temp_estim.temp_ambient >= v->warning_coil_temp ? 0x13 : 0;
+        *st = (Servo_status_t){ err, warn, err ? err : 8 /* ENABLED */, 0 };
+        if (err && err != d->last_err)
+            d->trouble[d->ntrouble++ % 64] = err;
+        d->last_err = err;
+    }
     pthread_mutex_unlock(&lk);
     return d ? SPK_OK : SPK_GSB_LOCATION_NOT_FOUND;
 }
@@ -431,7 +449,14 @@ i32 SendMsg_ResetServo(u32 gsb, u32 *err)
     END
 }
 
-i32 SendMsg_Get_DSPErrorCode(u32 gsb, u32 *codes, u32 *count, u32 *wrap) { (void)codes; DEV(gsb) *count = 0; *wrap = 0; END }
+i32 SendMsg_Get_DSPErrorCode(u32 gsb, u32 *codes, u32 *count, u32 *wrap)
+{
+    DEV(gsb)
+    memcpy(codes, d->trouble, sizeof d->trouble);
+    *count = d->ntrouble;
+    *wrap = d->ntrouble / 64;
+    END
+}
 
 i32 SendMsg_UpdateDSP(u32 gsb, const char *file, u32 *err)
 {
@@ -464,7 +489,8 @@ i32 SendMsg_Set_SyncDomainName(u32 gsb, i32 len, const char *name)
     DEV(gsb)
     size_t n = strlen(name);
     if (len >= 0 && (size_t)len < n) n = len;
-    copy_out(d->domain_name, n + 1 < 80 ? n + 1 : 80, name);
+    if (n == 0) rc = SPK_INVALID_COMMAND;           /* a sync domain needs a name */
+    else copy_out(d->domain_name, n + 1 < 80 ? n + 1 : 80, name);
     END
 }
 

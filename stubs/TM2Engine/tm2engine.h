@@ -126,6 +126,7 @@ typedef struct {
     u32 gsb, type, serial, l2, cmdchan;
     char domain_name[80];                          /* the sync domain name kept on the device */
     L2_VERSION_INFO_TYPE version;
+    u32 last_err, trouble[64], ntrouble;         /* servo error last reported, DSP trouble codes */
     CONFIG_SYSTEM_TYPE sys, sys_flash;            /* DSP RAM copy and flash copy */
     CONFIG_DRIVER_TYPE drv, drv_flash;
     CONFIG_ENCODER_TYPE enc, enc_flash;
