@@ -45,7 +45,7 @@ namespace Tests
                 SupportFormFixture.Wait(200);
                 s = Log.Substring(from);
             }
-            Console.WriteLine("---- " + text + "\n" + s);
+            if (!s.Contains(text)) Console.WriteLine("LOG>> " + s + " FORMS " + app.Ui(() => string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text))));
             Assert.Contains(text, s);
             return s;
         }
@@ -59,7 +59,7 @@ namespace Tests
         /// <summary>Starts the action on the window's thread without waiting: it may open a modal dialog.</summary>
         private void Begin(Action a)
         {
-            app.Form.BeginInvoke(a);
+            app.Form.BeginInvoke(new Action(() => { try { a(); } catch (Exception e) { Console.WriteLine("BEGIN EXC " + e); throw; } }));
         }
 
         private Form WaitForm(string title)
@@ -191,7 +191,7 @@ namespace Tests
         [Fact]
         public void ClickingALocationMakesItsDeviceCurrent()
         {
-            Replug("TM2SIM_DEVICES", "2", () => F<Control>("nnGsbLoc2").Visible);
+            Replug("TM2SIM_DEVICES", "2", () => F<int>("nConnectedDevices") == 2);
             try
             {
                 Raise(F<Control>("nnGsbLoc2"), "OnClick");
@@ -202,7 +202,7 @@ namespace Tests
             }
             finally
             {
-                Replug("TM2SIM_DEVICES", null, () => BaseForm.currGsbLoc == 1);
+                Replug("TM2SIM_DEVICES", null, () => F<int>("nConnectedDevices") == 1);
             }
         }
 
@@ -210,9 +210,10 @@ namespace Tests
         public void NextAndPrevPageThroughMoreThanEightDevices()
         {
             Control title = F<Control>("lblPageTitle"), first = F<Control>("nnGsbLoc1");
-            Replug("TM2SIM_DEVICES", "9", () => title.Text == "Page 1 of 2");
+            Replug("TM2SIM_DEVICES", "9", () => F<int>("nConnectedDevices") == 9);
             try
             {
+                Assert.Equal("Page 1 of 2", app.Ui(() => title.Text));
                 app.Ui(() => F<Button>("btnNext").PerformClick());
                 Assert.Equal("Page 2 of 2", app.Ui(() => title.Text));
                 Assert.Equal("9", app.Ui(() => first.Text));
@@ -224,7 +225,7 @@ namespace Tests
             }
             finally
             {
-                Replug("TM2SIM_DEVICES", null, () => !F<Control>("nnGsbLoc2").Visible || BaseForm.deviceInfo.Devices[1].gsbLocation == 0);
+                Replug("TM2SIM_DEVICES", null, () => F<int>("nConnectedDevices") == 1);
             }
         }
 
@@ -247,7 +248,7 @@ namespace Tests
         [Fact]
         public void ChoosingAnotherCommandChannelSetsItOnTheDevice()
         {
-            Replug("TM2SIM_DEVICES", "2", () => F<Control>("nnCmdChan2").Visible);
+            Replug("TM2SIM_DEVICES", "2", () => F<int>("nConnectedDevices") == 2);
             try
             {
                 Control chan = F<Control>("nnCmdChan2");
@@ -264,7 +265,7 @@ namespace Tests
             }
             finally
             {
-                Replug("TM2SIM_DEVICES", null, () => !F<Control>("cbCmdChan").Visible);
+                Replug("TM2SIM_DEVICES", null, () => F<int>("nConnectedDevices") == 1);
             }
         }
             /// <summary>Clicks a dialog's button by its text through the dialog's own thread.</summary>
@@ -321,6 +322,101 @@ namespace Tests
             EI.SendMsg_Get_SyncDomainName(1, name);
             Assert.Equal("SIM0", name.ToString());
             Assert.Equal("SIM0", app.Ui(() => F<ComboBox>("cbSyncDomain").Text));
+        }
+            /// <summary>Chooses a file in the program's file picker as the user does: types its path, clicks Open.</summary>
+        private void Pick(string title, string file)
+        {
+            Form picker = WaitForm(title);
+            app.Ui(() => All(picker).Last(c => c is ComboBox && !(c.GetType().Name == "DirComboBox") && c.Text == "").Text = file);
+            Press(picker, "Open");
+        }
+
+        [Fact]
+        public void UpdateDspBurnsThePickedImageAndResetsTheServo()
+        {
+            string dir = FirmwareFolder("BOARD_REVS=1,2\nBOARD_TYPES=32\n");
+            int from = Log.Length;
+            Begin(() => F<ToolStripMenuItem>("tsmiUpdateDSP").PerformClick());
+            Pick("Open DSP Firmware File", Path.Combine(dir, "dsp.ldr"));
+            string log = WaitLog(from, "Resetting Servo...Success.");
+            Assert.Contains("Updating DSP with \"" + Path.Combine(dir, "dsp.ldr") + "\"...", log);
+            Assert.Contains("Success. DSP updated to version 4 for Board Type.Rev 2.1.", log);
+        }
+
+        [Fact]
+        public void UpdateFpgaAndNiosBurnsBothPickedImages()
+        {
+            string dir = FirmwareFolder("BOARD_REVS=2\nBOARD_TYPES=16,32\n");
+            int from = Log.Length;
+            Begin(() => F<ToolStripMenuItem>("tsmiUpdateFPGA_n_Nios").PerformClick());
+            Pick("Open FPGA Firmware File", Path.Combine(dir, "fpga.rbf"));
+            Pick("Open Nios Firmware File", Path.Combine(dir, "nios.bin"));
+            string log = WaitLog(from, "Success. FPGA and Nios updated");
+            Assert.Contains(string.Format("Updating FPGA with \"{0}\" and Nios with \"{1}\"...", Path.Combine(dir, "fpga.rbf"), Path.Combine(dir, "nios.bin")), log);
+        }
+
+        [Fact]
+        public void FirmwareForAnotherBoardRevisionIsNotBurnt()
+        {
+            string dir = FirmwareFolder("BOARD_REVS=3\nBOARD_TYPES=32\n");
+            int from = Log.Length;
+            Begin(() => F<ToolStripMenuItem>("tsmiUpdateDSP").PerformClick());
+            Pick("Open DSP Firmware File", Path.Combine(dir, "dsp.ldr"));
+            Form warning = WaitForm("");
+            // Mono's message box keeps its text in a field.
+            Assert.Equal("DSP firmware selected is not known to be compatible with this hardware",
+                app.Ui(() => warning.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(warning)));
+            Press(warning, "OK");
+            SupportFormFixture.Wait(500);
+            Assert.DoesNotContain("Updating DSP", Log.Substring(from));
+        }
+
+        private static string FirmwareFolder(string compatibility)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "DeviceJobsFirmware");
+            Directory.CreateDirectory(dir);
+            foreach (string image in new[] { "dsp.ldr", "fpga.rbf", "nios.bin" })
+                File.WriteAllText(Path.Combine(dir, image), image);
+            File.WriteAllText(Path.Combine(dir, "compatiblility.cfg"), "# board revisions and device types\n" + compatibility);
+            return dir;
+        }
+            /// <summary>Retrieves the device's tune file with the Support tool strip button.</summary>
+        private void Retrieve()
+        {
+            int from = Log.Length;
+            Begin(() => F<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick());
+            WaitLog(from, "Loaded TuneMaster file");
+        }
+
+        [Fact]
+        public void MirrorAlignmentSendsTheMirrorAlignTuneWithAxisReset()
+        {
+            Retrieve();
+            int from = Log.Length;
+            Begin(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<Control>("pbMirrorAlignment1"), new object[] { EventArgs.Empty }));
+            from += WaitLog(from, "Sending \"MirrorAlign\"...").IndexOf("Sending \"MirrorAlign\"...");
+            WaitLog(from, "4) Sending Generated Tune...OK.");
+            Assert.Equal("MirrorAlign", app.Ui(() => F<ComboBox>("cbTPTarget").Text));
+        }
+
+        [Fact]
+        public void MirrorAlignmentSaysSoWhereTheFileHasNoMirrorAlignTune()
+        {
+            var text = new StringBuilder(65536);
+            Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_ReadFlash_TuneMaster(1, 65536, text));
+            string file = text.ToString(), without = file.Replace(">MirrorAlign<", ">Mirror<");
+            uint err = 0;
+            Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_Flash_TuneMaster(1, (uint)without.Length + 1, without, ref err));
+            try
+            {
+                Retrieve();
+                Begin(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<Control>("pbMirrorAlignment1"), new object[] { EventArgs.Empty }));
+                Press(WaitForm("No MirrorAlign Tune"), "OK");
+            }
+            finally
+            {
+                EI.SendMsg_Flash_TuneMaster(1, (uint)file.Length + 1, file, ref err);
+            }
         }
     }
 }

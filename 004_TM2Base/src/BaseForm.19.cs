@@ -76,7 +76,7 @@ namespace TM2Base
         protected void UpdateNodesLabels()
         {
             int startIdx = (CurrentPage - 1) * 8; // General translation of the indices from 0-7 to 0-3,4-7,*8-11and*12-15                        
-            for (int i = 0; i < NumberOfItemsOnCurrentPage; i++)
+            for (int i = 0; i < nConnectedDevices - (CurrentPage - 1) * 8 && i < _listOfGsbLocations.Count; i++)
             {
 				// Get the GsbLocation and Command Channel from DspApi.dll and 
 				// update the GsbLocation and CmdChan labels.
@@ -592,6 +592,8 @@ namespace TM2Base
                             lblPageTitle.Text = string.Concat("Page ", CurrentPage.ToString(), " of ", TotalPages.ToString());
                             lblPageTitle.Visible = true;
                             btnNext.Visible = btnPrev.Visible = true;
+                            btnNext.Enabled = true;
+                            btnPrev.Enabled = false;
                         }
                         else
                         {

@@ -309,9 +309,12 @@ namespace TM2Base
                 syncDomainsChanged();
                 if (syncDomainsReported == SyncDomainsReported.DEVICECHANGE)
                 {
-                    // A device change rebuilds the device list first, then tears down and
-                    // re-creates probe monitoring around removing the tuned devices, then resets
-                    // the file view to not-loaded. The flag is cleared only on this path.
+                    // A device change drops the loaded file and its location pairing, so the
+                    // device list is rebuilt with its pages, then tears down and re-creates probe
+                    // monitoring around removing the tuned devices, then resets the file view to
+                    // not-loaded. The flag is cleared only on this path.
+                    IsFileLoaded = false;
+                    _listOfReassignedIndex.Clear();
                     GetAvailableDevices();
                     EI.ProbeMonitor_UnInit();
                     Tune.RemoveDevices();
