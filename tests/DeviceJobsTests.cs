@@ -45,7 +45,6 @@ namespace Tests
                 SupportFormFixture.Wait(200);
                 s = Log.Substring(from);
             }
-            if (!s.Contains(text)) Console.WriteLine("LOG>> " + s + " FORMS " + app.Ui(() => string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text))));
             Assert.Contains(text, s);
             return s;
         }
@@ -59,7 +58,7 @@ namespace Tests
         /// <summary>Starts the action on the window's thread without waiting: it may open a modal dialog.</summary>
         private void Begin(Action a)
         {
-            app.Form.BeginInvoke(new Action(() => { try { a(); } catch (Exception e) { Console.WriteLine("BEGIN EXC " + e); throw; } }));
+            app.Form.BeginInvoke(a);
         }
 
         private Form WaitForm(string title)
@@ -84,6 +83,11 @@ namespace Tests
             Assert.True(app.Ui(taken));
         }
 
+        private void PlugDevices(string n)
+        {
+            Replug("TM2SIM_DEVICES", n, () => F<int>("nConnectedDevices") == int.Parse(n ?? "1"));
+        }
+
         private static void SendDriver(float nominalVoltage)
         {
             CONFIG_DRIVER_TYPE d = TMfactory.makeDriver().Cfg_driver_type;
@@ -101,7 +105,7 @@ namespace Tests
             SendDriver(60);
             try
             {
-                string log = WaitLog(from, "Gsb Location 1 Servo Error: 22, ServoState 22 - VOLTAGE_ERR");
+                WaitLog(from, "Gsb Location 1 Servo Error: 22, ServoState 22 - VOLTAGE_ERR");
                 Assert.Same(F<System.Drawing.Image>("LED_Red"), app.Ui(() => F<PictureBox>("pbServoStatus1").Image));
             }
             finally
@@ -191,7 +195,7 @@ namespace Tests
         [Fact]
         public void ClickingALocationMakesItsDeviceCurrent()
         {
-            Replug("TM2SIM_DEVICES", "2", () => F<int>("nConnectedDevices") == 2);
+            PlugDevices("2");
             try
             {
                 Raise(F<Control>("nnGsbLoc2"), "OnClick");
@@ -202,7 +206,7 @@ namespace Tests
             }
             finally
             {
-                Replug("TM2SIM_DEVICES", null, () => F<int>("nConnectedDevices") == 1);
+                PlugDevices(null);
             }
         }
 
@@ -210,7 +214,7 @@ namespace Tests
         public void NextAndPrevPageThroughMoreThanEightDevices()
         {
             Control title = F<Control>("lblPageTitle"), first = F<Control>("nnGsbLoc1");
-            Replug("TM2SIM_DEVICES", "9", () => F<int>("nConnectedDevices") == 9);
+            PlugDevices("9");
             try
             {
                 Assert.Equal("Page 1 of 2", app.Ui(() => title.Text));
@@ -225,7 +229,7 @@ namespace Tests
             }
             finally
             {
-                Replug("TM2SIM_DEVICES", null, () => F<int>("nConnectedDevices") == 1);
+                PlugDevices(null);
             }
         }
 
@@ -236,7 +240,7 @@ namespace Tests
             Control led = F<Control>("pbServoStatus1");
             Raise(led, "OnMouseHover");
             int from = Log.Length;
-            Begin(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(led, new object[] { EventArgs.Empty }));
+            Begin(() => Raise(led, "OnClick"));
             WaitLog(from, "Resetting Servo at Gsb Location 1... Success");
             Raise(led, "OnMouseLeave");
             var status = new Servo_status_t();
@@ -248,7 +252,7 @@ namespace Tests
         [Fact]
         public void ChoosingAnotherCommandChannelSetsItOnTheDevice()
         {
-            Replug("TM2SIM_DEVICES", "2", () => F<int>("nConnectedDevices") == 2);
+            PlugDevices("2");
             try
             {
                 Control chan = F<Control>("nnCmdChan2");
@@ -265,7 +269,7 @@ namespace Tests
             }
             finally
             {
-                Replug("TM2SIM_DEVICES", null, () => F<int>("nConnectedDevices") == 1);
+                PlugDevices(null);
             }
         }
             /// <summary>Clicks a dialog's button by its text through the dialog's own thread.</summary>
@@ -393,7 +397,7 @@ namespace Tests
         {
             Retrieve();
             int from = Log.Length;
-            Begin(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<Control>("pbMirrorAlignment1"), new object[] { EventArgs.Empty }));
+            Begin(() => Raise(F<Control>("pbMirrorAlignment1"), "OnClick"));
             from += WaitLog(from, "Sending \"MirrorAlign\"...").IndexOf("Sending \"MirrorAlign\"...");
             WaitLog(from, "4) Sending Generated Tune...OK.");
             Assert.Equal("MirrorAlign", app.Ui(() => F<ComboBox>("cbTPTarget").Text));
@@ -410,7 +414,7 @@ namespace Tests
             try
             {
                 Retrieve();
-                Begin(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<Control>("pbMirrorAlignment1"), new object[] { EventArgs.Empty }));
+                Begin(() => Raise(F<Control>("pbMirrorAlignment1"), "OnClick"));
                 Press(WaitForm("No MirrorAlign Tune"), "OK");
             }
             finally
