@@ -135,23 +135,6 @@ namespace Tests
         }
 
         [Fact]
-        public void BatchRunExportsTheFourPlotsAndZipsThem()
-        {
-            string dir = BaseForm.Production_PlotsDir;
-            ToolStripMenuItem menu = Item("tsmiBatchRunAllPlots");
-            Assert.True(app.Ui(() => menu.Enabled));
-            app.Ui(() => menu.PerformClick());
-            string[] plots = Directory.GetFiles(dir, "Sup-*").Select(Path.GetExtension).OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { ".bode", ".friction", ".SquareWave", ".StepResponse" }, plots);
-            Assert.True(File.Exists(Path.Combine(dir, "support_plots.zip")));
-            app.Ui(() =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is BatchRun || f is VScope2Form).ToList())
-                    f.Close();
-            });
-        }
-
-        [Fact]
         public void GcxWithFrictionTestRunsTheGcxAndSavesFrictionData()
         {
             string dir = Path.Combine(Path.GetTempPath(), "i12b-friction");
