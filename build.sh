@@ -21,4 +21,13 @@ stubs/Printer/printer.sh || echo "no stand-in printer: the vScope cannot open (s
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then xvfb=(xvfb-run -a); else xvfb=(); fi
-"${xvfb[@]}" mono "$runner" "$out/Tests.dll" -parallel none -noappdomain
+# The device and plot jobs change the stand-in's devices, the probes and the saved settings that
+# the other tests start from: each of those classes runs in a process (one program, one engine) of
+# its own, after the rest.
+own=(Tests.DeviceJobsTests Tests.PlotJobsTests)
+rc=0
+"${xvfb[@]}" mono "$runner" "$out/Tests.dll" -parallel none -noappdomain $(printf -- '-noclass %s ' "${own[@]}") || rc=1
+for c in "${own[@]}"; do
+  "${xvfb[@]}" mono "$runner" "$out/Tests.dll" -parallel none -noappdomain -class "$c" || rc=1
+done
+exit $rc

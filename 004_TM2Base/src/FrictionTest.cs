@@ -38,7 +38,7 @@ namespace TM2Base
         private bool wasFgRepeat;
         private string frictionPathName;
         private string gcxPathName;
-        private string saveFolder = Application.ExecutablePath;
+        private string saveFolder = Application.StartupPath;
 
         private IContainer components;
         private GroupBox grpOuterLoop;

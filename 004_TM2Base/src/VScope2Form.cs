@@ -99,7 +99,7 @@ namespace TM2Base
         /// Values above 0 make TakeSnapshotOfProbes write each snapshot to a text file.
         /// </summary>
         public int saveDataType;
-        public string saveDataFolder = Application.ExecutablePath;
+        public string saveDataFolder = Application.StartupPath;
         private int nPointsBufferedForDisplay;
 
         private uint[] TF_TYPEenumConsts = (uint[])Enum.GetValues(typeof(TF_TYPE));

@@ -44,7 +44,10 @@ namespace VScope
                     ch.DisplayCurve2 = displayCurveList[NUM_CHANNELS + 2 * (i - NUM_CHANNELS) + 1];
                 }
                 ch.ChannelName = channelNames[i];
-                ch.Enabled = controls[i].Checked;
+                // Every channel starts switched off; the user or the host (each plot activates the
+                // channels whose curves it waits for) switches on the ones to show.
+                controls[i].Checked = false;
+                ch.Enabled = false;
                 controls[i].AssociatedChannel = ch;
                 listOfChannels.Add(ch);
                 listOfChannelControls.Add(controls[i]);
@@ -85,13 +88,18 @@ namespace VScope
 
         /// <summary>
         /// Sets the sources offered by the four input channel controls. Each control keeps its choice
-        /// when a source with the same description is still offered.
+        /// when a source with the same description is still offered; one without a choice shows the
+        /// source of its own number (CH 1 the first), as after an import.
         /// </summary>
         public void SetChannelChoices(List<ChannelParameters> channelChoices)
         {
             listOfInputChannelChoices = new List<ChannelParameters>(channelChoices);
             for (int i = 0; i < NUM_CHANNELS; i++)
+            {
                 listOfChannelControls[i].SetItemList(listOfInputChannelChoices);
+                if (listOfChannelControls[i].SelectedIndex < 0 && i < listOfInputChannelChoices.Count)
+                    SetChannelSelectedItem(i, listOfInputChannelChoices[i].Description);
+            }
             UpdateUIToReflectChannels();
         }
 
