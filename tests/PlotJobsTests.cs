@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 29-32 and 34: the plots from the Tools menu, run against the controller stand-in once its
+    /// Jobs 29-34: the plots from the Tools menu, run against the controller stand-in once its
     /// TuneMaster file is loaded. They leave the probes and the function generator changed:
     /// build.sh runs them in a process of their own.
     /// </summary>
@@ -56,7 +56,7 @@ namespace Tests
             answerer.Join();
             app.Ui(() =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is VScope2Form || f is FunctionGenerator).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is VScope2Form || f is FunctionGenerator || f is BatchRun).ToList())
                     f.Close();
             });
             Settings["FuncGen_RecentGCXDir"] = recentGcxDir;
@@ -143,6 +143,33 @@ namespace Tests
             });
             // The scope writes each capture of the friction runs (before and after the gcx runs).
             Assert.NotEmpty(Directory.GetFiles(dir, "S1-*.txt"));
+        }
+
+        [Fact]
+        public void BatchRunExportsThePlotsAndZipsThem()
+        {
+            string dir = BaseForm.Production_PlotsDir, zip = Path.Combine(dir, "support_plots.zip");
+            RichTextBox log = Field<RichTextBox>("rtbMessageWindow");
+            int from = app.Ui(() => log.Text.Length);
+            // Mono's scroll-bar layout throws in the small scope windows of the imported plots; the
+            // started program shows the exception dialog, whose Continue this stands for.
+            ThreadExceptionEventHandler @continue = (s, e) => { };
+            Application.ThreadException += @continue;
+            try
+            {
+                app.Form.BeginInvoke(new Action(() => Item("tsmiBatchRunAllPlots").PerformClick()));
+                for (int t = 0; t < 240000 && !app.Ui(() => log.Text.Substring(from)).Contains("Zipped "); t += 1000)
+                    SupportFormFixture.Wait(1000);
+            }
+            finally
+            {
+                Application.ThreadException -= @continue;
+            }
+            // The Bode plot waits for more averages than the stand-in's captures give in its time;
+            // the other three are exported and zipped.
+            Assert.Contains("Zipped 3 file(s) into " + zip, app.Ui(() => log.Text.Substring(from)));
+            foreach (string plot in new[] { "friction", "StepResponse", "SquareWave" })
+                Assert.True(File.Exists(Path.Combine(dir, "Sup-1." + plot)), plot);
         }
     }
 }
