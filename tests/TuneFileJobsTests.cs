@@ -260,8 +260,11 @@ namespace Tests
             Assert.Contains("Undo \"1 - Changed", Log());
         }
 
-        [Fact]
-        public void FlashBurnsTheSupportItemsAndALaterRetrieveReturnsThem()
+        /// <summary>
+        /// Retrieves the board's file, changes the Standard tune, flashes with the given control and
+        /// retrieves again: the change comes back. The board's file is put back afterwards.
+        /// </summary>
+        private void FlashedChangeComesBack(Action flash, string logged)
         {
             string flashed = Flash();
             try
@@ -270,8 +273,8 @@ namespace Tests
                 SelectTarget("Standard");
                 StepUp();
                 float changed = Damping();
-                Run(() => Get<Button>("btnFlashTargets").PerformClick());
-                Assert.Contains("Flash all Targets: All Succeeded", Log());
+                Run(flash);
+                Assert.Contains(logged, Log());
                 Retrieve();
                 Assert.Equal(changed, Damping());
             }
@@ -282,24 +285,15 @@ namespace Tests
         }
 
         [Fact]
+        public void FlashBurnsTheSupportItemsAndALaterRetrieveReturnsThem()
+        {
+            FlashedChangeComesBack(() => Get<Button>("btnFlashTargets").PerformClick(), "Flash all Targets: All Succeeded");
+        }
+
+        [Fact]
         public void ToolbarFlashBurnsTargetsAndTuneFileToTheCurrentDevice()
         {
-            string flashed = Flash();
-            try
-            {
-                Retrieve();
-                SelectTarget("Standard");
-                StepUp();
-                float changed = Damping();
-                Run(() => Get<ToolStripButton>("tsBtnFlashTargetAndTuneMaster").PerformClick());
-                Assert.Contains("Flash Target & TuneMaster Ends", Log());
-                Retrieve();
-                Assert.Equal(changed, Damping());
-            }
-            finally
-            {
-                Burn(flashed);
-            }
+            FlashedChangeComesBack(() => Get<ToolStripButton>("tsBtnFlashTargetAndTuneMaster").PerformClick(), "Flash Target & TuneMaster Ends");
         }
 
         [Fact]
