@@ -142,6 +142,9 @@ namespace Tests
         [Fact]
         public void GetAvailableDevicesListsTheDeviceWithItsFirmware()
         {
+            // The window skips a repeat of its last two messages, and an earlier test's replug may
+            // have logged the same device list last.
+            ClickTools("tsmiGetSyncDomains");
             int from = Log.Length;
             ClickTools("tsmiGetAvailableDevices");
             string log = WaitLog(from, "Firmware/Hardware Versions at Gsb Location 1");
@@ -235,20 +238,42 @@ namespace Tests
             }
         }
 
+        /// <summary>Hovers over and clicks the status LED in the slot; waits for the reset of that location.</summary>
+        private void ResetByLed(int slot, int gsb)
+        {
+            Control led = F<Control>("pbServoStatus" + slot);
+            Raise(led, "OnMouseHover");
+            int from = Log.Length;
+            Begin(() => Raise(led, "OnClick"));
+            WaitLog(from, "Resetting Servo at Gsb Location " + gsb + "... Success");
+            Raise(led, "OnMouseLeave");
+        }
+
         [Fact]
         public void ClickingAStatusLedResetsThatServo()
         {
             SendDriver(60);
-            Control led = F<Control>("pbServoStatus1");
-            Raise(led, "OnMouseHover");
-            int from = Log.Length;
-            Begin(() => Raise(led, "OnClick"));
-            WaitLog(from, "Resetting Servo at Gsb Location 1... Success");
-            Raise(led, "OnMouseLeave");
+            ResetByLed(1, 1);
             var status = new Servo_status_t();
             Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SPK_GetServoStatus(1, ref status));
             Assert.Equal(0u, status.ErrorStatusCode);
             SupportFormFixture.Wait(1500);
+        }
+
+        [Fact]
+        public void AStatusLedOnPageTwoResetsTheServoOfThatPage()
+        {
+            PlugDevices("10");
+            try
+            {
+                app.Ui(() => F<Button>("btnNext").PerformClick());
+                ResetByLed(2, 10);
+                app.Ui(() => F<Button>("btnPrev").PerformClick());
+            }
+            finally
+            {
+                PlugDevices(null);
+            }
         }
 
         [Fact]

@@ -260,6 +260,30 @@ namespace Tests
             Assert.Contains("Undo \"1 - Changed", Log());
         }
 
+        [Fact]
+        public void UndoOfATargetListedAfterCharacterizationRestoresIt()
+        {
+            string flashed = Flash();
+            int start = flashed.IndexOf("<Trg_name0>"), end = flashed.IndexOf("</Trg_name0>") + "</Trg_name0>".Length;
+            string fast = flashed.Substring(start, end - start).Replace("Trg_name0", "Trg_name4").Replace("Standard", "Fast");
+            Burn(flashed.Insert(flashed.IndexOf("</TargetNames>"), fast).Replace("<total_targets>4<", "<total_targets>5<"));
+            try
+            {
+                Retrieve();
+                SelectTarget("Fast");
+                float original = Damping(4);
+                StepUp();
+                Assert.NotEqual(original, Damping(4));
+                Run(() => Get<ToolStripSplitButton>("tsSplitBtnUndo").PerformButtonClick());
+                Assert.Equal(original, Damping(4));
+                Assert.Equal("Fast", app.Ui(() => Get<ComboBox>("cbTPTarget").Text));
+            }
+            finally
+            {
+                Burn(flashed);
+            }
+        }
+
         /// <summary>
         /// Retrieves the board's file, changes the Standard tune, flashes with the given control and
         /// retrieves again: the change comes back. The board's file is put back afterwards.
@@ -353,6 +377,7 @@ namespace Tests
             RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", Choose(file));
             Assert.Contains("Failed loading TuneMaster file " + file, Log());
             Assert.Equal(loaded, BaseForm.Tunemaster.file_name);
+            Assert.Equal(loaded, app.Ui(() => app.Form.tsRtbFilename.Text));
         }
     }
 }

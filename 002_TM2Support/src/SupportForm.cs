@@ -172,6 +172,7 @@ namespace TM2_Support
             gbTunes.Enabled = true;
 
             gbTunes.Location = new Point(gbCmdCenter.Left + gbCmdCenter.Width + 10, gbVScope.Top);
+            gbTunes.BringToFront();
             gbVScope.Location = new Point(gbTunes.Left + gbTunes.Width + 10, gbVScope.Top);
         }
 
@@ -186,6 +187,7 @@ namespace TM2_Support
             gbTunes.Visible = true;
             gbTunes.Enabled = false;
 
+            gbTunes.Location = new Point(gbCmdCenter.Left + gbCmdCenter.Width + 10, gbVScope.Top);
             gbVScope.Location = new Point(gbCmdCenter.Left + gbCmdCenter.Width + 10, gbVScope.Top);
 
             for (int i = 0; i < nConnectedDevices && i < _listOfGsbLocations.Count; i++)

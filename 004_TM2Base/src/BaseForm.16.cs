@@ -583,8 +583,8 @@ namespace TM2Base
         {
             // Enter PAGER mode
             //WHERE TO START
-            CurrentPage = 1;
-            // Devices are paged eight at a time. This starts on page 1, so StartIndex is 0.
+            CurrentPage = currGsbLocIndex / 8 + 1;
+            // Devices are paged eight at a time. This starts on the current device's page.
             StartIndex = (CurrentPage - 1) * 8;
             //HOW MANY DEVICES AVAILABLE
             uint numDev = 0;

@@ -259,7 +259,7 @@ namespace TM2Base
             if (TheUndoObj.type.Contains(" Tune"))
             {
                 _listOfReassignedIndex[currGsbLocIndex] = TheUndoObj.i;
-                cbTPTarget.SelectedIndex = TheUndoObj.j;
+                cbTPTarget.Text = Tunemaster.Axis[TheUndoObj.i].TargetNames.Trg_name[TheUndoObj.j].target_name;
                 SetUIFields_AdvancedParamsControls();
                 SetUIFields_TuningParamsControls();
                 ChangeTarget(TheUndoObj.i, TheUndoObj.j, sender, prompt);
@@ -284,14 +284,14 @@ namespace TM2Base
             else if (TheUndoObj.type.Contains("EncoderPD"))
             {
                 _listOfReassignedIndex[currGsbLocIndex] = TheUndoObj.i;
-                cbTPTarget.SelectedIndex = TheUndoObj.j;
+                cbTPTarget.Text = Tunemaster.Axis[TheUndoObj.i].TargetNames.Trg_name[TheUndoObj.j].target_name;
                 SetUIFields_EncoderPDControls(Tunemaster.Axis[TheUndoObj.i].Motor.PositionDetector.Cfg_encoder_type);
                 SendNewEncoderPDValues();
             }
             else if (TheUndoObj.type.Contains("AnalogPD"))
             {
                 _listOfReassignedIndex[currGsbLocIndex] = TheUndoObj.i;
-                cbTPTarget.SelectedIndex = TheUndoObj.j;
+                cbTPTarget.Text = Tunemaster.Axis[TheUndoObj.i].TargetNames.Trg_name[TheUndoObj.j].target_name;
                 SetUIFields_AnalogPDControls(Tunemaster.Axis[TheUndoObj.i].Motor.PositionDetector.Cfg_analog_pd_type);
                 SendNewAnalogPDValues();
             }

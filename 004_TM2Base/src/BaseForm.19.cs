@@ -1015,6 +1015,16 @@ namespace TM2Base
             EndIndex = StartIndex + NumberOfItemsOnCurrentPage;
             MakeConnectedNodesVisible();
             UpdateNodesLabels();
+            HighlightCurrentGsbLoc(currGsbLocIndex);
+
+            // With a file loaded, mirror alignment is offered for every location on the page that
+            // drives an axis.
+            for (int i = 0; IsFileLoaded && i < NumberOfItemsOnCurrentPage && i < _listOfMirrorAlignments.Count; i++)
+            {
+                bool hasAxis = StartIndex + i < _listOfReassignedIndex.Count && _listOfReassignedIndex[StartIndex + i] != -1 && !IsAdapterBoard(StartIndex + i);
+                _listOfMirrorAlignments[i].Enabled = hasAxis;
+                _listOfMirrorAlignments[i].Image = hasAxis ? TM2Base.Properties.Resources.MirrorAlignment : TM2Base.Properties.Resources.MirrorAlignmentDisabled;
+            }
             this.Invalidate();
 
             // Next is disabled on the last page and Prev on the first.

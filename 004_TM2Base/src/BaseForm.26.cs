@@ -136,7 +136,7 @@ namespace TM2Base
         {
             for (int i = 0; i < _listOfGsbLocations.Count; i++)
             {
-                if (i == index)
+                if (i == index - StartIndex)
                 {
                     _listOfGsbLocations[i].ForeColor = ClrHighlightFG;
                     _listOfGsbLocations[i].BackColor = ClrHighlightBG;
@@ -226,15 +226,6 @@ namespace TM2Base
                     _listOfPrevControllers.Add(new CONFIG_CNTRL_TYPE());
 
                 SetupNodesGroup();
-                HighlightCurrentGsbLoc(currGsbLocIndex);
-
-                // Mirror alignment is offered for every location on the page that drives an axis.
-                for (int i = 0; i < NumberOfItemsOnCurrentPage && i < _listOfMirrorAlignments.Count; i++)
-                {
-                    bool hasAxis = i < _listOfReassignedIndex.Count && _listOfReassignedIndex[i] != -1 && !IsAdapterBoard(i);
-                    _listOfMirrorAlignments[i].Enabled = hasAxis;
-                    _listOfMirrorAlignments[i].Image = hasAxis ? Resources.MirrorAlignment : Resources.MirrorAlignmentDisabled;
-                }
 
                 UpdateMenuBars(_listOfReassignedIndex[currGsbLocIndex] != -1);
                 UpdateToolsMenuItemLabels();
@@ -242,7 +233,6 @@ namespace TM2Base
             }
             else if (rc != TM2ENGINE_RC.CANCELLED)
             {
-                tsRtbFilename.Text = fileName;
                 StatusMsg("Failed loading TuneMaster file " + fileName + ": " + rc + CRLF);
             }
             Cursor = Cursors.Default;

@@ -879,7 +879,7 @@ namespace TM2Base
       private void pbMirrorAlign_Click(object sender, EventArgs e)
       {
           var bxCurrent = sender as PictureBoxEx;
-          pbMirrorAlignClick(bxCurrent.Index);
+          pbMirrorAlignClick(StartIndex + bxCurrent.Index);
       }
 
         /// <summary>
@@ -891,7 +891,7 @@ namespace TM2Base
 
             bxCurrent.Image = Resources.MirrorAlignmentGlow;
             string msg = "Reset servo at Gsb Location {0} send MirrorAlign tune";
-            tsslMsg.Text = string.Format(msg, deviceInfo.Devices[bxCurrent.Index].gsbLocation);
+            tsslMsg.Text = string.Format(msg, deviceInfo.Devices[StartIndex + bxCurrent.Index].gsbLocation);
         }
 
         private void pbMirrorAlign_MouseLeave(object sender, EventArgs e)

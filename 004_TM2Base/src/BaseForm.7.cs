@@ -212,13 +212,13 @@ namespace TM2Base
 		{
 			PictureBoxEx pb = ( sender as PictureBoxEx );
             // Adapter boards have no servo to reset, so a click on them is ignored.
-            if (IsAdapterBoard(pb.Index))
+            if (IsAdapterBoard(StartIndex + pb.Index))
             {
                 return;
             }
 			// The tooltip text set during hover is passed to Reset_Servo as the description of the
 			// action.
-			Reset_Servo(pb.Index, toolTipServoStatus.GetToolTip(pb));
+			Reset_Servo(StartIndex + pb.Index, toolTipServoStatus.GetToolTip(pb));
 		} // pbServoStatus_Click()
         /// <summary>
         /// Event handler that is called when a mouse button is pressed on the [Reset Servo] button
@@ -240,7 +240,7 @@ namespace TM2Base
             PictureBoxEx pb = (sender as PictureBoxEx);
             pb.Image = global::TM2Base.Properties.Resources.ResetServoGlow;
 
-            string gsbLocation = deviceInfo.Devices[pb.Index].gsbLocation.ToString();
+            string gsbLocation = deviceInfo.Devices[StartIndex + pb.Index].gsbLocation.ToString();
             toolTipServoStatus.SetToolTip(pb, "Reset Servo at Gsb Location " + gsbLocation);
             tsslMsg.Text = toolTipServoStatus.GetToolTip(pb);
         }//end method pbServoStatus_MouseHover
@@ -407,7 +407,7 @@ namespace TM2Base
             // so it is not left in the shifted hover position.
             nnGsbLoc_MouseLeave(sender, e);
 
-            currGsbLocIndex = nn.Index;
+            currGsbLocIndex = StartIndex + nn.Index;
             HighlightCurrentGsbLoc(currGsbLocIndex);
             UpdateProbeSetupAndVScopeWithAxisName();
             string strStatusBarToolTipMessage = string.Empty;
@@ -416,7 +416,7 @@ namespace TM2Base
                 //make sure the Mirror Alignment arrow icon is visible on the selected GsbLoc
                 for (int i = 0; i < _listOfGsbLocations.Count; i++)
                 {
-                    if (i == currGsbLocIndex)
+                    if (i == currGsbLocIndex - StartIndex)
                     {
                         _listOfMirrorAlignments[i].Visible = true;
                         _listOfMirrorAlignments[i].Image = global::TM2Base.Properties.Resources.MirrorAlignmentDisabled;
