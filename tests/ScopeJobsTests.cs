@@ -219,6 +219,14 @@ namespace Tests
                 Assert.True(WaitFor(() => app.Ui(() => (ch = scope.GetChannelFromList(0)).PointsBufferA.Count) == n), probe);
                 Assert.Equal(data.Take(n).Select(v => (double)v), app.Ui(() => ch.PointsBufferA.Select(p => p.Y).ToArray()));
                 Assert.Equal(n, app.Ui(() => ch.DisplayCurve.Points.Count));
+
+                // Export Curve to a file chosen in the dialog, a '/' path as Mono's dialog gives.
+                string dir = Path.Combine(Path.GetTempPath(), "ScopeJobsTests"), file = Path.Combine(dir, "curves.xls");
+                Directory.CreateDirectory(dir);
+                File.Delete(file);
+                app.RunAnswering(() => Field<ToolStripButton>(vsf, "tsBtnExport").PerformClick(), "Export Curve to File...", SupportFormFixture.Choose(file));
+                Assert.Contains("Number of Points: " + n, File.ReadAllText(file));
+                Assert.Equal(dir, Settings["VScope_ExportDir"]);
             }
             finally
             {

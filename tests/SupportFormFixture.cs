@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +71,33 @@ namespace Tests
         public static void Wait(int ms)
         {
             Thread.Sleep(ms);
+        }
+
+        /// <summary>Starts a on the window's thread, then answers the modal window titled title.</summary>
+        public void RunAnswering(Action a, string title, Action<Form> answer)
+        {
+            IAsyncResult r = Form.BeginInvoke(a);
+            Form dlg = null;
+            for (int i = 0; i < 200 && dlg == null; i++)
+            {
+                Wait(100);
+                dlg = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible));
+            }
+            Assert.NotNull(dlg);
+            dlg.BeginInvoke(new Action(() => answer(dlg)));
+            Assert.True(r.AsyncWaitHandle.WaitOne(60000), "the job did not finish");
+            Form.EndInvoke(r);
+        }
+
+        /// <summary>What the user does in a file dialog: types the name and presses Save or Open.</summary>
+        public static Action<Form> Choose(string file)
+        {
+            return dlg =>
+            {
+                Control[] all = dlg.Controls.Cast<Control>().ToArray();
+                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
         }
 
         public void Dispose()

@@ -46,33 +46,6 @@ namespace Tests
             app.Form.EndInvoke(r);
         }
 
-        /// <summary>Starts a on the window's thread, then answers the modal window titled title.</summary>
-        private void RunAnswering(Action a, string title, Action<Form> answer)
-        {
-            IAsyncResult r = app.Form.BeginInvoke(a);
-            Form dlg = null;
-            for (int i = 0; i < 200 && dlg == null; i++)
-            {
-                SupportFormFixture.Wait(100);
-                dlg = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible));
-            }
-            Assert.NotNull(dlg);
-            dlg.BeginInvoke(new Action(() => answer(dlg)));
-            Assert.True(r.AsyncWaitHandle.WaitOne(60000), "the job did not finish");
-            app.Form.EndInvoke(r);
-        }
-
-        /// <summary>What the user does in a file dialog: types the name and presses Save or Open.</summary>
-        private static Action<Form> Choose(string file)
-        {
-            return dlg =>
-            {
-                Control[] all = dlg.Controls.Cast<Control>().ToArray();
-                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-        }
-
         private string Log()
         {
             return app.Ui(() => Get<RichTextBox>("rtbMessageWindow").Text);
@@ -161,8 +134,8 @@ namespace Tests
         {
             string file = Path.Combine(dir, "retrieved.TM2");
             File.Delete(file);
-            RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripMenuItem>("tsmiRetrieveTuneMaster").PerformClick(); },
-                "Save Retrieved TuneMaster File As", Choose(file));
+            app.RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripMenuItem>("tsmiRetrieveTuneMaster").PerformClick(); },
+                "Save Retrieved TuneMaster File As", SupportFormFixture.Choose(file));
             Assert.Equal(file, app.Ui(() => app.Form.tsRtbFilename.Text));
             Assert.Contains("<file_name>" + file + "</file_name>", File.ReadAllText(file));
         }
@@ -175,7 +148,7 @@ namespace Tests
             try
             {
                 // The warning "Cannot read from Board..." comes in a message box titled so.
-                RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick(); },
+                app.RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick(); },
                     "Read Tune Master", box => box.Close());
             }
             finally
@@ -343,7 +316,7 @@ namespace Tests
             float changed = Damping();
             string file = Path.Combine(dir, "saved as.TM2");
             File.Delete(file);
-            RunAnswering(() => Get<ToolStripButton>("tsBtnSaveAs").PerformClick(), "Save TuneMaster File As", Choose(file));
+            app.RunAnswering(() => Get<ToolStripButton>("tsBtnSaveAs").PerformClick(), "Save TuneMaster File As", SupportFormFixture.Choose(file));
             Assert.Equal(file, app.Ui(() => app.Form.tsRtbFilename.Text));
             Assert.Equal(dir, new UserSettings().SaveAsDir);
             Retrieve();
@@ -357,7 +330,7 @@ namespace Tests
             string file = Path.Combine(dir, "opened.TM2");
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(BaseForm).Assembly.Location), "TM2Sim.tm2"), file, true);
             Retrieve();
-            RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", Choose(file));
+            app.RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", SupportFormFixture.Choose(file));
             Assert.Equal(file, BaseForm.Tunemaster.file_name);
             Assert.Equal(0, BaseForm._listOfReassignedIndex[0]);
             Assert.Contains("Loaded TuneMaster file " + file, Log());
@@ -374,7 +347,7 @@ namespace Tests
             File.WriteAllText(file, "just text");
             Retrieve();
             string loaded = BaseForm.Tunemaster.file_name;
-            RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", Choose(file));
+            app.RunAnswering(() => Get<ToolStripSplitButton>("tsSplitBtnOpen").PerformButtonClick(), "Open TuneMaster File", SupportFormFixture.Choose(file));
             Assert.Contains("Failed loading TuneMaster file " + file, Log());
             Assert.Equal(loaded, BaseForm.Tunemaster.file_name);
             Assert.Equal(loaded, app.Ui(() => app.Form.tsRtbFilename.Text));

@@ -2153,7 +2153,7 @@ namespace TM2Base
 
                 // The folder and the file name without extension are stored for the next Save As
                 // and for the print footer.
-                Properties.Settings.Default.VScope_SaveAsDir = file.Remove(file.LastIndexOf('\\'));
+                Properties.Settings.Default.VScope_SaveAsDir = Path.GetDirectoryName(file);
                 Properties.Settings.Default.VScope_FilenameOfLastSaveAs = file.Remove(file.LastIndexOf('.'));
             }
         }
@@ -2240,7 +2240,7 @@ namespace TM2Base
             w = img.Width;
             h = img.Height;
 
-            if (w / e.MarginBounds.Width > h / e.MarginBounds.Height)
+            if ((float)w / e.MarginBounds.Width > (float)h / e.MarginBounds.Height)
             {           // image is wider
                 w = e.MarginBounds.Width;
                 // The height is scaled to keep the aspect ratio once the width fills the margins.
@@ -2256,7 +2256,9 @@ namespace TM2Base
                 w = img.Width * e.MarginBounds.Height / img.Height;
             }
             System.Drawing.Rectangle rect = new Rectangle(x, y, w, h);
-            e.Graphics.DrawImage(img, rect, 0, 0, img.Width, img.Height, System.Drawing.GraphicsUnit.Pixel);
+            // The whole image into rect; Mono's printer graphics scale this overload to the page's
+            // units, but not the one with a source rectangle in pixels.
+            e.Graphics.DrawImage(img, rect);
         }
    
         private void tsmiPageSetup_Click(object sender, EventArgs e)
@@ -2471,8 +2473,8 @@ namespace TM2Base
                 }
 
                 // The folder and the name without extension are remembered even when writing
-                // failed. The path must contain both a '\\' and a '.'.
-                Properties.Settings.Default.VScope_ExportDir = file.Remove(file.LastIndexOf('\\'));
+                // failed. The name must contain a '.'.
+                Properties.Settings.Default.VScope_ExportDir = Path.GetDirectoryName(file);
                 Properties.Settings.Default.VScope_FilenameOfLastExport = file.Remove(file.LastIndexOf('.'));
 
             }

@@ -2,6 +2,7 @@ namespace TM2CustomControls
 {
     using System;
     using System.ComponentModel;
+    using System.Drawing;
     using System.Security.Permissions;
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
@@ -13,10 +14,11 @@ namespace TM2CustomControls
     public class ToolstripNumericUpDown : ToolStripControlHost
     {
         /// <summary>
-        /// Raised after any mouse button or key is released over the spinner, whether or not Value
-        /// changed; programmatic Value changes never raise it.
+        /// Raised when the user changes Value (arrows, keys or typing); programmatic Value changes
+        /// never raise it.
         /// </summary>
         public event EventHandler ValueChangedByUser;
+        private bool isValueSetByProgram;
 
         public ToolstripNumericUpDown() : base(CreateControlInstance())
         {
@@ -39,8 +41,7 @@ namespace TM2CustomControls
             base.OnSubscribeControlEvents(control);
 
             NumericUpDown updown = (NumericUpDown)control;
-            updown.MouseUp += new MouseEventHandler(OnMouseUp);
-            updown.KeyUp += new KeyEventHandler(OnKeyUp);
+            updown.ValueChanged += new EventHandler(OnValueChanged);
         }
 
         protected override void OnUnsubscribeControlEvents(Control control)
@@ -48,27 +49,29 @@ namespace TM2CustomControls
             base.OnUnsubscribeControlEvents(control);
 
             NumericUpDown updown = (NumericUpDown)control;
-            updown.MouseUp -= new MouseEventHandler(OnMouseUp);
-            updown.KeyUp -= new KeyEventHandler(OnKeyUp);
+            updown.ValueChanged -= new EventHandler(OnValueChanged);
         }
 
-        private void OnMouseUp(object sender, MouseEventArgs e)
+        private void OnValueChanged(object sender, EventArgs e)
         {
-            if (ValueChangedByUser != null)
+            if (!isValueSetByProgram && ValueChangedByUser != null)
                 ValueChangedByUser(NumericUpDown, EventArgs.Empty);
         }
 
-        private void OnKeyUp(object sender, KeyEventArgs e)
+        /// <summary>
+        /// A spinner that is not AutoSize keeps its given size; Mono otherwise lays it out at the
+        /// NumericUpDown's preferred width, the arrows alone.
+        /// </summary>
+        public override Size GetPreferredSize(Size constrainingSize)
         {
-            if (ValueChangedByUser != null)
-                ValueChangedByUser(NumericUpDown, EventArgs.Empty);
+            return AutoSize ? base.GetPreferredSize(constrainingSize) : Size;
         }
 
         public decimal Value
         {
             get { return NumericUpDown.Value; }
             // Setting a value outside Minimum..Maximum throws from the NumericUpDown.
-            set { NumericUpDown.Value = value; }
+            set { isValueSetByProgram = true; NumericUpDown.Value = value; isValueSetByProgram = false; }
         }
 
         public int DecimalPlaces
