@@ -20,6 +20,8 @@ cfg=/usr/share/CTI/TM2_Support/options.cfg
 stubs/Printer/printer.sh || echo "no stand-in printer: the vScope cannot open (see README)" >&2
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)
 export MONO_IOMAP=all
+# The start command's font alias (README): without it Mono lays the windows out larger.
+export FONTCONFIG_FILE="$PWD/stubs/fonts/fonts.conf"
 if [ -z "${DISPLAY:-}" ]; then xvfb=(xvfb-run -a); else xvfb=(); fi
 # The device and plot jobs change the stand-in's devices, the probes and the saved settings that
 # the other tests start from: each of those classes runs in a process (one program, one engine) of

@@ -35,10 +35,10 @@ namespace Tests
             // is pointed at the shipped files and its question answered Yes.
             recentGcxDir = (string)Settings["FuncGen_RecentGCXDir"];
             Settings["FuncGen_RecentGCXDir"] = Path.Combine(Bin, "Standard Files");
-            // The friction plot checks Repeat (which runs the generator's file) before it loads
-            // its own file: the generator starts with a file used before.
+            // The generator starts with no recent file, as on a new machine: the plots check its
+            // Repeat before they load their own file.
             recentGcx = (string)Settings["FuncGen_RecentGCXFullPathedFileName"];
-            Settings["FuncGen_RecentGCXFullPathedFileName"] = Bin + @"\Standard Files\MoveToCenter.gcx";
+            Settings["FuncGen_RecentGCXFullPathedFileName"] = string.Empty;
             answerer = new Thread(() =>
             {
                 while (answering)
@@ -151,24 +151,11 @@ namespace Tests
             string dir = BaseForm.Production_PlotsDir, zip = Path.Combine(dir, "support_plots.zip");
             RichTextBox log = Field<RichTextBox>("rtbMessageWindow");
             int from = app.Ui(() => log.Text.Length);
-            // Mono's scroll-bar layout throws in the small scope windows of the imported plots; the
-            // started program shows the exception dialog, whose Continue this stands for.
-            ThreadExceptionEventHandler @continue = (s, e) => { };
-            Application.ThreadException += @continue;
-            try
-            {
-                app.Form.BeginInvoke(new Action(() => Item("tsmiBatchRunAllPlots").PerformClick()));
-                for (int t = 0; t < 240000 && !app.Ui(() => log.Text.Substring(from)).Contains("Zipped "); t += 1000)
-                    SupportFormFixture.Wait(1000);
-            }
-            finally
-            {
-                Application.ThreadException -= @continue;
-            }
-            // The Bode plot waits for more averages than the stand-in's captures give in its time;
-            // the other three are exported and zipped.
-            Assert.Contains("Zipped 3 file(s) into " + zip, app.Ui(() => log.Text.Substring(from)));
-            foreach (string plot in new[] { "friction", "StepResponse", "SquareWave" })
+            app.Form.BeginInvoke(new Action(() => Item("tsmiBatchRunAllPlots").PerformClick()));
+            for (int t = 0; t < 240000 && !app.Ui(() => log.Text.Substring(from)).Contains("Zipped "); t += 1000)
+                SupportFormFixture.Wait(1000);
+            Assert.Contains("Zipped 4 file(s) into " + zip, app.Ui(() => log.Text.Substring(from)));
+            foreach (string plot in new[] { "bode", "friction", "StepResponse", "SquareWave" })
                 Assert.True(File.Exists(Path.Combine(dir, "Sup-1." + plot)), plot);
         }
     }

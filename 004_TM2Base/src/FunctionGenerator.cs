@@ -1111,8 +1111,10 @@ namespace TM2Base
         {
             if (ckbxAutoRepeat.Checked)
             {
-                // Checking Repeat starts a run at once, but only when Run is enabled.
-                tsBtnRun.PerformClick();
+                // Checking Repeat starts a run at once, but only when Run is enabled (Mono's
+                // PerformClick also clicks a disabled button).
+                if (tsBtnRun.Enabled)
+                    tsBtnRun.PerformClick();
             }
             else
             {

@@ -277,20 +277,16 @@ i32 ProbeMonitor_SetDesiredProbes(i32 n, const Probe_exhaustive_setting_t *pc)
     return TM_OK;
 }
 
-/* A plot's probe pair on device gsb; other devices' probes are switched off as far as needed to
- * stay within 8 enabled probes. */
+/* A plot's probe pair on device gsb, the only enabled probes: the plot reads them as CH 1 and
+ * CH 2. */
 static i32 set_pair(u32 gsb, u32 tp0, float s0, float o0, u32 tp1, float s1, float o1, int wave)
 {
     pthread_mutex_lock(&lk);
     Device *d = find_dev(gsb);
     if (!d) { pthread_mutex_unlock(&lk); return TM_FAILED; }
+    for (int i = 0; i < dom[cur].ndev; i++) dom[cur].dev[i].probe[0].enable = dom[cur].dev[i].probe[1].enable = 0;
     d->probe[0] = (ProbeSlot){ tp0, 0, 1, s0, o0 };
     d->probe[1] = (ProbeSlot){ tp1, 0, 1, s1, o1 };
-    int on = 0;
-    for (int i = 0; i < dom[cur].ndev; i++) on += (dom[cur].dev[i].probe[0].enable != 0) + (dom[cur].dev[i].probe[1].enable != 0);
-    for (int i = 0; i < dom[cur].ndev && on > MAX_PROBES; i++)
-        for (int k = 0; k < 2 && on > MAX_PROBES; k++)
-            if (&dom[cur].dev[i] != d && dom[cur].dev[i].probe[k].enable) { dom[cur].dev[i].probe[k].enable = 0; on--; }
     image_default();
     hint = wave;
     post_probe_note(0.01, N_SETTINGS, 0, 0);
@@ -402,15 +398,17 @@ i32 SPK_L2_LoadJob(const char *file)
     return TM_OK;
 }
 
-/* Runs the loaded job; blocks until it ends or SPK_L2_ExitJob stops it. */
+/* Runs the loaded job; blocks until it ends or SPK_L2_ExitJob stops it.  The Bode chirp under
+ * the command-flag trigger (2) gives frames back to back until the job is exited. */
 i32 SPK_L2_StartJob(void)
 {
     pthread_mutex_lock(&lk);
     if (!job || job_on) { pthread_mutex_unlock(&lk); return TM_FAILED; }
     int armed = trig_mode == 1 || trig_mode == 2 || trig_mode == 5 || trig_mode == 6 || (trig_mode == 0 && trig_frames > 0);
+    int wave = wave_of_job(), again = armed && wave == W_CHIRP && trig_mode == 2;
     double dur = 0.2;
     if (armed) {
-        capture(wave_of_job(), 0);
+        capture(wave, 0);
         dur = cap.dur;
         if (trig_mode == 1 || trig_mode == 5) { trig_mode = 0; trig_frames = 0; }
     }
@@ -425,6 +423,13 @@ i32 SPK_L2_StartJob(void)
         if (ts.tv_nsec >= 1000000000L) { ts.tv_sec++; ts.tv_nsec -= 1000000000L; }
         pthread_cond_timedwait(&job_cv, &lk, &ts);
         if (armed && !job_exit && now_s() < end) post_probe_note(0, N_DATA, visible(), cap.np);
+        if (again && !job_exit && now_s() >= end) {    /* the next frame shows whole, as the last did */
+            cap.dur = 0;
+            capture_done(0);
+            capture(wave, 0);
+            end = now_s() + cap.dur;
+            cap.dur = 0;
+        }
     }
     job_on = 0;
     i32 rc = job_exit ? TM_CANCELLED : TM_OK;
