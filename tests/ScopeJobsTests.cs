@@ -188,6 +188,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ProbeSetupRefusesAnOffsetThatIsNoNumber()
+        {
+            ProbeSetForm psf = Open<ProbeSetForm>("tsBtnProbeSetup", "psf");
+            DataGridView grid = Field<DataGridView>(psf, "dgvProbes");
+            try
+            {
+                // The user types "abc" as the first probe's offset and clicks Set Probes.
+                app.Ui(() =>
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells["colOffset"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "abc";
+                });
+                psf.BeginInvoke(new Action(() => Field<ToolStripButton>(psf, "tsBtnSetProbes").PerformClick()));
+                Notification box = null;
+                Assert.True(WaitFor(() => (box = app.Ui(() => Application.OpenForms.OfType<Notification>().FirstOrDefault(f => f.Visible))) != null));
+                app.Ui(() => box.Close());
+                Assert.Contains("is not a number.", app.Ui(() => Field<ToolStripStatusLabel>(psf, "tsslMsg").Text));
+            }
+            finally
+            {
+                app.Ui(() => psf.CloseProbeSetForm(false));
+            }
+        }
+
+        [Fact]
         public void VScopeDrawsTheStandInsCaptureOnAChannel()
         {
             EI.ProbeMonitor_SetProbeDataTrigger(0, 2000);

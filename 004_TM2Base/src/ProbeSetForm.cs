@@ -155,8 +155,10 @@ namespace TM2Base
                 {
                     Probe_exhaustive_setting_t s = probeSettings[i];
                     string testPoint = TestPointName(s.test_point_code);
+                    // Scale and offset go in as text, so that what the user types stays text for
+                    // TakeGridValues to check (Mono parses an edit to the type of the cell's value).
                     dgvProbes.Rows.Add(s.enable != 0, s.gsb_location, s.axisIndex, s.probeIndex,
-                        testPoint, s.scale, s.offset, s.wrap != 0);
+                        testPoint, s.scale.ToString(), s.offset.ToString(), s.wrap != 0);
                 }
                 tsslMsg.Text = string.Format("{0} probes read", nProbes);
             }
