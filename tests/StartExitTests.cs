@@ -148,7 +148,11 @@ namespace Tests
 
             static void With(Action<IntPtr> a)
             {
-                IntPtr d = XOpenDisplay(IntPtr.Zero);
+                // Xvfb resets when its last client leaves and refuses connections meanwhile.
+                IntPtr d = IntPtr.Zero;
+                for (int i = 0; i < 50 && (d = XOpenDisplay(IntPtr.Zero)) == IntPtr.Zero; i++)
+                    Thread.Sleep(100);
+                Assert.NotEqual(IntPtr.Zero, d);
                 try { a(d); } finally { XCloseDisplay(d); }
             }
 
