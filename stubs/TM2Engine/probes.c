@@ -5,8 +5,9 @@
  * simulation of each probed device: the job's command (its shape from the job file's name or the
  * last probe set-up, its size from the transform matrix) through the closed loop of the tune last
  * sent (bandwidth, damping) and the motor model last sent (R, L, Kt, J, b), sampled at the
- * driver's dt.  Jobs run in real time up to half a second; the notifications go out from the
- * engine thread while the capture fills. */
+ * driver's dt.  Jobs run in real time up to half a second (the Bode chirp under the command-flag
+ * trigger until it is exited); the notifications go out from the engine thread while the capture
+ * fills. */
 #include "tm2engine.h"
 #include <math.h>
 #include <stdlib.h>
