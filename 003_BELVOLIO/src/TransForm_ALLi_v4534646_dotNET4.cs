@@ -505,7 +505,7 @@ namespace BELVOLIO
 	{
 
 		/// int
-		private int Enable;
+		public int Enable;
 
 		/// float
 		public float Delay;
