@@ -255,10 +255,15 @@ namespace TM2Base
                 CurrSys = Motor;
                 FillCurrentAndDeltaValues(CurrSys, InitialSys);
             });
-            // These handlers are subscribed to static events of BaseForm and are never removed in
-            // the shown code. They keep a reference to this form after it closes.
+            // These handlers are subscribed to static events of BaseForm and are removed when the
+            // form closes, so the closed form is not kept alive by them.
             BaseForm.MotorHasChanged += motorChanged;
             BaseForm.OperationModeChanged += SetOperationMode;
+            FormClosed += (s, e) =>
+            {
+                BaseForm.MotorHasChanged -= motorChanged;
+                BaseForm.OperationModeChanged -= SetOperationMode;
+            };
             // The docked inner border is pushed behind the labels and buttons so it does not cover
             // them in the panel.
             dlbInner.SendToBack();
@@ -2445,18 +2450,18 @@ namespace TM2Base
              * returns false only when there is no deviation
              */
             float p = 0;
-            // The relative deviation is only computed for a strictly positive init. With init zero
-            // or negative, p stays 0, so the field always passes and reports no change, whatever
-            // the value. Example: init 2.0, value 1.5 gives p = |0.5 / 2.0| = 0.25.
-            if (init > 0) p = Math.Abs((init - value) / init);
+            // The relative deviation is computed for any non-zero init, negative included. With
+            // init zero no relative deviation exists, so p stays 0 and the field reports no change.
+            // Example: init 2.0, value 1.5 gives p = |0.5 / 2.0| = 0.25.
+            if (init != 0) p = Math.Abs((init - value) / init);
             // The delta text is p formatted with "0.000", so 0.25 shows as "0.250". A deviation
             // under 0.0005 shows as "0.000" even though the method still returns true.
             delta = p.ToString(fmtDelta);
             // The boundary is inclusive, so p equal to the tolerance passes. Example: tolerance
             // 0.25 with p 0.25 passes, and p 0.2501 fails.
             passed = (p <= tolerance) ? true : false;
-            // Exact float equality is used here, so only an identical value, or a non-positive
-            // init, counts as no deviation.
+            // Exact float equality is used here, so only an identical value, or a zero init,
+            // counts as no deviation.
             if (p == 0) return false;
             return true;
         }
@@ -2533,9 +2538,9 @@ namespace TM2Base
             bool beyondTolerance = CompareAgainstInitial(fittedVal, initVal, checkVal,
                 ref passed, ref delta_str);
             lblFitted.ForeColor = passed ? clrPassed : clrAlarm;
-            // A field whose fitted value equals its initial value, or whose initial value is not
-            // positive, gets no U/R buttons. Its btn fields stay null, and the click handlers for
-            // that field are never attached.
+            // A field whose fitted value equals its initial value, or whose initial value is zero,
+            // gets no U/R buttons. Its btn fields stay null, and the click handlers for that field
+            // are never attached.
             if (beyondTolerance) Create_U_R_Buttons(ref btn_U, ref btn_R, btn_U_Click, btn_R_Click, lblFitted, spacing);
             Create_PassFail_Symbol(ref pb, lblFitted, spacing);
         }
