@@ -45,12 +45,13 @@ namespace TM2Base
             //MAKE SURE PROPER ROW IS SELECTED
             int i = cbAPTarget.FindStringExact(sTargetText);
             // Selects the same tune again by name, or falls back to the first row if it is no
-            // longer in the list. The same index is applied to the tuning-panel combo, which
-            // assumes both lists share their leading order.
+            // longer in the list. The tuning-panel combo is matched by name in its own list the
+            // same way.
             if (cbAPTarget.Items.Count > 0)
             {
                 cbAPTarget.SelectedIndex = (i >= 0) ? i : 0;
-                cbTPTarget.SelectedIndex = (i >= 0) ? i : 0;  // always stays in sync with advance params         
+                int iTP = cbTPTarget.FindStringExact(sTargetText);
+                cbTPTarget.SelectedIndex = (iTP >= 0) ? iTP : 0;  // same tune by name as advance params         
             }
 
             tbMotorType.ReadOnly = tbMotorDesc.ReadOnly = !b;            
@@ -86,7 +87,7 @@ namespace TM2Base
 
             int i;
             // Linear search for the target whose name matches the tune combo. If nothing matches,
-            // i ends at total_targets, and the writes below then use that index.
+            // i ends at total_targets, and the target writes below are skipped.
             for (i = 0; i < Tunemaster.Axis[iDevIndex].TargetNames.total_targets; i++)
             {
                 if (cbTPTarget.Text == Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].target_name) 
@@ -95,6 +96,8 @@ namespace TM2Base
 
             // Copies every knob value into the matching target of the selected device. Motor and
             // driver values are always written, whichever target is selected.
+            if (i < Tunemaster.Axis[iDevIndex].TargetNames.total_targets)
+            {
             Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.bandwidth = (float)nudBandwidth.Value;
             Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.damping = (float)nudDamping.Value;
             Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.post_lim_filt_freq = (float)nudPostLimFilt.Value;
@@ -103,6 +106,7 @@ namespace TM2Base
             Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.cmd_offset = (float)nudCmdOffset.Value;
             Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.ack.position = (float)nudAckPos.Value;
             Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.ack.velocity = (float)nudAckVel.Value;
+            }
 
             Tunemaster.Axis[iDevIndex].Motor.Cfg_sys_type.inertia = (float)nudInertia.Value;
             Tunemaster.Axis[iDevIndex].Motor.Cfg_sys_type.torque_const_e = (float)nudTorque_e.Value;
@@ -132,7 +136,7 @@ namespace TM2Base
                         break;
                 }
 
-                if (0 > iDevIndex || 0 > iDevIndex)
+                if (0 > iDevIndex || i >= Tunemaster.Axis[iDevIndex].TargetNames.total_targets)
                     return;
 
                 gbTunes.Enabled = true;
