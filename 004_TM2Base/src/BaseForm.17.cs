@@ -118,9 +118,11 @@ namespace TM2Base
                 target_tm.Axis[axisIndex].Driver = source_tm.Axis[axisIndex].Driver;
 
                 target_tm.Axis[axisIndex].Driver.Cfg_driver_type = new CONFIG_DRIVER_TYPE();
-                // cur_sense_gain_match and cur_feedback_comp get no new arrays here, although
-                // IsCfgDriverTypeChanged reads 2 entries from each.
+                // cur_sense_gain_match and cur_feedback_comp get new copies of the source arrays,
+                // from which IsCfgDriverTypeChanged reads 2 entries each.
                 target_tm.Axis[axisIndex].Driver.Cfg_driver_type = source_tm.Axis[axisIndex].Driver.Cfg_driver_type;
+                target_tm.Axis[axisIndex].Driver.Cfg_driver_type.cur_sense_gain_match = CopyArray(source_tm.Axis[axisIndex].Driver.Cfg_driver_type.cur_sense_gain_match);
+                target_tm.Axis[axisIndex].Driver.Cfg_driver_type.cur_feedback_comp = CopyArray(source_tm.Axis[axisIndex].Driver.Cfg_driver_type.cur_feedback_comp);
 
                 //Allocate memory for Temp_estim in cfg_driver_type
                 target_tm.Axis[axisIndex].Driver.Cfg_driver_type.temp_estim = new TEMP_EST_PARAM();
@@ -230,6 +232,14 @@ namespace TM2Base
                 }
                 //AutoTune End
             }
+        }
+
+        /// <summary>
+        /// Returns a new array holding the same elements as source, or null when source is null.
+        /// </summary>
+        private static T[] CopyArray<T>(T[] source)
+        {
+            return source == null ? null : (T[])source.Clone();
         }
 
         /// <summary>
