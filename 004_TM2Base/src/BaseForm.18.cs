@@ -749,11 +749,11 @@ namespace TM2Base
             mickey_y = mickey_y % (scsy + 1);
 
             int delta = MOUSE_MICKEYS;
-            // The integer division runs before the multiply, so each pixel maps to a whole number
-            // of mickeys; for example, if MOUSE_MICKEYS were 65535 on a 1920-pixel-wide screen,
-            // the factor would be 34 rather than about 34.13.
-            mickey_x = mickey_x * (int)(delta / scsx);
-            mickey_y = mickey_y * (int)(delta / scsy);
+            // The multiply runs before the division, so the scale factor is not truncated; for
+            // example, if MOUSE_MICKEYS were 65535 on a 1920-pixel-wide screen, the factor would
+            // be about 34.13 rather than 34.
+            mickey_x = (int)((long)mickey_x * delta / scsx);
+            mickey_y = (int)((long)mickey_y * delta / scsy);
         }
 
         /// <summary>
