@@ -111,7 +111,7 @@ namespace TM2Base
 						
 						max_fits = (int)(Tunemaster.Axis[axisIndex].Cfg_autotune_type.fits);
 
-						// Each enabled fit in step 7 advances the step counter once, so the loop
+						// Each fit in step 7 advances the step counter once, so the loop
 						// budget reserves one step per fit on top of the fixed steps. For example,
 						// 3 fits gives max_steps = 11.
 						max_steps = 8 + max_fits;
@@ -325,6 +325,7 @@ namespace TM2Base
 								// stim_length must still be passed over.
 								bufPos += (int)(autotune.fit[fx].stim_length);
 
+								step++;
 								continue;
 							}
 							
