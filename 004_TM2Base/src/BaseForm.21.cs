@@ -497,6 +497,7 @@ namespace TM2Base
             {
                 errStr = "\"MirrorAlign\" tune not found.";
                 NotifyError("No MirrorAlign Tune", errStr, Location, Size);
+                if (!isOnCurrentAxis) currGsbLocIndex = currGsbLocIndexSaved;
                 return;
             }
 
