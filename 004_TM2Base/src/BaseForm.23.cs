@@ -564,7 +564,7 @@ namespace TM2Base
             int i = 0;
             bool found = false;
             for (i = 0; i < Tunemaster.Axis[axisIndex].TargetNames.Trg_name.Length; i++) {
-                if (Tunemaster.Axis[axisIndex].TargetNames.Trg_name[i].Equals(targetName)) {
+                if (Tunemaster.Axis[axisIndex].TargetNames.Trg_name[i].target_name == targetName) {
                     found = true;
                     break;
                 }
