@@ -47,7 +47,7 @@ namespace TM2Base
             record(rowIndex++, "Main - Set Command Channel");
             // The command channels are saved before they are overwritten. In batch mode
             // listOfOriginalCmdChans is handed back to RestoreOriginalCommandChannels, and the
-            // tune-not-found return below leaves the channels changed.
+            // tune-not-found return below hands it back as well.
             listOfOriginalCmdChans = GetOriginalCommandChannels();
             UInt32 existingChannel = GetFirstNonZeroChannel();
             // Every axis is pointed at the first non-zero channel, so one command source drives
@@ -121,6 +121,7 @@ namespace TM2Base
             {
                 _returnMessage = string.Format("There is no {0} tune found!\n{1} cannot continue.", _tuneToSendDown, plotSettings.plotName);
                 NotifyError("Tune not found", _returnMessage, this.Location, this.Size);
+                RestoreOriginalCommandChannels(listOfOriginalCmdChans);
 
                 return false;
             }
@@ -239,18 +240,29 @@ namespace TM2Base
             int i = 0;
             int NumOfCurvesRecieved = 0;
 
-            // The loop keeps waiting only while no data is ready and exactly two curves are
-            // reported. If the curve count is not 2, it exits at once with i below the limit, so
-            // the run is treated as captured. Each pass sleeps 10 ms, so a limit of 500 would wait
+            // The loop keeps waiting while no data is ready or fewer curves have arrived than the
+            // plot shows (one for the friction plot's XY curve, else two), and pumps UI messages
+            // on each pass. Each pass sleeps 10 ms, so a limit of 500 would wait
             // about 5 s.
-            for (; (!vsf.scopeControl1.HasDataToExport(out NumOfCurvesRecieved)) && ((NumOfCurvesRecieved == 2) && (i < waitTimeBetnDataCollection)); i++)
+            for (; ((!vsf.scopeControl1.HasDataToExport(out NumOfCurvesRecieved)) || (NumOfCurvesRecieved < ((pt == PlotType.FrictionWavePlot) ? 1 : 2))) && (i < waitTimeBetnDataCollection); i++)
             {
                 Thread.Sleep(10);
+                Application.DoEvents();
             }
 
-            // A timeout returns false without exporting or restoring anything.
+            // A timeout returns false without exporting; a batch run still closes the windows
+            // and restores the tune and command channels.
             if (i == waitTimeBetnDataCollection)
             {
+                if (isBatchRun)
+                {
+                    vsf.Close();
+                    fg.tsBtnStopClick();
+                    vsf.Dispose();
+                    fg.Hide();
+                    ((ComboBox)cbAPTarget).SelectedItem = _originalTune;
+                    RestoreOriginalCommandChannels(listOfOriginalCmdChans);
+                }
                 return false;
             }
 
@@ -449,8 +461,8 @@ namespace TM2Base
         }
 
         /// <summary>
-        /// The Bode plot sends the tune named "Characterization" but passes StepResponsePlot, so
-        /// the step response probes and 20000 samples apply, not the Bode case.
+        /// The Bode plot sends the tune named "Characterization" and passes BodePlot, so the
+        /// Bode probes and 10000 samples apply.
         /// </summary>
         private bool newBodePlot(UInt32 gsb_location, bool isBatchRun)
         {
@@ -472,7 +484,7 @@ namespace TM2Base
             ps.nSamples = 10000;
             ps.vScopeProbeChan1 = 1;
             ps.vScopeProbeChan2 = 2;
-            return PlotterTest(gsb_location, PlotType.StepResponsePlot, ps, isBatchRun);
+            return PlotterTest(gsb_location, PlotType.BodePlot, ps, isBatchRun);
         }
 
         private bool newCustomizedPlot(UInt32 gsb_location, PLOT_SETTINGS ps, bool isBatchRun)
