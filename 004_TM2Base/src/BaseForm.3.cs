@@ -475,7 +475,8 @@ namespace TM2Base
                 {
                     // Assumes a domain is selected; a SelectedIndex of -1 would throw here.
                     selectedSyncDomain = cbSyncDomain.SelectedItem.ToString();
-                    ulPrevHandle = curSyncDomains[cbSyncDomain.SelectedIndex].handle;
+                    if (!isSelectedSyncDomainNotAvail)
+                        ulPrevHandle = curSyncDomains[cbSyncDomain.SelectedIndex].handle;
                     iPrevSel = cbSyncDomain.SelectedIndex;
 
                     // assume the selected sync domain is gone until it is found again
