@@ -813,8 +813,9 @@ namespace TM2Base {
             if (!e.Cancel)
                 ExitToStartupCmdChannels(dicOfStartupCmdChans);
 
-            // The scope is disposed and the clipboard cleared even when the close is cancelled.
-            CleanupBeforeExit();
+            // The scope is disposed and the clipboard cleared only when the form really closes.
+            if (!e.Cancel)
+                CleanupBeforeExit();
         }
 
         protected void CleanupBeforeExit() {
