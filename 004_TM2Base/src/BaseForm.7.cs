@@ -182,7 +182,7 @@ namespace TM2Base
                 {
                    // The boolean result is discarded, and targetIndex is overwritten even when no
                    // match is found.
-                   if (findTargetIndexByName(cbTPTarget.Text, currGsbLocIndex, ref targetIndex)) 
+                   if (findTargetIndexByName(cbTPTarget.Text, reassignedIndex, ref targetIndex)) 
                    {}
                 }
 
@@ -811,7 +811,7 @@ namespace TM2Base
                     _listOfCustomizedPlotCheckmarks[reassignedIndex].Image = Properties.Resources.Null;
 
                     _listOfCustomizedPlotLabels[reassignedIndex].Text = ""; //remove the check mark from the Customized Plot button
-                    _listOfCustomizedPlotInts[reassignedIndex] = 0;
+                    _listOfCustomizedPlotInts[listIndex] = 0;
 
                     // Old plot files for each selected location are deleted before plotting, so
                     // the import and zip steps only see files from this run.
@@ -915,6 +915,9 @@ namespace TM2Base
             catch (NullReferenceException ex)
             {
                 string str = ex.Message;
+                Notification n = new Notification("Error", "Batch Run stopped: " + str, 0, Notification.BitmapType.Error, Location, Size, "OK", "");
+                n.ShowDialog();
+                n.Dispose();
             }
             catch (Exception ex)
             {
