@@ -111,7 +111,7 @@ namespace TM2Base
         private void locatePlotFile(string fileName, PlotType plotType)
         {
             // if FileNotFound or NullFile, ask user to specify the location of the file
-            string recentLocationOfFile = Properties.Settings.Default.FuncGen_RecentGCXDir + '\\' + fileName;
+            string recentLocationOfFile = Properties.Settings.Default.FuncGen_RecentGCXDir + '\\' + Path.GetFileName(fileName);
             if (File.Exists(recentLocationOfFile))
             {
                 if (DialogResult.Yes == MessageBox.Show(fileName + " cannot be located under " + dirGcxFiles + ".\n" +
