@@ -1674,7 +1674,9 @@ namespace TM2Base
             catch (Exception ex)
             {
                 string msg = string.Format("Error: Reading file {0}, line {1}. {2}\r\n", filepath, currentLine, ex.Message);
-                new Notification("Error", msg, 0, Notification.BitmapType.Error, Location, Size, "OK", null);
+                Notification ErrorMessage = new Notification("Error", msg, 0, Notification.BitmapType.Error, Location, Size, "OK", null);
+                ErrorMessage.ShowDialog();
+                ErrorMessage.Dispose();
                 ret = true;
             }
             finally
@@ -1736,10 +1738,12 @@ namespace TM2Base
         {
             string textVal = string.Empty;
 
-            var fs = new FileStream(filepath, FileMode.OpenOrCreate, FileAccess.Write);
-            var sw = new StreamWriter(fs);
+            FileStream fs = null;
+            StreamWriter sw = null;
             try
             {
+                fs = new FileStream(filepath, FileMode.OpenOrCreate, FileAccess.Write);
+                sw = new StreamWriter(fs);
                 // plot name
                 sw.WriteLine(tbPlotName.Text);
 
@@ -1795,12 +1799,16 @@ namespace TM2Base
             catch (Exception ex)
             {
                 textVal = string.Format("Error: Saving file {0}\n\n{1}", filepath, ex.Message);
-                new Notification("Error", textVal, 0, Notification.BitmapType.Error, Location, Size, "OK", null);
+                Notification ErrorMessage = new Notification("Error", textVal, 0, Notification.BitmapType.Error, Location, Size, "OK", null);
+                ErrorMessage.ShowDialog();
+                ErrorMessage.Dispose();
             }
             finally
             {
-                sw.Close();
-                fs.Close();
+                if (sw != null)
+                    sw.Close();
+                if (fs != null)
+                    fs.Close();
             }
         }
 
