@@ -33,7 +33,7 @@ namespace TM2Base
                                                                 6); //DIGCF_PRESENT | DIGCF_ALLCLASSES
 
                 //Ensure the handle is not invalid
-                if (hDevInfoSet.ToInt32() == -1)
+                if (hDevInfoSet.ToInt64() == -1)
                 {
                     // The catch below wraps this, so callers see the "failed" message with this
                     // one as the inner exception.
@@ -43,12 +43,15 @@ namespace TM2Base
                 //To return all device information for the device information set                
                 Interop.SP_DEVINFO_DATA devInfoData = new Interop.SP_DEVINFO_DATA();
                 // 28 is the 32-bit layout of SP_DEVINFO_DATA: 4 (cbSize) + 16 (GUID) + 4 (devInst)
-                // + 4 (reserved). The Setup API rejects the call when cbSize does not match the
-                // size it expects.
-                devInfoData.cbSize = 28;
+                // + 4 (reserved). In a 64-bit process the reserved pointer and alignment make it 32.
+                // The Setup API rejects the call when cbSize does not match the size it expects.
+                if (IntPtr.Size == 8)
+                    devInfoData.cbSize = 32;
+                else
+                    devInfoData.cbSize = 28;
                 devInfoData.devInst = 0;
                 devInfoData.classGuid = System.Guid.Empty;
-                devInfoData.reserved = 0;                
+                devInfoData.reserved = IntPtr.Zero;                
 
                 //To retrieve a set of string describes the Hardware
                 System.Text.StringBuilder deviceDescription = new System.Text.StringBuilder("");
