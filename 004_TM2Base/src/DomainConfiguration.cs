@@ -299,16 +299,42 @@ namespace TM2Base
                 {
                     if (tlvi.SubItems[1].Text != string.Empty)
                     {
-                        // The row text is used as the element name.
-                        writer.WriteElementString(tlvi.Text, tlvi.SubItems[1].Text);
+                        // The row text gives the element name and any attributes.
+                        WriteStartElementFromRow(writer, tlvi.Text);
+                        writer.WriteString(tlvi.SubItems[1].Text);
+                        writer.WriteEndElement();
                     }
                     else
                     {
-                        writer.WriteStartElement(tlvi.Text);
+                        WriteStartElementFromRow(writer, tlvi.Text);
                         SaveItems(tlvi.Items, writer);
                         writer.WriteEndElement();
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Writes the start tag for a row whose text is "name" or "name ( a = v, b = w ) ".
+        /// </summary>
+        private void WriteStartElementFromRow(XmlWriter writer, string text)
+        {
+            int p = text.IndexOf(" ( ");
+            if (p < 0)
+            {
+                writer.WriteStartElement(text);
+                return;
+            }
+            writer.WriteStartElement(text.Substring(0, p));
+            string attrs = text.Substring(p + 3);
+            int end = attrs.LastIndexOf(" ) ");
+            if (end >= 0)
+                attrs = attrs.Substring(0, end);
+            foreach (string pair in attrs.Split(new string[] { ", " }, StringSplitOptions.None))
+            {
+                int eq = pair.IndexOf(" = ");
+                if (eq > 0)
+                    writer.WriteAttributeString(pair.Substring(0, eq), pair.Substring(eq + 3));
             }
         }
 
@@ -441,7 +467,7 @@ namespace TM2Base
                     if (isFileReadOnly(tsRtbFile.Text))
                         return;
                     
-                    File.Copy(resetFile, tsRtbFile.Text);
+                    File.Copy(resetFile, tsRtbFile.Text, true);
                     LoadFile(tsRtbFile.Text, prevFilename, tlvTreeView, ColorBG, ckbxExpand);
                 }
                 else
@@ -1300,6 +1326,12 @@ namespace TM2Base
         private void BkgrdWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CleanupBackgroundRun();
+
+            if (e.Error != null)
+            {
+                BaseForm.NotifyError("Error", e.Error.Message, Location, Size);
+                return;
+            }
 
             if (spk_rc != SPK_RC.SPK_OPERATION_OK)
             {
