@@ -184,6 +184,7 @@ namespace TM2Base
       private void rtbSyncDomainName_KeyPress(object sender, KeyPressEventArgs e)
       {
          if (e.KeyChar == '\r') {
+            e.Handled = true;
             btnOK.PerformClick();
          }
       }
