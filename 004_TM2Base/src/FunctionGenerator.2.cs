@@ -95,6 +95,7 @@ namespace TM2Base
 			private int nAvergagesPerformed = 0;
 
 			private float[] averagingBuffer; // running average buffer
+			private readonly object bufferLock = new object(); // guards averagingBuffer and the counters
 
             public int MaxCount
             {
@@ -173,13 +174,12 @@ namespace TM2Base
 				float countInverse;
 				int innerLimit;
 				bool lockTaken = false;
-				float[] lockedBuffer = null;
 				try
 				{
-					// The lock is taken on the array object captured in lockedBuffer, not on the
-					// field, because AddSamples may replace averagingBuffer; Exit must release the
-					// same object that Enter locked.
-					System.Threading.Monitor.Enter(lockedBuffer = averagingBuffer , ref lockTaken);
+					// The lock is taken on a dedicated object, not on averagingBuffer, because
+					// AddSamples may replace averagingBuffer; every caller must lock the same
+					// object.
+					System.Threading.Monitor.Enter(bufferLock, ref lockTaken);
 
 					// ok, first check the buffer is sized correctly
 					if(currentProbe != probeType || nSamples != nSamplesInBuffer)
@@ -225,7 +225,7 @@ namespace TM2Base
 				}
 				finally
 				{
-					if(lockTaken) System.Threading.Monitor.Exit(lockedBuffer);
+					if(lockTaken) System.Threading.Monitor.Exit(bufferLock);
 				}
 
 				return count; // return how many waveforms we've averaged
@@ -237,12 +237,11 @@ namespace TM2Base
 				int i;
 
 				bool lockTaken = false;
-				float[] lockedBuffer = null;
 				try
 				{
-					// Same rule as in AddSamples: lock the captured array so a concurrent resize
-					// cannot make Exit release a different object.
-					System.Threading.Monitor.Enter(lockedBuffer = averagingBuffer , ref lockTaken);
+					// Same rule as in AddSamples: lock the dedicated object so a concurrent resize
+					// cannot leave the two methods holding different locks.
+					System.Threading.Monitor.Enter(bufferLock, ref lockTaken);
 
 					if(dest == null)
 					{
@@ -260,7 +259,7 @@ namespace TM2Base
 				}
 				finally
 				{
-					if(lockTaken) System.Threading.Monitor.Exit(lockedBuffer);
+					if(lockTaken) System.Threading.Monitor.Exit(bufferLock);
 				}
 
 				return size;
