@@ -452,6 +452,8 @@ namespace TM2Base
             else
             {
                 tsslFuncGen2.Text = "Job failed";
+                if (autoRepeat)
+                    ticksForNextScheduledRun = Environment.TickCount + (int)this.nudDelay.Value;
             }
 
             this.UpdateRunGCXButton();
