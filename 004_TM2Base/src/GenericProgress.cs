@@ -466,8 +466,9 @@ namespace TM2Base
             // The timer is stopped first so a later tick cannot overwrite the final update.
             tmrGenProg.Stop();
             UpdateUI();
-            // The worker must set a non-null Result, because ToString is called on it here.
-            ExitString = e.Result.ToString();
+            // The worker must set a non-null Result, because ToString is called on it here. A worker
+            // that threw is reported as failed with its message.
+            ExitString = (e.Error != null) ? "Failed: " + e.Error.Message + "\n" : e.Result.ToString();
             Close();
         }
 
