@@ -290,10 +290,14 @@ namespace TM2Base
                 this.GsbLoc = BaseForm.currGsbLoc.ToString();
 
                 int iReassignGsbLoc = BaseForm.GetGsbLocIndex(BaseForm.currGsbLoc);
-                // GetGsbLocIndex must return a valid index into _listOfReassignedIndex; unlike
-                // FlashTargetAndTuneMaster, a -1 entry is not checked before it is used as the
-                // axis index.
+                // GetGsbLocIndex must return a valid index into _listOfReassignedIndex; as in
+                // FlashTargetAndTuneMaster, a -1 entry is not flashed.
                 int reasignAxisIndex = BaseForm._listOfReassignedIndex[iReassignGsbLoc];
+                // prevent flashing bogus axis.
+                if (reasignAxisIndex == -1)
+                {
+                    break;
+                }
                 // update BaseForm current location
                 BaseForm.iG = reasignAxisIndex;   // reassigns program indexes
 
@@ -1033,11 +1037,11 @@ namespace TM2Base
             StreamReader sr = new StreamReader(fs);
             string line = sr.ReadLine();
             
-            // The line read here is discarded without being assigned, so line still holds the
-            // first line and it is sent as part of the text.
+            // The first line is replaced by the next one when it is an XML tag, so it is not
+            // sent as part of the text.
             if (line.Contains("<xml version=")) // Bail out on line 1 it's an XML tag
             {
-                sr.ReadLine();
+                line = sr.ReadLine();
             }
 
             string domainConfig = string.Empty;
