@@ -317,9 +317,10 @@ namespace TM2Base
                     if (ReturnedDevices == 0)
                     {
                         DisplayStatus("ScanPack failed to get available devices from {0} with return code {1}", sdd.name, RC);
-                        // Stops at the first domain with no devices. Domains after it get no
-                        // device list.
-                        break;
+                        // A domain with no devices gets an empty device list, so lstDeviceDes
+                        // stays parallel to lstSDDs.
+                        lstDeviceDes.Add(new List<DeviceDescriptor>());
+                        continue;
                     }
                     lstDeviceDes.Add(new List<DeviceDescriptor>(Devices.Devices.Take<DeviceDescriptor>((int)ReturnedDevices)));
                 }
@@ -463,6 +464,7 @@ namespace TM2Base
 
                 if (0 != (arg.notificationType & ProbeNotificationType.DATA_END_OF_TRANSFER))
                 {
+                    int sddIndex = currentSddIndex;
                     List<PointXYZList> lstprobeData = GetProbeData();
                     if (lstprobeData[0].Count > 0)
                     {
@@ -470,7 +472,7 @@ namespace TM2Base
                         // handler returns quickly.
                         Task.Factory.StartNew(() =>
                         {
-                            SaveData(lstprobeData, currentSddIndex);
+                            SaveData(lstprobeData, sddIndex);
                         });
                     }
                 }
@@ -1064,7 +1066,7 @@ namespace TM2Base
 
         private void timerReadProbe_Tick(object sender, EventArgs e)
         {
-            if (runStep != Steps.RunningJob) return;
+            if (runStep != Steps.RunningJob || !isScanPackLinked) return;
             // Trigger Probe Monitor's data sample.
             int nPoints = nScanPoints > MIN_POINTS_TO_GET ? nScanPoints : MIN_POINTS_TO_GET;
             // With one domain the trigger is armed and the data is picked up later by the
@@ -1084,12 +1086,12 @@ namespace TM2Base
                     // Set before triggering so the end-of-transfer handler saves this data under
                     // this domain's name and probe headers.
                     currentSddIndex = i;
-                    // ProbeMonitorSyncMask.FrequencyTrigger == 3,
-                    EI.ProbeMonitor_SetProbeDataTrigger(3, nPoints);
                     // AutoResetEvent stays signalled until a wait consumes it. In single-domain
                     // runs GetProbeData sets it and nobody waits, so without this Reset the next
                     // wait would return at once, before this domain's data is read.
                     isDataProcessedSignal.Reset();
+                    // ProbeMonitorSyncMask.FrequencyTrigger == 3,
+                    EI.ProbeMonitor_SetProbeDataTrigger(3, nPoints);
                     // The wait has no timeout. The UI thread is held here until GetProbeData runs
                     // for this domain's end of transfer. Any status updates posted with
                     // BeginInvoke meanwhile are queued until it returns.
