@@ -55,8 +55,11 @@ namespace TM2Base
             // Removing with new delegate instances works because delegate equality compares target
             // and method. Without removal, the worker keeps this form reachable and keeps posting
             // to it.
-            scanPackThread.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(scanPackThread_RunWorkerCompleted);
-            scanPackThread.ProbeOrProbeDataChanged -= new ScanPackWorkerThread.ProbeEventHandler(scanPackThread_ProbeOrProbeDataChanged);
+            if (scanPackThread != null)
+            {
+                scanPackThread.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(scanPackThread_RunWorkerCompleted);
+                scanPackThread.ProbeOrProbeDataChanged -= new ScanPackWorkerThread.ProbeEventHandler(scanPackThread_ProbeOrProbeDataChanged);
+            }
             base.OnClosing(e);
         }
 
@@ -134,13 +137,13 @@ namespace TM2Base
                             BELVOLIO.EI.ProbeMonitor_GetProbeConfigSingleFromBuffer(ref setting, i);
                             // An undefined code prints as its number through ToString.
                             TEST_POINT tp = (TEST_POINT)setting.test_point_code;
-                            text = string.Format("[{0}] Probe: {1} ", arg.nReturnedBufferCount, tp.ToString());
+                            text += CRLF + string.Format("[{0}] Probe: {1} ", arg.nReturnedBufferCount, tp.ToString());
 
                             text += string.Format("Scale: {0:F}  Offset: {1:F}  Wrap: {2}",
                                 setting.scale, setting.offset, setting.wrap);
                         }
                     }
-                    else
+                    else if ((BELVOLIO.ProbeNotificationType.DATA_RECEIVED & arg.notificationType) != BELVOLIO.ProbeNotificationType.DATA_RECEIVED)
                     {
                         text = "";
                     }
