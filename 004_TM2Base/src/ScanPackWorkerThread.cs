@@ -53,11 +53,15 @@ namespace TM2Base
 		}
 
         /// <summary>
-        /// Only the static reference is cleared. The next Instance call builds a new worker whose
-        /// initialized flag is false, so Init runs the engine setup again.
+        /// The probe monitor subscription is dropped and the static reference is cleared. The next
+        /// Instance call builds a new worker whose initialized flag is false, so Init runs the
+        /// engine setup again.
         /// </summary>
         public void resetScanPackThread()
         {
+            if (callbackDelegateForProbeMonitor != null)
+                rcCode = BELVOLIO.EI.ProbeMonitor_UnSubscribeFromNotification(callbackDelegateForProbeMonitor);
+            callbackDelegateForProbeMonitor = null;
             instance = null;
         }
 		private ScanPackWorkerThread()
@@ -255,7 +259,8 @@ namespace TM2Base
 		private bool ScanPackStartJob()
 		{
 			string currentThreadName = Thread.CurrentThread.Name;
-			Thread.CurrentThread.Name = "ScanPackWorkerThread";
+			if (currentThreadName == null)
+				Thread.CurrentThread.Name = "ScanPackWorkerThread";
 			rcCode = BELVOLIO.TM2ENGINE_RC.SUCCESS;
 			try
 			{
@@ -268,9 +273,9 @@ namespace TM2Base
 			}
 			catch (System.Exception )
 			{
+				retCode = false;
+				return false;
 			}
-			// If either call throws, rcCode keeps its last assigned value, ENGINE_OK or the
-			// LoadJob code.
 			retCode = rcCode == BELVOLIO.TM2ENGINE_RC.SUCCESS;
 			return retCode;
 		}
