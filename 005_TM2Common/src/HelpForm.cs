@@ -271,7 +271,7 @@ namespace TM2Common
             string thisLine = String.Empty;
 
             // Read the file
-            FileStream fs = new FileStream(this.Text, FileMode.Open);
+            FileStream fs = new FileStream(this.Text, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             StreamReader sr = new StreamReader(fs);
 
             do
@@ -307,6 +307,11 @@ namespace TM2Common
             }
 
             this.AppendText(line);
+            if (line.Contains("** ") == true)
+            {
+                this.SelectionColor(this.rtbTop.ForeColor);
+            }
+
             if (scroll)
             {
                 this.ScrollToCaret();
@@ -695,7 +700,7 @@ namespace TM2Common
                 // are joined with ", ".
                 properties = (string[])rk.GetValue("SystemBiosVersion");
                 this.AppendText("System BIOS: ");
-                for (int i = 0; i < properties.Length; i++)
+                for (int i = 0; properties != null && i < properties.Length; i++)
                 {
                     if (i == 0)
                     {
@@ -785,7 +790,7 @@ namespace TM2Common
             if (rk != null)
             {
                 // Read from the same key as the OS line; the key was opened again here.
-                this.AppendText("Company: " + rk.GetValue("RegisteredOrganization").ToString() + CRLF);
+                this.AppendText("Company: " + Convert.ToString(rk.GetValue("RegisteredOrganization")) + CRLF);
             }
             else
             {
