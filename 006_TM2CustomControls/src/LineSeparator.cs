@@ -114,6 +114,7 @@ namespace TM2CustomControls
         // Horizontal: line1 on row 0, line2 on row 1 under it, both full width.
         this.line2.Location = new Point(0, 1);
         this.line1.Width = this.line2.Width = this.Width;
+        this.line1.Height = this.line2.Height = 1;
         // Setting Height raises OnSizeChanged again; with Width greater than 2 this keeps the
         // horizontal branch and stops repeating once Height stays 2.
         this.Height = 2;
@@ -123,6 +124,7 @@ namespace TM2CustomControls
         // Vertical: line1 in column 0, line2 in column 1 beside it, both full height.
         this.line2.Location = new Point(1, 0);
         this.line1.Height = this.line2.Height = this.Height;
+        this.line1.Width = this.line2.Width = 1;
         // Setting Width re-enters OnSizeChanged; with Height at least 2 the vertical branch is
         // taken again.
         this.Width = 2;
