@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace TM2CustomControls
 {
@@ -817,7 +818,7 @@ namespace TM2CustomControls
             }
 
             // If it stayed the same, then indicate that it hit the limit.
-            hitLimit = hitLimit || (oldCursorPosition == _cursorPosition);
+            hitLimit = hitLimit || (oldValue == _value);
 
 
             hitLimit = hitLimit || EnforceMinMax(false);
@@ -1305,7 +1306,7 @@ namespace TM2CustomControls
             string decimalFormat = "F" + _decimals.ToString();
             valueAsFormattedString = value.ToString(decimalFormat);
 
-            string[] tokens = valueAsFormattedString.Split('.');
+            string[] tokens = valueAsFormattedString.Split(new string[] { CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator }, StringSplitOptions.None);
 
             // Zero counts as positive here, so any toggled minus sign is lost the next time the
             // digits are rebuilt from a zero value.
