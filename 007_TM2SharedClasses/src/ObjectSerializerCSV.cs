@@ -8,6 +8,7 @@ using System.Linq;
 using System.Collections; // also needed for the ArrayList class!
 using System.IO;
 using System.Reflection;
+using System.Globalization;
 
 #endregion
 
@@ -168,7 +169,8 @@ namespace TM2SharedClasses
 
             }
             // A null property value throws here, which makes the whole write fail.
-            string val = p.GetValue(obj, null).ToString();
+            object v = p.GetValue(obj, null);
+            string val = v is IFormattable ? ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture) : v.ToString();
 
             // are there any '\n' in the text?
             val = val.Replace('\n', '^');
@@ -335,8 +337,7 @@ namespace TM2SharedClasses
 
           Type t1 = obj.GetType();
           PropertyInfo p1 = t1.GetProperty(propName);
-          // An unknown type name leaves myProp null, which throws and ends reading with a partly
-          // filled object.
+          // An unknown type name leaves myProp null, which throws, and the line reads as null.
           Type myProp = Type.GetType(propType);
 
           // is this an enum?
@@ -354,13 +355,14 @@ namespace TM2SharedClasses
             // B$10232
             propValue = propValue.Replace('^', '\n');	// recover the newline
 
-            p1.SetValue(obj, Convert.ChangeType(propValue, myProp), null);
+            p1.SetValue(obj, Convert.ChangeType(propValue, myProp, CultureInfo.InvariantCulture), null);
           }
           count++;
         }
       }
       catch (Exception)
       {
+        return null;
       }
       return obj;
     }
