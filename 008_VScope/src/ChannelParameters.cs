@@ -217,6 +217,7 @@ ref PointPairList ptList, String name, double sampleRate)
             YAxisCenterInView = rhs.YAxisCenterInView;
 
             YAxisUnitsType    = rhs.YAxisUnitsType;
+            YAxisUnitsType2   = rhs.YAxisUnitsType2;
             YUnitsPerDivision = rhs.YUnitsPerDivision;
             YUnitsPerDivisionName = rhs.YUnitsPerDivisionName;
 
