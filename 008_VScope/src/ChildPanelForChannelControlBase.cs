@@ -74,7 +74,7 @@ namespace VScope
 
         /// <summary>
         /// The brush is built lazily over the ClientRectangle at the moment of the first request.
-        /// It is reused until GradientFill is assigned or the control is disposed.
+        /// It is reused until GradientFill is assigned, the control is resized or the control is disposed.
         /// </summary>
         private Brush GradientBrush
         {
@@ -116,6 +116,17 @@ namespace VScope
                 this.Invalidate();
             }
         }
+        protected override void OnResize(EventArgs e)
+        {
+            if (null != this.gradientBrush)
+            {
+                this.gradientBrush.Dispose();
+            }
+            this.gradientBrush = null;
+            this.Invalidate();
+            base.OnResize(e);
+        }
+
         /// <summary>
         /// The gradient replaces the normal background, so BackColor is never painted.
         /// </summary>
