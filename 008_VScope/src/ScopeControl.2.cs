@@ -406,8 +406,8 @@ namespace VScope
                 // totalUnitsDisplayed is not used afterwards.
                 double totalUnitsDisplayed = double.Parse(strNum);
                 
-                // The log check here tests the X axis type, not the Y axis type.
-                if (xAxisType == ScopeAxisType.Log)
+                // The log check follows the Y axis type of the active curve, like the units above.
+                if ((primaryDisplayCurveIndex == 0 ? yAxisType : yAxisType2) == ScopeAxisType.Log)
                 {
                     scaleVal = val;
                 }
