@@ -466,6 +466,8 @@ namespace VScope
                     // In XY mode the X axis spans xAxisLength divisions centred on zero.
                     zedPane.XAxis.Scale.Min = -xAxisLength / 2;
                     zedPane.XAxis.Scale.Max = xAxisLength / 2;
+                    tscbHoriz.SelectedIndex = lcv;
+                    xUnitsPerDivisionString = ((TextAndDouble)tscbHoriz.SelectedItem).Text;
                     }
 
                 //now change yAxis
