@@ -375,7 +375,7 @@ namespace VScope
             UpdateAxisStyle();
             UpdatePlotCurvesFromChannelBuffers();
 
-            for (int i = 0; i < nCurvesImported; i++)
+            for (int i = 0; i < nCurvesImported && i < 4; i++)
             {
                 // Channels 0 to nCurvesImported-1 get the imported curves in order and are
                 // switched on.
