@@ -1127,6 +1127,7 @@ namespace VScope
             if (_panelState == PanelMode.EXPANDED || _panelState == PanelMode.EXPANDING)
             {
                 _panelState = PanelMode.COLLAPSING;
+                expanded = false;
                 // Raised before any size change, while the panel still has its expanded height.
                 OnPanelCollapsing();
 
@@ -1141,6 +1142,7 @@ namespace VScope
             else if (_panelState == PanelMode.COLLAPSED || _panelState == PanelMode.COLLAPSING)
             {
                 _panelState = PanelMode.EXPANDING;
+                expanded = true;
                 OnPanelExpanding();
 
                 if (!_useExternalResizeTimerTick)
