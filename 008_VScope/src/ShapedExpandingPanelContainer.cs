@@ -153,12 +153,13 @@ namespace VScope
 
     protected override void OnControlRemoved(ControlEventArgs e)
     {
-      if (DesignMode)
+      if (e.Control is ShapedExpandingPanel)
       {
-        if (e.Control is ShapedExpandingPanel)
+        ShapedExpandingPanel checkPanel = (ShapedExpandingPanel)e.Control;
+        listOfSubPanels.Remove(checkPanel);
+        if (!DesignMode)
         {
-          ShapedExpandingPanel checkPanel = (ShapedExpandingPanel)e.Control;
-          listOfSubPanels.Remove(checkPanel);
+          checkPanel.ResizeButtonClicked -= childPanelResizeButton_Clicked;
         }
       }
       base.OnControlRemoved(e);
