@@ -139,7 +139,7 @@ namespace XMLwrapper
             {    
                 tm.file_name = fn ;
 
-                if ( SaveTuneMaster(fn, tm) == TM2ENGINE_RC.SUCCESS)
+                if ( (rc = SaveTuneMaster(fn, tm)) == TM2ENGINE_RC.SUCCESS)
                 {
                     // Update load file field in config file
                     String my_docs_dir = Path.GetDirectoryName(fn); // at this point the fn has a fully qualified filename
