@@ -263,10 +263,14 @@ namespace TM2_Support
 				if (item.SubItems.Count == 2)
 				{
 					if (!(item.SubItems[1].Text.Equals("")))
-						writer.WriteElementString(item.Text, item.SubItems[1].Text);
+					{
+						DomainConfiguration.WriteStartElementFromRow(writer, item.Text);
+						writer.WriteString(item.SubItems[1].Text);
+						writer.WriteEndElement();
+					}
 					else
 					{
-						writer.WriteStartElement(item.Text);
+						DomainConfiguration.WriteStartElementFromRow(writer, item.Text);
 						SaveItems(item.Items, writer);
 						writer.WriteEndElement();
 					}
@@ -1156,7 +1160,7 @@ namespace TM2_Support
 			StreamReader sr = new StreamReader(fs);
 			string line = sr.ReadLine();
 			if (line.Contains("<xml version="))
-				sr.ReadLine();
+				line = sr.ReadLine();
 			string text = string.Empty;
 			while (line != null)
 			{

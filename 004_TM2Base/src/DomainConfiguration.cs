@@ -317,7 +317,7 @@ namespace TM2Base
         /// <summary>
         /// Writes the start tag for a row whose text is "name" or "name ( a = v, b = w ) ".
         /// </summary>
-        private void WriteStartElementFromRow(XmlWriter writer, string text)
+        public static void WriteStartElementFromRow(XmlWriter writer, string text)
         {
             int p = text.IndexOf(" ( ");
             if (p < 0)
@@ -1295,7 +1295,7 @@ namespace TM2Base
                         StreamReader sr = new StreamReader(fs);
                         string ln = sr.ReadLine();
                         if (ln.Contains("<xml version="))
-                            sr.ReadLine();
+                            ln = sr.ReadLine();
 
                         string block = string.Empty;
                         while (ln != null)
