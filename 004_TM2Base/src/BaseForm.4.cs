@@ -421,8 +421,8 @@ namespace TM2Base
                 if (-1 == cbTPTarget.SelectedIndex)
                     return;
 
-                // If no target name matches, index ends equal to total_targets, and the lookup
-                // below reads one past the last target.
+                // If no target name matches, index ends equal to total_targets, and the check
+                // below returns.
                 for (index = 0; index < Tunemaster.Axis[axisIndex].TargetNames.total_targets; ++index)
                 {
                     if (cbTPTarget.Text == Tunemaster.Axis[axisIndex].TargetNames.Trg_name[index].target_name)
@@ -432,7 +432,7 @@ namespace TM2Base
             
             // Reselecting the tune that is already active returns early, which avoids resending
             // the same tune to the controller.
-            if (index < 0 || selectedTune == Tunemaster.Axis[axisIndex].TargetNames.Trg_name[index].target_name)
+            if (index < 0 || index >= Tunemaster.Axis[axisIndex].TargetNames.total_targets || selectedTune == Tunemaster.Axis[axisIndex].TargetNames.Trg_name[index].target_name)
                 return;
 
             /** Note: Perform cleanup. **************************************/
