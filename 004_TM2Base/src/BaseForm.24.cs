@@ -72,7 +72,7 @@ namespace TM2Base
             }
 
             //get an indices for the current axis and an named index for the tune to be downloaded.
-            int axisNumbeljr = currGsbLocIndex;
+            int axisNumbeljr = _listOfReassignedIndex[currGsbLocIndex];
             // tuneIndex is negative when the tune is not a target of this axis. The check below
             // needs both this index and a match in the combo box before any tune is sent.
             int tuneIndex = targetIndex(_tuneToSendDown, axisNumbeljr);
