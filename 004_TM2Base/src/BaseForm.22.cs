@@ -181,6 +181,9 @@ namespace TM2Base
                     currGsbLoc = (uint)_listOfDetectedGsbLocs[i_dev];
                     currGsbLocIndex = GetGsbLocIndex(currGsbLoc);
                     iG = _listOfReassignedIndex[currGsbLocIndex];
+                    // prevent flashing bogus axis.
+                    if (iG == -1)
+                        continue;
 
                     // Adapter boards get no firmware query and no flash run.
                     if (IsAdapterBoard(currGsbLocIndex) == true)
