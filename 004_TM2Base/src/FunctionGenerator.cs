@@ -656,13 +656,16 @@ namespace TM2Base
 
             // The worker is a shared instance that outlives this form. Without these removals, a
             // closed form would still receive its events.
-            scanPackThread.ProbeOrProbeDataChanged -= new
-                   ScanPackWorkerThread.ProbeEventHandler(
-                   scanPackThread_ProbeOrProbeDataChanged);
+            if (scanPackThread != null)
+            {
+                scanPackThread.ProbeOrProbeDataChanged -= new
+                       ScanPackWorkerThread.ProbeEventHandler(
+                       scanPackThread_ProbeOrProbeDataChanged);
 
-            scanPackThread.RunWorkerCompleted -=
-                     new System.ComponentModel.RunWorkerCompletedEventHandler(
-                     this.scanPackThread_RunWorkerCompleted);
+                scanPackThread.RunWorkerCompleted -=
+                         new System.ComponentModel.RunWorkerCompletedEventHandler(
+                         this.scanPackThread_RunWorkerCompleted);
+            }
 
             // Clearing the singleton makes the next Instance access build a new form.
             instance = null;

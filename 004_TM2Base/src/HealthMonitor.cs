@@ -121,8 +121,11 @@ namespace TM2Base
             // waiting once the form closes.
             isClosing = true;
             // Engine events are unhooked before the form closes so none reach it afterward.
-            scanPackThread.RunWorkerCompleted -= scanPackThread_RunWorkerCompleted;
-            scanPackThread.ProbeOrProbeDataChanged -= scanPackThread_ProbeOrProbeDataChanged;
+            if (scanPackThread != null)
+            {
+                scanPackThread.RunWorkerCompleted -= scanPackThread_RunWorkerCompleted;
+                scanPackThread.ProbeOrProbeDataChanged -= scanPackThread_ProbeOrProbeDataChanged;
+            }
             // The whole MemoryMapFileType is read, changed and written back at offset 0, so the
             // other flags in the map keep their values.
             MemoryMappedViewAccessor accessor = this.memoryMappedFile.CreateViewAccessor();

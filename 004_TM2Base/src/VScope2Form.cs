@@ -501,7 +501,8 @@ namespace TM2Base
             // A newly created delegate still removes the earlier subscription, because delegates
             // compare equal by target and method. Removing it again in VScope_FormClosing does
             // nothing.
-            this.scanPackThread.ProbeOrProbeDataChanged -= new ScanPackWorkerThread.ProbeEventHandler(this.scanPackThread_ProbeOrProbeDataChanged);
+            if (this.scanPackThread != null)
+                this.scanPackThread.ProbeOrProbeDataChanged -= new ScanPackWorkerThread.ProbeEventHandler(this.scanPackThread_ProbeOrProbeDataChanged);
             EnterTestPlotName.ClickInsideTextBox    -= mouseClickEventHandler;
             EnterTestPlotName.UpdateStatusMessage   -= updateStatusMessageEventHandler;
             ScopeControl.MouseHoverMessageChanged      -= scopeMuseHoverEventHandler;
@@ -1815,8 +1816,11 @@ namespace TM2Base
 
         private void VScope_FormClosing(object sender, FormClosingEventArgs e)
         {
-            scanPackThread.ProbeOrProbeDataChanged -= new ScanPackWorkerThread.ProbeEventHandler(scanPackThread_ProbeOrProbeDataChanged);
-            scanPackThread.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(scanPackThread_RunWorkerCompleted);
+            if (scanPackThread != null)
+            {
+                scanPackThread.ProbeOrProbeDataChanged -= new ScanPackWorkerThread.ProbeEventHandler(scanPackThread_ProbeOrProbeDataChanged);
+                scanPackThread.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(scanPackThread_RunWorkerCompleted);
+            }
             BELVOLIO.Tune.NewDeviceAdded -= new BELVOLIO.Tune.DeviceEventHandler(Tune_NewDeviceAdded);
             BELVOLIO.Tune.DeviceWasChanged -= new BELVOLIO.Tune.DeviceEventHandler(Tune_DeviceWasChanged);
 
