@@ -128,9 +128,9 @@ namespace TM2Base
             // This must happen before PerformClick below, which does nothing on a hidden button.
             btnExit.Visible = true;
                          
-            // A false result from the worker is shown as a timeout, and the button returns to
-            // Start so the run can be retried.
-            if ((bool)e.Result == false)
+            // A worker that threw or gave a false result is shown as a timeout, and the button
+            // returns to Start so the run can be retried.
+            if (e.Error != null || (bool)e.Result == false)
             {
                 lblLiveStatus.Text = "Timeout";
                 btnStartOrAbort.Text = "Start";
