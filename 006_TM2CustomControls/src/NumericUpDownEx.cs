@@ -91,7 +91,7 @@ namespace TM2CustomControls
             ParseValue(_value);
 
             string limitString = _maximumValue.ToString();
-            string[] tokens = limitString.Split('.');
+            string[] tokens = limitString.Split(new string[] { CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator }, StringSplitOptions.None);
 
             // Shown left digits follow the integer digits of the maximum: 100000 gives 6.
             _numDigitsShownOnLeft = tokens[0].Length;
@@ -245,7 +245,7 @@ namespace TM2CustomControls
                 _text = ValueToDigitsArray(_value);
 
                 string limitString = _maximumValue.ToString();
-                string[] tokens = limitString.Split('.');
+                string[] tokens = limitString.Split(new string[] { CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator }, StringSplitOptions.None);
 
                 _numDigitsShownOnLeft = tokens[0].Length;
             }
@@ -1210,13 +1210,13 @@ namespace TM2CustomControls
             int leastSignificantDigitCharIndex = firstNonZeroCharIndex;
             for (int idx = firstNonZeroCharIndex; idx < lengthOfFormattedString; idx++)
             {
-                if ((valueAsFormattedString[idx] != '0') && (valueAsFormattedString[idx] != '.'))
+                if ((valueAsFormattedString[idx] != '0') && (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.IndexOf(valueAsFormattedString[idx]) < 0))
                 {
                     leastSignificantDigitCharIndex = idx;
                 }
             }
             
-            int decimalPointCharIndex = valueAsFormattedString.IndexOf('.');
+            int decimalPointCharIndex = valueAsFormattedString.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
 
             // With zero decimals "F0" output has no point, so the point is taken as sitting just
             // past the last character.
@@ -1256,7 +1256,7 @@ namespace TM2CustomControls
             double temp = (double)double.Parse(valueAsFormattedString);
             valueAsFormattedString = temp.ToString();
 
-            string[] tokens = valueAsFormattedString.Split('.');
+            string[] tokens = valueAsFormattedString.Split(new string[] { CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator }, StringSplitOptions.None);
             string leftTokenOfValue = tokens[0];
 
             digitsOnLeft = 0;
