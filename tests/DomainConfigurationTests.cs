@@ -31,6 +31,8 @@ namespace Tests
         public void OpenedConfigurationEditedAndSavedToFlashReachesTheDevice()
         {
             string fn = CopyShipped("DomainIOConfig.xml");
+            // An element with an attribute is written back with it.
+            File.WriteAllText(fn, File.ReadAllText(fn).Replace("<Size>", "<Size Unit=\"bytes\">"));
             DomainConfiguration f = OpenFromMenu<DomainConfiguration>(BaseForm.ProgramType.SUPPORT, fn);
             try
             {
@@ -44,6 +46,7 @@ namespace Tests
                 Until(() => F<ToolStripStatusLabel>(f, "tsslMsg").Text == fn + " Flashed successfully");
 
                 Assert.Contains("<DomainID>300</DomainID>", File.ReadAllText(fn));
+                Assert.Contains("<Size Unit=\"bytes\">3052</Size>", File.ReadAllText(fn));
                 DOMAIN_IO_CONFIG_TYPE dc = new DOMAIN_IO_CONFIG_TYPE();
                 Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_ReadFlash_BinStruct_DomCfg(BaseForm.currGsbLoc, ref dc));
                 Assert.Equal(300u, dc.DomainID);

@@ -314,6 +314,13 @@ namespace Tests
             SelectTarget("Standard");
             StepUp();
             float changed = Damping();
+            // A name longer than the file system takes: the write fails, and nothing is saved.
+            string loaded = app.Ui(() => app.Form.tsRtbFilename.Text);
+            string tooLong = Path.Combine(dir, new string('x', 300) + ".TM2");
+            app.RunAnswering(() => Get<ToolStripButton>("tsBtnSaveAs").PerformClick(), "Save TuneMaster File As", SupportFormFixture.Choose(tooLong));
+            Assert.Equal(loaded, app.Ui(() => app.Form.tsRtbFilename.Text));
+            Assert.DoesNotContain("Saved TuneMaster to " + tooLong, Log());
+
             string file = Path.Combine(dir, "saved as.TM2");
             File.Delete(file);
             app.RunAnswering(() => Get<ToolStripButton>("tsBtnSaveAs").PerformClick(), "Save TuneMaster File As", SupportFormFixture.Choose(file));
