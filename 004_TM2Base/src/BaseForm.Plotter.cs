@@ -72,10 +72,10 @@ namespace TM2Base
             }
 
             //get an indices for the current axis and an named index for the tune to be downloaded.
-            int axisNumbeljr = _listOfReassignedIndex[currGsbLocIndex];
+            int axisIndex = _listOfReassignedIndex[currGsbLocIndex];
             // tuneIndex is negative when the tune is not a target of this axis. The check below
             // needs both this index and a match in the combo box before any tune is sent.
-            int tuneIndex = targetIndex(_tuneToSendDown, axisNumbeljr);
+            int tuneIndex = targetIndex(_tuneToSendDown, axisIndex);
 
             //checks whether the zeroth tune was found in the current target in upper left position
             if ( ((ComboBox)cbAPTarget).Items.Contains(_tuneToSendDown)  &&  tuneIndex >= 0)  
@@ -107,14 +107,14 @@ namespace TM2Base
 
                 // Because the index check passed, tuneIndex is non-negative and can index Trg_name
                 // on this axis.
-                string targetName = Tunemaster.Axis[axisNumbeljr].TargetNames.Trg_name[tuneIndex].target_name;
+                string targetName = Tunemaster.Axis[axisIndex].TargetNames.Trg_name[tuneIndex].target_name;
                 _listOfCurrentTunes[currGsbLocIndex] = targetName;
                 // The tune is sent before the probes are set, so the capture runs against the new
                 // tune.
-                Generate_And_Send_Tune(axisNumbeljr, tuneIndex, 1, "", targetName);
+                Generate_And_Send_Tune(axisIndex, tuneIndex, 1, "", targetName);
                 if (ProgramName == ProgramType.DEVELOPMENT)
                 {
-                    UpdateBodePlot(axisNumbeljr, tuneIndex);
+                    UpdateBodePlot(axisIndex, tuneIndex);
                 }
             }
             else
