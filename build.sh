@@ -16,7 +16,7 @@ dotnet build TM2.slnx -nologo -v q
 # The options file that the program reads from the common application data folder (put there by
 # its installer on Windows; /usr/share under Mono).
 cfg=/usr/share/CTI/TM2_Support/options.cfg
-[ -f "$cfg" ] || { mkdir -p "$(dirname "$cfg")" && cp 002_TM2Support/options.cfg "$cfg"; } || echo "cannot install $cfg" >&2
+[ -f "$cfg" ] || { mkdir -p "$(dirname "$cfg")" && cp TM2_Support/options.cfg "$cfg"; } || echo "cannot install $cfg" >&2
 stubs/Printer/printer.sh || echo "no stand-in printer: the vScope cannot open (see README)" >&2
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)
 export MONO_IOMAP=all

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The engine interface's own rule (003_BELVOLIO Tune.GenerateController): a target's k(4,2)
+    /// The engine interface's own rule (BELVOLIO Tune.GenerateController): a target's k(4,2)
     /// override replaces that gain of the controller the engine generated. Every tune send goes
     /// through it, but the shipped tune file has no override, so no job test reaches it.
     /// </summary>

@@ -1,5 +1,5 @@
 /* Stand-in for the servo controller's native library TM2Engine.dll (Mono loads libTM2Engine.so
- * for it): the structures as Mono marshals the declarations of 003_BELVOLIO/src (LP64 Linux) and
+ * for it): the structures as Mono marshals the declarations of BELVOLIO/src (LP64 Linux) and
  * what the parts of the stand-in share.  The simulated controller is described in engine.c. */
 #ifndef TM2ENGINE_H
 #define TM2ENGINE_H
@@ -107,7 +107,7 @@ typedef struct { char *name, *type, *board_serial_number, *gsb_location; MOTOR M
                  TARGET_NAMES TargetNames; char *autotune_name; CONFIG_AUTOTUNE_TYPE Cfg_autotune_type; } AXIS_INFO;
 typedef struct { char *file_name, *version_control, *system_name; u32 total_axes; AXIS_INFO Axis[18]; } TUNEMASTER;
 
-/* ---- return codes used (SPK_RC, TM2ENGINE_RC of 003_BELVOLIO/src) ---- */
+/* ---- return codes used (SPK_RC, TM2ENGINE_RC of BELVOLIO/src) ---- */
 enum { SPK_OK = 0, SPK_FAILED = 1, SPK_INVALID_COMMAND = 100, SPK_GCX_FILE_NOT_FOUND = 300,
        SPK_DATA_OVERFLOW = 301, SPK_GSB_LOCATION_NOT_FOUND = 2016 };
 enum { TM_OK = 0, TM_FAILED = 2, TM_CANCELLED = 3, TM_ENCODER_SIGNAL_TOO_HIGH = 114, TM_ENCODER_SIGNAL_TOO_LOW = 115,
