@@ -437,19 +437,19 @@ namespace TM2Base
             return firstNonZeroFound;
         }
 
-        private void ChangeAllCommandChannels(uint hasDataFlow)
+        private void ChangeAllCommandChannels(uint firstDataChannel)
         {
             // The current location gets the first data channel, and every other detected location
             // gets the next channel up. For example, with the first channel at 2, the current
             // location is set to 2 and the others to 3.
-            uint otherRegularChannel = hasDataFlow + 1;
+            uint otherRegularChannel = firstDataChannel + 1;
             for (int i = 0; i < _listOfDetectedGsbLocs.Count; i++)
             {
                 uint gsbLoc = (uint)_listOfDetectedGsbLocs[i];
                 if (currGsbLoc == gsbLoc)
                 {
-                    ChangeOneCommandChannel(currGsbLoc, hasDataFlow, "Set Current");
-                    _listOfCmdChans[i].Text = hasDataFlow.ToString();
+                    ChangeOneCommandChannel(currGsbLoc, firstDataChannel, "Set Current");
+                    _listOfCmdChans[i].Text = firstDataChannel.ToString();
                 }
                 else
                 {

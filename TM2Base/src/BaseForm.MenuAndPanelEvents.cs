@@ -648,7 +648,7 @@ namespace TM2Base {
             // waitTimeBetnDataCollection each time. If data is still missing it returns without
             // touching any values.
             if (rc != TM2ENGINE_RC.SUCCESS || dataAvailable <= 0) {
-                for (int i = 0; i < 10; i++) { // wait for PromaMonitor data acquisition.
+                for (int i = 0; i < 10; i++) { // wait for ProbeMonitor data acquisition.
                     Thread.Sleep(waitTimeBetnDataCollection);
                     rc = EI.ProbeMonitor_GetNumberOfProbesInBuffer(ref dataAvailable);
                     if (rc == TM2ENGINE_RC.SUCCESS && dataAvailable > 0)

@@ -822,9 +822,9 @@ namespace TM2Base
             }
             // Saves the current selection, because the loop below changes currGsbLoc and
             // currGsbLocIndex for each location. The finally block restores it.
-            uint canBreakGsbLoc = currGsbLoc;
-            int canBreakGsbIndex = currGsbLocIndex;
-            int canBreakAxisIndex = _listOfReassignedIndex[currGsbLocIndex];
+            uint savedGsbLoc = currGsbLoc;
+            int savedGsbLocIndex = currGsbLocIndex;
+            int savedAxisIndex = _listOfReassignedIndex[currGsbLocIndex];
 
             if (strTooltip.IndexOf(',') > 0)
             {
@@ -937,10 +937,10 @@ namespace TM2Base
                     batchRun.Close();
                 }
 
-                currGsbLoc = canBreakGsbLoc;
-                currGsbLocIndex = canBreakGsbIndex;
+                currGsbLoc = savedGsbLoc;
+                currGsbLocIndex = savedGsbLocIndex;
                 // Reloads the target list for the axis that was selected before the run.
-                InitTargetListCombo(canBreakAxisIndex);
+                InitTargetListCombo(savedAxisIndex);
             }
         }//end method btnBatchRun_Click
 

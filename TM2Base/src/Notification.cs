@@ -167,9 +167,9 @@ namespace TM2Base
 
             // The bottom margin under the buttons is reused as the right margin. The form widens
             // only when the right button would cross into it.
-            int nLearRight = this.Height - btnLeft.Bottom - 15;
-            if ((this.Width - nLearRight) < this.btnRight.Right)
-                this.Width = this.btnRight.Right + nLearRight;
+            int rightMargin = this.Height - btnLeft.Bottom - 15;
+            if ((this.Width - rightMargin) < this.btnRight.Right)
+                this.Width = this.btnRight.Right + rightMargin;
 
             this.Left = ptParentLoc.X + (parentSize.Width - this.Width) / 2;
             this.Top = ptParentLoc.Y + (parentSize.Height - this.Height) / 2;

@@ -339,9 +339,8 @@ namespace TM2Base
                     }
                 }
             }
-            catch (System.Exception e)
+            catch (System.Exception)
             {
-                string foo = e.ToString();
             }
         }
 
@@ -586,12 +585,12 @@ namespace TM2Base
             theParms8.GetMoreInfo = new ChannelParameters.GetMoreInfoDelegate(GetBodePlotInfo);
             listOfMathChannelChoices.Add(theParms8);
 
-            MathFunctionItem myMathFunc7101 = new MathFunctionItem("Freq Response Smooth", new MathFunctionItem.MathFunction(MathBodePlotFuncResponseOnlySmooth), 2);
-            ChannelParameters theParms7101 = new ChannelParameters(myMathFunc7101);
-            theParms7101.XAxisDomain = AxisDomain.Frequency;
-            theParms7101.ChildPanelType = typeof(ChildPanelForBodeMathChannel);
-            theParms7101.GetMoreInfo = new ChannelParameters.GetMoreInfoDelegate(GetBodePlotInfo);
-            listOfMathChannelChoices.Add(theParms7101);
+            MathFunctionItem myMathFuncSmooth = new MathFunctionItem("Freq Response Smooth", new MathFunctionItem.MathFunction(MathBodePlotFuncResponseOnlySmooth), 2);
+            ChannelParameters theParmsSmooth = new ChannelParameters(myMathFuncSmooth);
+            theParmsSmooth.XAxisDomain = AxisDomain.Frequency;
+            theParmsSmooth.ChildPanelType = typeof(ChildPanelForBodeMathChannel);
+            theParmsSmooth.GetMoreInfo = new ChannelParameters.GetMoreInfoDelegate(GetBodePlotInfo);
+            listOfMathChannelChoices.Add(theParmsSmooth);
 
             MathFunctionItem myMathFunc9 = new MathFunctionItem("Freq Resp & Phase Windowed", new MathFunctionItem.MathFunction(MathBodePlotFuncResponseAndPhaseWindowed), 2);
             ChannelParameters theParms9 = new ChannelParameters(myMathFunc9);
@@ -1024,7 +1023,7 @@ namespace TM2Base
          * -----        ---------------------
          * TIME         PointsBuffer (not much to this, raw Y data against time, 1/sampleRate)
          * FREQ         PointsBufferB - as FFT + received floats
-         * FREQ RESP    PointsBufferA - from (FFT)/(SyncAttock) + (FFT)/(desired), converted to dB
+         * FREQ RESP    PointsBufferA - from (FFT)/(response) + (FFT)/(desired), converted to dB
          */
 
         private bool MathBodePlotFunc(VScope.Channel channelA, VScope.Channel channelB, VScope.Channel outputChannel, bool windowBode, bool smooth)
@@ -1041,7 +1040,7 @@ namespace TM2Base
                 int nsamples = this._linearAvg_nSamplesInBuffer;
 
                 float[] bufferOfCommand = null;
-                float[] bufferOfSyncAttack = new float[nsamples];
+                float[] bufferOfResponse = new float[nsamples];
 
                 // Channel A supplies the command signal. An external channel is read from its
                 // points, while a probe channel is read from the engine's linear-average buffer
@@ -1082,7 +1081,7 @@ namespace TM2Base
                         return false;
                     for (int i = 0; i < nsamples; i++)
                     {
-                        bufferOfSyncAttack[i] = (float)channelB.PointsBufferA[i].Y;
+                        bufferOfResponse[i] = (float)channelB.PointsBufferA[i].Y;
                     }
                 }
                 else
@@ -1093,10 +1092,10 @@ namespace TM2Base
                     int probeBufferIndex = channelB.Parameters.ProbeBufferIndex;
                     if (probeBufferIndex == -1)
                         return false;
-                    bufferOfSyncAttack = new float[nsamples];
+                    bufferOfResponse = new float[nsamples];
                     for (int i = 0; i < nsamples; i++)
                     {
-                        bufferOfSyncAttack[i] = linearAvgBuffers[probeBufferIndex][i];
+                        bufferOfResponse[i] = linearAvgBuffers[probeBufferIndex][i];
                     }
                 }
 
@@ -1104,7 +1103,7 @@ namespace TM2Base
                 int ncalc = (nsamples / 2) + 1;
                 float[] magnitude = new float[ncalc];
                 float[] phase = new float[ncalc];
-                TM2ENGINE_RC rc = EI.TUNE_ExtractBode((uint)nsamples, bufferOfCommand, bufferOfSyncAttack, magnitude, phase, windowBode, smooth);
+                TM2ENGINE_RC rc = EI.TUNE_ExtractBode((uint)nsamples, bufferOfCommand, bufferOfResponse, magnitude, phase, windowBode, smooth);
 
                 if (rc != TM2ENGINE_RC.SUCCESS)
                     return false;

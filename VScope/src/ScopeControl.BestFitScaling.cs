@@ -164,19 +164,19 @@ namespace VScope
                 // If no trace has a Y span, zero sits mid-screen. Otherwise the ratio is the
                 // largest below-zero fraction over the sum of the largest above and below
                 // fractions. A trace from -1 to 3 gives 0.25 / (0.75 + 0.25) = 0.25.
-                double ratioFromZeroToPos = 0.5;
+                double belowZeroFraction = 0.5;
                 if (isXAxisOutside)
                     {
                     double sum = mostPosUnits + Math.Abs(mostNegUnits);
-                    ratioFromZeroToPos = Math.Abs(mostNegUnits) / sum;
+                    belowZeroFraction = Math.Abs(mostNegUnits) / sum;
                     }
 
-                // divisionsAboveXAxis is the share of divisions given to negative values (it is
-                // paired with yMin below), and divisionsBelowXAxis is the share for positive
+                // negativeDivisions is the share of divisions given to negative values (it is
+                // paired with yMin below), and positiveDivisions is the share for positive
                 // values. With 8 divisions and a ratio of 0.25, 2 divisions go to the negative
                 // side and 6 to the positive side.
-                double divisionsAboveXAxis = Math.Abs(ratioFromZeroToPos * (double)divisionsPerSmallestAxis);
-                double divisionsBelowXAxis = divisionsPerSmallestAxis - divisionsAboveXAxis;
+                double negativeDivisions = Math.Abs(belowZeroFraction * (double)divisionsPerSmallestAxis);
+                double positiveDivisions = divisionsPerSmallestAxis - negativeDivisions;
                 //Update yUnitsPerDivision
                 int lcv = 0;
                 for (jj = 0; jj < yMinMaxList.Count; jj++)
@@ -185,36 +185,36 @@ namespace VScope
                     double recomendedUnitsPerForNeg = 0;
                     yMin = yMinMaxList[jj].min;
                     yMax = yMinMaxList[jj].max;
-                    double yPosAxisMax = yMax - yMin;
+                    double ySpan = yMax - yMin;
                     double ratio1 = 0;
                     double ratio2 = 0;
                     lcv = 0;
                     // Because the bounds include zero, a zero span means every point is zero, and
                     // that channel keeps its current units per division.
-                    if (yPosAxisMax != 0)
+                    if (ySpan != 0)
                         {
-                        if (divisionsBelowXAxis > 0)
+                        if (positiveDivisions > 0)
                             {
-                            ratio1 = yMax / divisionsBelowXAxis;
+                            ratio1 = yMax / positiveDivisions;
                             lcv = _genericUnitsPerDivList.IndexOfClosestValue(ratio1);
                             recomendedUnitsPerForPos = _genericUnitsPerDivList.Items[lcv].Value;
                             // If the nearest entry is too small to fit yMax, the previous entry is
                             // taken. That only enlarges the value when the list runs from larger
                             // to smaller values; at index 0 the entry is kept even if it does not
                             // fit.
-                            if (yMax > recomendedUnitsPerForPos * divisionsBelowXAxis)
+                            if (yMax > recomendedUnitsPerForPos * positiveDivisions)
                                 {
                                 if (lcv > 0)
                                     lcv--;
                                 recomendedUnitsPerForPos = _genericUnitsPerDivList.Items[lcv].Value;
                                 }
                             }
-                        if (divisionsAboveXAxis > 0)
+                        if (negativeDivisions > 0)
                             {
-                            ratio2 = Math.Abs(yMin / divisionsAboveXAxis);
+                            ratio2 = Math.Abs(yMin / negativeDivisions);
                             lcv = _genericUnitsPerDivList.IndexOfClosestValue(ratio2);
                             recomendedUnitsPerForNeg = _genericUnitsPerDivList.Items[lcv].Value;
-                            if (yMin < -(recomendedUnitsPerForNeg * divisionsAboveXAxis))
+                            if (yMin < -(recomendedUnitsPerForNeg * negativeDivisions))
                                 {
                                 if (lcv > 0)
                                     lcv--;
@@ -295,9 +295,9 @@ namespace VScope
                     zedPane.YAxis.Scale.MajorStepAuto = yAuto;
                     double divisions = divisionsPerSmallestAxis;
                     // The Y axis is set in divisions, not measured units, with zero at
-                    // ratioFromZeroToPos of the height from the bottom. 8 divisions at 0.25 give
+                    // belowZeroFraction of the height from the bottom. 8 divisions at 0.25 give
                     // -2 to 6.
-                    yMin = -(divisions * ratioFromZeroToPos);
+                    yMin = -(divisions * belowZeroFraction);
                     yMax = yMin + divisions;
                     zedPane.YAxis.Scale.Min = yMin;
                     zedPane.YAxis.Scale.Max = yMax;
@@ -400,15 +400,15 @@ namespace VScope
 
             if (scalingMode == AXIS_EFFECTED.X_AND_Y || scalingMode == AXIS_EFFECTED.Y_ONLY)
                 {
-                double ratioFromZeroToPos = 0.5;
+                double belowZeroFraction = 0.5;
                 if (isXAxisOutside)
                     {
                     double sum = mostPosUnits + Math.Abs(mostNegUnits);
-                    ratioFromZeroToPos = Math.Abs(mostNegUnits) / sum;
+                    belowZeroFraction = Math.Abs(mostNegUnits) / sum;
                     }
 
-                double divisionsAboveXAxis = Math.Abs(ratioFromZeroToPos * (double)divisionsPerSmallestAxis);
-                double divisionsBelowXAxis = divisionsPerSmallestAxis - divisionsAboveXAxis;
+                double negativeDivisions = Math.Abs(belowZeroFraction * (double)divisionsPerSmallestAxis);
+                double positiveDivisions = divisionsPerSmallestAxis - negativeDivisions;
                 //Update yUnitsPerDivision
                 int lcv = 0;
                 double recomendedUnitsPerForPos = 0;
@@ -422,24 +422,24 @@ namespace VScope
                 double ratio2 = 0;
                 lcv = 0;
 
-                if (divisionsBelowXAxis > 0)
+                if (positiveDivisions > 0)
                     {
-                    ratio1 = yMax / divisionsBelowXAxis;
+                    ratio1 = yMax / positiveDivisions;
                     lcv = _genericUnitsPerDivList.IndexOfClosestValue(ratio1);
                     recomendedUnitsPerForPos = _genericUnitsPerDivList.Items[lcv].Value;
-                    if (yMax > recomendedUnitsPerForPos * divisionsBelowXAxis)
+                    if (yMax > recomendedUnitsPerForPos * positiveDivisions)
                         {
                         if (lcv > 0)
                             lcv--;
                         recomendedUnitsPerForPos = _genericUnitsPerDivList.Items[lcv].Value;
                         }
                     }
-                if (divisionsAboveXAxis > 0)
+                if (negativeDivisions > 0)
                     {
-                    ratio2 = Math.Abs(yMin / divisionsAboveXAxis);
+                    ratio2 = Math.Abs(yMin / negativeDivisions);
                     lcv = _genericUnitsPerDivList.IndexOfClosestValue(ratio2);
                     recomendedUnitsPerForNeg = _genericUnitsPerDivList.Items[lcv].Value;
-                    if (yMin < -(recomendedUnitsPerForNeg * divisionsAboveXAxis))
+                    if (yMin < -(recomendedUnitsPerForNeg * negativeDivisions))
                         {
                         if (lcv > 0)
                             lcv--;
@@ -479,7 +479,7 @@ namespace VScope
                     zedPane.YAxis.Scale.MagAuto = yAuto;
                     zedPane.YAxis.Scale.MajorStepAuto = yAuto;
                     double divisions = divisionsPerSmallestAxis;
-                    yMin = -(divisions * ratioFromZeroToPos);
+                    yMin = -(divisions * belowZeroFraction);
                     yMax = yMin + divisions;
                     zedPane.YAxis.Scale.Min = yMin;
                     zedPane.YAxis.Scale.Max = yMax;
