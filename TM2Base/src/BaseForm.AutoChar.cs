@@ -209,7 +209,7 @@ namespace TM2Base
 						
 						Application.DoEvents();
 						
-						SendTargetTune((int)(axisIndex), i, Tunemaster.Axis[axisIndex].TargetNames.Trg_name[i].target_name);  // -- NO NEW GRAPH
+						SendTargetTune(axisIndex, i, Tunemaster.Axis[axisIndex].TargetNames.Trg_name[i].target_name);  // -- NO NEW GRAPH
 						
 						Application.DoEvents();
 						
@@ -259,7 +259,7 @@ namespace TM2Base
 						
 						for (int ft = 0; ft < autotune.fits; ft++)  // -- Calculate bufSize
 						{
-							bufSize += (int)(autotune.fit[ft].stim_length);
+							bufSize += autotune.fit[ft].stim_length;
 						}
 						
 						Application.DoEvents();
@@ -323,7 +323,7 @@ namespace TM2Base
 								
 								// bodeBuffer holds every fit back to back, so a skipped fit's
 								// stim_length must still be passed over.
-								bufPos += (int)(autotune.fit[fx].stim_length);
+								bufPos += autotune.fit[fx].stim_length;
 
 								step++;
 								continue;
@@ -348,7 +348,7 @@ namespace TM2Base
 							}
 							// This advances by the full stim_length even when the point count was
 							// capped, so the next fit starts at its own data.
-							bufPos += (int)(autotune.fit[fx].stim_length);
+							bufPos += autotune.fit[fx].stim_length;
 
 							// Cases 1 to 3 each add one to stepFit, and case 4 adds two because it
 							// calls record_step twice. That takes stepFit from 4 to 6 and ends
@@ -561,7 +561,7 @@ namespace TM2Base
 
             // nPoints was capped at 2000 and the arrays were sized to it, so i stays within both
             // arrays.
-            for (int i = 0; i < (int)(bodeData.nPoints); i++)
+            for (int i = 0; i < bodeData.nPoints; i++)
             {
 				double x = bodeData.freq[i];
                 double y = ConvertToDecibels(bodeData.mag[i]);

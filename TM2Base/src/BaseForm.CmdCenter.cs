@@ -152,7 +152,7 @@ namespace TM2Base
             cfg_sys.tc_gain = 1.0f;
             cfg_sys.spring_const = 0;
 
-            SPK_RC cfgSysRc = EI.SendMsg_Set_SystemCfg((uint)currGsbLoc, ref cfg_sys);
+            SPK_RC cfgSysRc = EI.SendMsg_Set_SystemCfg(currGsbLoc, ref cfg_sys);
             if (cfgSysRc == SPK_RC.SPK_OPERATION_OK)
                 StatusMsg("OK.\n");
             else
@@ -166,7 +166,7 @@ namespace TM2Base
             }
 
             StatusMsg(" 3) Sending Driver Data...");
-            SPK_RC driverCfg = EI.SendMsg_Set_DriverCfg((uint)currGsbLoc, ref Tunemaster.Axis[i].Driver.Cfg_driver_type);
+            SPK_RC driverCfg = EI.SendMsg_Set_DriverCfg(currGsbLoc, ref Tunemaster.Axis[i].Driver.Cfg_driver_type);
             if (driverCfg == SPK_RC.SPK_OPERATION_OK)
                 StatusMsg("OK.\n");
             else
@@ -181,7 +181,7 @@ namespace TM2Base
 
             StatusMsg(" 4) Sending Generated Tune...");
             SPK_RC changeTuneRc = EI.SendMsg_Set_Target(
-                (uint)currGsbLoc,
+                currGsbLoc,
                 tuneId,
                 resetAxis,
                 ref CfgCntrlType);
@@ -512,7 +512,7 @@ namespace TM2Base
 
             foreach (var item in original)
             {
-                uint gsbLoc = (uint)item.Key;
+                uint gsbLoc = item.Key;
                 ChangeOneCommandChannel(gsbLoc, item.Value, "Restored");
             }
         }

@@ -701,7 +701,7 @@ namespace TM2Base
 
                 string IPlist;
                 oECUtils.GetLocalIPAddresses(out IPlist);
-                string[] tmpIPlist = (string[])IPlist.Split(',');
+                string[] tmpIPlist = IPlist.Split(',');
                 oECUtils.LogWrite((Int32)enum_TRACE_LEVEL.TRC_LEVEL_0_LO, "\n" + " Number of local IP addresses found: " + tmpIPlist.Length + "\n");
                 foreach (string ip in tmpIPlist)
                 {

@@ -120,7 +120,7 @@ namespace TM2Base
 
             for (int k = 0; k < _listOfReassignedIndex.Count; k++)
             {
-                int axisIndex = (int)_listOfReassignedIndex[k];
+                int axisIndex = _listOfReassignedIndex[k];
 
                 if (axisIndex != -1)
                 {
@@ -176,7 +176,7 @@ namespace TM2Base
 
             BELVOLIO.SPK_RC rc = BELVOLIO.EI.SendMsg_Set_DriverCfg(currGsbLoc, ref Tunemaster.Axis[i].Driver.Cfg_driver_type);
 
-            if (rc == (BELVOLIO.SPK_RC)(SPK_RC.SPK_OPERATION_OK))
+            if (rc == SPK_RC.SPK_OPERATION_OK)
                 StatusMsg("OK.\n");
             else
             {
@@ -465,15 +465,15 @@ namespace TM2Base
             fg.nudDelay.Value = (decimal)ps.delay;
 
             // xScaling
-            fg.nudXScale.Value = (decimal)(float)ps.xScaling;
+            fg.nudXScale.Value = (decimal)ps.xScaling;
 
             // xOffset
-            fg.nudXOffset.Value = (decimal)(float)ps.xOffset;
+            fg.nudXOffset.Value = (decimal)ps.xOffset;
 
             // yScaling
-            fg.nudYScale.Value = (decimal)(float)ps.yScaling;
+            fg.nudYScale.Value = (decimal)ps.yScaling;
             // yOffset
-            fg.nudYOffset.Value = (decimal)(float)ps.yOffset;
+            fg.nudYOffset.Value = (decimal)ps.yOffset;
 
             WaitForClearFIFOBuffers();
 

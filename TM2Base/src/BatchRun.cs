@@ -33,7 +33,7 @@ namespace TM2Base
             const int HTCAPTION = 0x0002;
             if (m.Msg == WM_NCHITTEST)
             {
-                if (m.Result.ToInt32() == (int)HTCLIENT)
+                if (m.Result.ToInt32() == HTCLIENT)
                 {
                     // Report client-area hits as caption hits so the borderless form can be
                     // dragged from them.

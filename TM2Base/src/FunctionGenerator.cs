@@ -503,9 +503,7 @@ namespace TM2Base
             progressTimerControl1.Text = nudDelay.Value.ToString();
             progressTimerControl1.Visible = false;
 
-            bool res = RunJob();
-
-            return res;
+            return RunJob();
         }
 
         /// <summary>
@@ -584,7 +582,7 @@ namespace TM2Base
                     // A zero delay shows an empty clock instead of dividing by zero.
                     if (this.nudDelay.Value <= 0)
                     {
-                        this.progressTimerControl1.PercentageRemaining = (int)(0);
+                        this.progressTimerControl1.PercentageRemaining = 0;
                     }
                     else
                     {

@@ -128,7 +128,7 @@ namespace TM2Base
             case BkgrdProcessType.UpdateFPGAandNios:
 
                 // Send the new DSP firmware file.
-                rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, BaseForm.niosFile, BaseForm.fpgaFile, _fpga_err, BaseForm.boardRev);
+                rc = EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, BaseForm.niosFile, BaseForm.fpgaFile, _fpga_err, BaseForm.boardRev);
 
                 if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
                 {
@@ -152,7 +152,7 @@ namespace TM2Base
                     break;
 
             case BkgrdProcessType.UpdateDSP:
-                rc = (SPK_RC) EI.SendMsg_UpdateDSP(BaseForm.currGsbLoc, BaseForm.dspFile, ref _errCode);
+                rc = EI.SendMsg_UpdateDSP(BaseForm.currGsbLoc, BaseForm.dspFile, ref _errCode);
 
                     if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
                     {
@@ -163,7 +163,7 @@ namespace TM2Base
                             result = "Success. DSP updated to version " + BaseForm.GetFirmwareVersion(BaseForm.FirmwareType.DSP) + ".\r\n" + BaseForm.indent + "Resetting Servo...";
                             // The reset is sent only after the DSP image was accepted; the log
                             // then gets "Success." or the failure code appended on the same line.
-                            rc = (SPK_RC) EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref _errCode);
+                            rc = EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref _errCode);
                             if (rc == SPK_RC.SPK_OPERATION_OK)  //                           Ok because this isn't a TM2 Err)
                             {
                                 result += "Success.";
@@ -193,7 +193,7 @@ namespace TM2Base
                 break;
 
             case BkgrdProcessType.ResetServo:
-                rc = (SPK_RC)EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref _errCode);
+                rc = EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref _errCode);
                 result = (rc == SPK_RC.SPK_OPERATION_OK) ? ("Success") : ("Failed: " + rc);  //                   Ok because this isn't a TM2 Err)
 
                 if (rc == SPK_RC.SPK_TARGET_ERROR)
@@ -474,7 +474,7 @@ namespace TM2Base
             // user did not press Send.
             Cfg_sys_type.tc_gain = 1.0F;
             Cfg_sys_type.spring_const= 0.0F;
-            SPK_RC rc1 = (SPK_RC)EI.SendMsg_Set_SystemCfg(BaseForm.currGsbLoc, ref Cfg_sys_type);
+            SPK_RC rc1 = EI.SendMsg_Set_SystemCfg(BaseForm.currGsbLoc, ref Cfg_sys_type);
             if (rc1 == SPK_RC.SPK_OPERATION_OK)
             {
                 result += "OK.\n";
@@ -488,7 +488,7 @@ namespace TM2Base
             }
 
             result += ">>\t3) Sending Driver Data...";
-            rc1 = (SPK_RC)EI.SendMsg_Set_DriverCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Driver.Cfg_driver_type);
+            rc1 = EI.SendMsg_Set_DriverCfg(BaseForm.currGsbLoc, ref BaseForm.Tunemaster.Axis[axis].Driver.Cfg_driver_type);
 
             if (rc1 == SPK_RC.SPK_OPERATION_OK)
             {
@@ -506,7 +506,7 @@ namespace TM2Base
             int tuneID = BaseForm.GetTuneIDfromIndex(axis, slot);
             result += ">>\t4) Sending Generated Tune...";
 
-            rc1 = (SPK_RC)EI.SendMsg_Set_Target(BaseForm.currGsbLoc, tuneID, resetAxis, ref CC);
+            rc1 = EI.SendMsg_Set_Target(BaseForm.currGsbLoc, tuneID, resetAxis, ref CC);
 
             if (rc1 == SPK_RC.SPK_OPERATION_OK)
             {
@@ -700,7 +700,7 @@ namespace TM2Base
             currentProcess = BkgrdProcessType.Flash_Targets;
             ReportProgress();
 
-            SPK_RC rc1 = (SPK_RC)EI.SendMsg_Flash_Target(BaseForm.currGsbLoc, slot, ref CC, ref SPT);
+            SPK_RC rc1 = EI.SendMsg_Flash_Target(BaseForm.currGsbLoc, slot, ref CC, ref SPT);
 
             if (rc1 ==  SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
@@ -870,7 +870,7 @@ namespace TM2Base
             tuneMasterFileData += "\0\0";
 
             // the TuneMaster file is sent to the EC via the DLL.
-             rc = (SPK_RC)EI.SendMsg_Flash_TuneMaster(BaseForm.currGsbLoc, (uint)tuneMasterFileData.Length, tuneMasterFileData, ref errCode);
+             rc = EI.SendMsg_Flash_TuneMaster(BaseForm.currGsbLoc, (uint)tuneMasterFileData.Length, tuneMasterFileData, ref errCode);
 
             if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
@@ -1084,7 +1084,7 @@ namespace TM2Base
 
             EI.Read_DomainConfig(BaseForm.currDomCfgfn, ref domCfg);
 
-            rc = (SPK_RC)EI.SendMsg_Flash_DomCfg(BaseForm.currGsbLoc, ref domCfg, (uint)domainConfig.Length, domainConfig);
+            rc = EI.SendMsg_Flash_DomCfg(BaseForm.currGsbLoc, ref domCfg, (uint)domainConfig.Length, domainConfig);
             
             if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
@@ -1120,7 +1120,7 @@ namespace TM2Base
             ReportProgress();
 
             // Send the new FPGA and NIOS firmware files.
-            rc = (SPK_RC)EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, niosPath, tempPath, _fpga_err, BaseForm.boardRev);
+            rc = EI.SendMsg_UpdateFPGA(BaseForm.currGsbLoc, niosPath, tempPath, _fpga_err, BaseForm.boardRev);
  
             if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
@@ -1155,7 +1155,7 @@ namespace TM2Base
             enumFlashStatus = BaseForm.FlashStatus.Burning;
             ReportProgress();
             
-            rc = (SPK_RC) EI.SendMsg_UpdateDSP(BaseForm.currGsbLoc, tempPath, ref tempErrCode);
+            rc = EI.SendMsg_UpdateDSP(BaseForm.currGsbLoc, tempPath, ref tempErrCode);
 
             if (rc == SPK_RC.SPK_OPERATION_OK)  //                   Ok because this isn't a TM2 Err)
             {
@@ -1172,7 +1172,7 @@ namespace TM2Base
                 results += "Success. DSP updated to version " + BaseForm.GetFirmwareVersion(BaseForm.FirmwareType.DSP) + ".\r\n";
                 results += BaseForm.indent + "Resetting servo... ";
 
-                rc = (SPK_RC)EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref tempErrCode);
+                rc = EI.SendMsg_ResetServo(BaseForm.currGsbLoc, ref tempErrCode);
                 // Refreshes the probe image after the reset, whether or not the reset succeeded.
                 EI.ProbeMonitor_UpdateProbeImage();
 

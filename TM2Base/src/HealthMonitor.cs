@@ -163,7 +163,7 @@ namespace TM2Base
                     double yval = tempBuffer[j];
                     // Only bit 0x80 of the status word is kept. Z is 1 when it is set (0x81 gives
                     // 1) and 0 otherwise (0x7F gives 0).
-                    int n = (int)tempIntBuffer[j] & 0x80;
+                    int n = tempIntBuffer[j] & 0x80;
                     byte tsbpValid = (byte)n;
                     double zval = (tsbpValid > 0 ? 1 : 0);
                     lstProbeData[i].Add(xval, yval, zval);

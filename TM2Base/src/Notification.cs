@@ -110,7 +110,7 @@ namespace TM2Base
                 // before the first tick runs.
                 this.timerCountdown.Start();
                 // With the timer's default 100 ms interval, 10000 ms gives 100 ticks.
-                this.TotalTicks = (int)(TimeMS / (timerCountdown.Interval));
+                this.TotalTicks = TimeMS / timerCountdown.Interval;
                 this.ptcCountdown.TextColor = Color.Blue;
                 if (Msg.Contains("Bode Plot") || Msg.Contains("Friction Plot") || Msg.Contains("Step Response Plot") || Msg.Contains("Sqaure Wave Plot") || Msg.Contains("Customized Plot"))
                 {
@@ -180,7 +180,7 @@ namespace TM2Base
             if (TimeMS > 0)
             {
                 this.timerCountdown.Start();
-                this.TotalTicks = (int)(TimeMS / (timerCountdown.Interval));
+                this.TotalTicks = TimeMS / timerCountdown.Interval;
                 this.ptcCountdown.TextColor = Color.Blue;
                 this.ptcCountdown.Top = btnLeft.Top - this.ptcCountdown.Height - 15;
                 // Puts the clock's right edge at the midpoint between the label's left edge and

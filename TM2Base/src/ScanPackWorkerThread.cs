@@ -150,8 +150,7 @@ namespace TM2Base
 		/// </summary>
 		public bool Init()
 		{
-			bool result = instance.ScanPackInit();
-			return result;
+			return instance.ScanPackInit();
 		}
 		protected override void OnDoWork(System.ComponentModel.DoWorkEventArgs e)
 		{
@@ -191,8 +190,7 @@ namespace TM2Base
 		}
 		public bool StartJob()
 		{
-			bool result = instance.ScanPackStartJob();
-			return result;
+			return instance.ScanPackStartJob();
 		}
 
 		/// <summary>

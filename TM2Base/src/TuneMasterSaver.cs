@@ -56,9 +56,9 @@ namespace TM2Base
          }
          set
          {
-            if(value.Length > ((int)TM2_MAX_INFO_LENGTH))
+            if(value.Length > TM2_MAX_INFO_LENGTH)
             {
-               value = value.Remove(((int)TM2_MAX_INFO_LENGTH));
+               value = value.Remove(TM2_MAX_INFO_LENGTH);
             }
             Mirror_Info = value;
             // Setting the box raises TextChanged, which writes the same text back into the field.
@@ -74,9 +74,9 @@ namespace TM2Base
          }
          set
          {
-             if (value.Length > ((int)TM2_MAX_INFO_LENGTH))
+             if (value.Length > TM2_MAX_INFO_LENGTH)
              {
-                value = value.Remove(((int)TM2_MAX_INFO_LENGTH));
+                value = value.Remove(TM2_MAX_INFO_LENGTH);
              }
              Application_Info = value;
              tbApplication.Text = Application_Info;

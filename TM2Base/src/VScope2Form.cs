@@ -1165,8 +1165,7 @@ namespace TM2Base
             bool windowBode = false;
             bool smooth = false;
 
-            bool rs = MathBodePlotFunc(channelA, channelB, outputChannel, windowBode, smooth);
-            return rs;
+            return MathBodePlotFunc(channelA, channelB, outputChannel, windowBode, smooth);
         }
 
 
@@ -1175,8 +1174,7 @@ namespace TM2Base
             bool windowBode = true;
             bool smooth = false;
 
-            bool rs = MathBodePlotFunc(channelA, channelB, outputChannel, windowBode, smooth);
-            return rs;
+            return MathBodePlotFunc(channelA, channelB, outputChannel, windowBode, smooth);
         }
 
         private bool MathBodePlotFuncResponseOnly(VScope.Channel channelA, VScope.Channel channelB, VScope.Channel outputChannel)

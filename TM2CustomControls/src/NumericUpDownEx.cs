@@ -760,7 +760,7 @@ namespace TM2CustomControls
                     hitLimit = true; // Indicate that we ran into a limit if we move the cursor to the right.
                 }
 
-                double valNumber = (double)_value;
+                double valNumber = _value;
                 int idx;
                 // Walks right from the cursor to the last shown decimal (-_decimals) and stops at
                 // the first place where subtracting 10^idx still leaves at least 10^(idx-1).
@@ -1418,9 +1418,7 @@ namespace TM2CustomControls
                 }
             }
 
-            double returnValue = value * _signValue;
-
-            return returnValue;
+            return value * _signValue;
         }
 
 

@@ -448,7 +448,7 @@ namespace TM2SharedClasses
 
       // 1. build a class with properties
       TestClass1 tc_1 = new TestClass1();
-      tc_1.TestInt = (int)11;
+      tc_1.TestInt = 11;
       tc_1.TestFloat = (float)22.22;
       tc_1.TestDouble = (double)33.33;
       tc_1.TestColor = TestClass1.TestShades.DARKGREY;
@@ -501,11 +501,11 @@ namespace TM2SharedClasses
       }
 
       s = "";
-      tc_1.TestInt = (int)111;
+      tc_1.TestInt = 111;
       tc_1.TestFloat = (float)222.22;
       tc_1.TestDouble = (double)333.33;
       tc_1.TestColor = TestClass1.TestShades.BLACK;
-      tc_3.TestInt = (int)111;
+      tc_3.TestInt = 111;
       tc_3.TestFloat = (float)222.22;
       tc_3.TestDouble = (double)333.33;
       tc_3.TestColor = TestClass1.TestShades.BLACK;
@@ -630,7 +630,7 @@ namespace TM2SharedClasses
       private string testString = "testClass1 string";
       private TestShades color = TestShades.UNDEFINED;
       private float testFloat = (float)1.6;	// no special form
-      private double testDouble = (double)6.2;
+      private double testDouble = 6.2;
 
       public enum TestShades { BLACK, GREY, DARKGREY, WHITE, UNDEFINED }
     }

@@ -562,7 +562,7 @@ namespace VScope
             string s_result = "";
             // The tooltip scales plotted positions, stored in divisions, by units per division on
             // each axis.
-            PointPair pt = curve[(int)iPt];		// float x, float y pair
+            PointPair pt = curve[iPt];		// float x, float y pair
 
             s_result = "X=" + (pt.X * xUnitsPerDivision).ToString()
                 + " Y=" + (pt.Y * yUnitsPerDivision).ToString()

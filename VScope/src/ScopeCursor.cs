@@ -188,8 +188,7 @@ namespace VScope {
             get {
                 // Values are in the line's own mixed frame: for an X cursor, X is a scale value
                 // and Y is a chart fraction (0), so Y carries no scale meaning.
-                PointF pt = new PointF((float)cursorLine.Location.X, (float)cursorLine.Location.Y);
-                return pt;
+                return new PointF((float)cursorLine.Location.X, (float)cursorLine.Location.Y);
             }
         }
 

@@ -533,9 +533,7 @@ namespace VScope
                 Size size = base.DisplayRectangle.Size;
                 int w = size.Width - 2 * borderWidth;
                 int h = size.Height - (bottomMargin + headerHeight);
-                Rectangle rWindow = new Rectangle(xpad, headerHeight, w, h);
-
-                return rWindow;
+                return new Rectangle(xpad, headerHeight, w, h);
 
             }
         }
@@ -1198,7 +1196,7 @@ namespace VScope
              
 
                 if (code == 0x210 &&
-                    (IntPtr)m.WParam == (IntPtr)0x201 &&
+                    m.WParam == (IntPtr)0x201 &&
                     Clicked != null)
                 {
                     Clicked(this, EventArgs.Empty);

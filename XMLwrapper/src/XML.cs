@@ -116,9 +116,7 @@ namespace XMLwrapper
         {
             // The "*" unsaved marker is stripped so it never reaches the file system.
             String my_filename = filename.Replace("*", "");
-            TM2ENGINE_RC rc = WriteXml(tm, my_filename, XML_MODE.ALL_STRUCTURES, 0, 0);
-
-            return rc;
+            return WriteXml(tm, my_filename, XML_MODE.ALL_STRUCTURES, 0, 0);
         }
 
         // Save current Tunemaster to .tm2 file, local use only.
