@@ -13,7 +13,7 @@ namespace BELVOLIO
         {
             // res is sized to match SizeConst = 4 on CONFIG_SYSTEM_TYPE.res.
             CONFIG_SYSTEM_TYPE retSysType = new CONFIG_SYSTEM_TYPE();
-            retSysType.res = new RESONANCE_TYPE[4];
+            retSysType.res = new RESONANCE_TYPE[Essc.NUM_RESONANCES];
             return retSysType;
         }
 
@@ -25,10 +25,10 @@ namespace BELVOLIO
             // The array lengths 2, 2 and 8 match the SizeConst values declared on
             // CONFIG_PASS_TYPE.
             CONFIG_PASS_TYPE retConfigPassType = new CONFIG_PASS_TYPE();
-            retConfigPassType.probe_scale = new float[2];
-            retConfigPassType.probe_test_point = new uint[2];
+            retConfigPassType.probe_scale = new float[Essc.NUM_PROBE_SCALE];
+            retConfigPassType.probe_test_point = new uint[Essc.NUM_PROBE_TEST_PT];
             retConfigPassType.range = TMfactory.makeSystem();
-            retConfigPassType.stim_amplitude = new float[8];
+            retConfigPassType.stim_amplitude = new float[Essc.MAX_STIM_AMP];
             return retConfigPassType;
         }
 
@@ -42,11 +42,11 @@ namespace BELVOLIO
             retConfigAutotuneType.check = TMfactory.makeSystem();
             // makeSystem has already allocated check.res. This replaces it with another empty
             // array of the same length.
-            retConfigAutotuneType.check.res = new RESONANCE_TYPE[4];
+            retConfigAutotuneType.check.res = new RESONANCE_TYPE[Essc.NUM_RESONANCES];
 
             // Eight passes match SizeConst = 8 on CONFIG_AUTOTUNE_TYPE.fit. Each pass needs its
             // own nested arrays, which is why the loop calls makePass for every element.
-            retConfigAutotuneType.fit = new CONFIG_PASS_TYPE[8];
+            retConfigAutotuneType.fit = new CONFIG_PASS_TYPE[Essc.MAX_FITS];
             for (int idx = 0; idx < retConfigAutotuneType.fit.Length; ++idx)
             {
                 retConfigAutotuneType.fit[idx] = TMfactory.makePass();
@@ -85,7 +85,7 @@ namespace BELVOLIO
             motor.desc = new string('X', 80);
             motor.Cfg_sys_type = new CONFIG_SYSTEM_TYPE();
             // Four resonance entries, matching CONFIG_SYSTEM_TYPE.res.
-            motor.Cfg_sys_type.res = new RESONANCE_TYPE[4];
+            motor.Cfg_sys_type.res = new RESONANCE_TYPE[Essc.NUM_RESONANCES];
             return motor;
         }
 

@@ -75,8 +75,8 @@ namespace TM2Base
 
         protected void UpdateNodesLabels()
         {
-            int startIdx = (CurrentPage - 1) * 8; // General translation of the indices from 0-7 to 0-3,4-7,*8-11and*12-15                        
-            for (int i = 0; i < nConnectedDevices - (CurrentPage - 1) * 8 && i < _listOfGsbLocations.Count; i++)
+            int startIdx = (CurrentPage - 1) * CONNEX_PER_PAGE; // General translation of the indices from 0-7 to 0-3,4-7,*8-11and*12-15                        
+            for (int i = 0; i < nConnectedDevices - (CurrentPage - 1) * CONNEX_PER_PAGE && i < _listOfGsbLocations.Count; i++)
             {
 				// Get the GsbLocation and Command Channel from DspApi.dll and 
 				// update the GsbLocation and CmdChan labels.
@@ -101,7 +101,7 @@ namespace TM2Base
 
         public bool UpdateCommandChannels(uint channelNo)
         {
-            int startIdx = (CurrentPage - 1) * 8; // general translation of the indices from 0-7 to 0-3,4-7,8-11and12-15
+            int startIdx = (CurrentPage - 1) * CONNEX_PER_PAGE; // general translation of the indices from 0-7 to 0-3,4-7,8-11and12-15
 
             UInt32 gsbLoc = 0;
             bool cmdChanDuplicate = false;
@@ -150,7 +150,7 @@ namespace TM2Base
 
             int width = nConnectedDevices;
             // At most 8 nodes fit on a page, so the panel width is capped at 8 periods.
-            width = width > 8 ? 8 : width; // # of nodes must be from 1 to 8 per page.
+            width = width > CONNEX_PER_PAGE ? CONNEX_PER_PAGE : width; // # of nodes must be from 1 to 8 per page.
 
 			if (ProgramName == ProgramType.PRODUCTION)
 			{
@@ -581,14 +581,14 @@ namespace TM2Base
                         CurrentPage = 1;
                         // Pages of 8 rounded up: 1 to 8 axes give 1 page, 9 to 16 give 2.
                         // Subtracting 1 first keeps exactly 8 axes on one page.
-                        TotalPages = ((int)(Tunemaster.total_axes - 1) / 8) + 1; // If one or eight axes, TotalPages becomes one(1).
+                        TotalPages = ((int)(Tunemaster.total_axes - 1) / CONNEX_PER_PAGE) + 1; // If one or eight axes, TotalPages becomes one(1).
                                                                                  // If nine axes, TotalPages becomes two(2).
                     
                         // If we have only one page, don't display the arrows and the page title.
                         // otherwise if you have more than one page, the second page has an arrow, each page has a numbers and > <
                         if (TotalPages > 1)
                         {
-                            NumberOfItemsOnCurrentPage = 8;
+                            NumberOfItemsOnCurrentPage = CONNEX_PER_PAGE;
                             lblPageTitle.Text = string.Concat("Page ", CurrentPage.ToString(), " of ", TotalPages.ToString());
                             lblPageTitle.Visible = true;
                             btnNext.Visible = btnPrev.Visible = true;
@@ -599,8 +599,8 @@ namespace TM2Base
                         {
                             NumberOfItemsOnCurrentPage = (int)Tunemaster.total_axes;
                         }
-                        StartIndex = (CurrentPage - 1) * 8;
-                        EndIndex = ((CurrentPage - 1) * 8) + NumberOfItemsOnCurrentPage;
+                        StartIndex = (CurrentPage - 1) * CONNEX_PER_PAGE;
+                        EndIndex = ((CurrentPage - 1) * CONNEX_PER_PAGE) + NumberOfItemsOnCurrentPage;
                         UpdateNodesLabels();
                     }//end-if
                 }//end-if-else
@@ -780,7 +780,7 @@ namespace TM2Base
                 {
                     // StartIndex..EndIndex are device indices across all pages, and the LED list
                     // holds one page. i % 8 maps device 9 to slot 1 on page 2.
-                    indexOnPage = i % 8; // convert index range from 0-15 to 0-7.
+                    indexOnPage = i % CONNEX_PER_PAGE; // convert index range from 0-15 to 0-7.
                     _listOfServoStatuses[indexOnPage].Image = pbLED.Image;
                 }
                 // rcBridgeStatus_Saved limits the bridge-failure message to once per distinct
@@ -797,7 +797,7 @@ namespace TM2Base
             rcBridgeStatus_Saved = 0;
             for (int i = StartIndex; i < EndIndex; i++ )
             {
-                indexOnPage = i % 8;
+                indexOnPage = i % CONNEX_PER_PAGE;
                 _listOfServoStatuses[indexOnPage].Image = LED_Green;
             }
 
@@ -806,7 +806,7 @@ namespace TM2Base
             {
                 for (int i = StartIndex; i < EndIndex; ++i)
                 {
-                    indexOnPage = i % 8;                        
+                    indexOnPage = i % CONNEX_PER_PAGE;                        
                     _listOfServoStatuses[indexOnPage].Image = LED_Green;
                 }
                 return;
@@ -825,7 +825,7 @@ namespace TM2Base
                     // current page. Locations with no matching device are skipped.
                     int deviceIndex = GetDeviceFromGsbLocation(index);
                     if (deviceIndex < 0) continue;
-                    indexOnPage = (deviceIndex >= StartIndex && deviceIndex < EndIndex) ? deviceIndex % 8 : -1;
+                    indexOnPage = (deviceIndex >= StartIndex && deviceIndex < EndIndex) ? deviceIndex % CONNEX_PER_PAGE : -1;
 
                     if (rcBridgeStatus == SPK_RC.SPK_OPERATION_OK)
                     {
@@ -1008,10 +1008,10 @@ namespace TM2Base
             // Devices left after the earlier pages, capped at 8 below. With 14 boards, page 1
             // gives 14 - 0 = 14, capped to 8, and page 2 gives 14 - 8 = 6. Nothing here raises a
             // negative result, so CurrentPage must stay within TotalPages.
-            NumberOfItemsOnCurrentPage = (int)nConnectedBoards - ((CurrentPage-1) * 8); // 14 - 8 = 6, 14 - 16 = -2 => to 10
-			if (NumberOfItemsOnCurrentPage > 8) NumberOfItemsOnCurrentPage = 8;
+            NumberOfItemsOnCurrentPage = (int)nConnectedBoards - ((CurrentPage-1) * CONNEX_PER_PAGE); // 14 - 8 = 6, 14 - 16 = -2 => to 10
+			if (NumberOfItemsOnCurrentPage > CONNEX_PER_PAGE) NumberOfItemsOnCurrentPage = CONNEX_PER_PAGE;
 
-            StartIndex = (CurrentPage - 1) * 8;
+            StartIndex = (CurrentPage - 1) * CONNEX_PER_PAGE;
             EndIndex = StartIndex + NumberOfItemsOnCurrentPage;
             MakeConnectedNodesVisible();
             UpdateNodesLabels();

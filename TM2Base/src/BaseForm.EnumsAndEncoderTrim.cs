@@ -389,10 +389,10 @@ namespace TM2Base
                         {
                             string msg = "\"Reset\" tune not found.\n\n" + "\"Trim " + encoderBeingTrimmed.ToString() + "\" cannot continue.";
                             NotifyError("No Reset Tune", msg, Location, Size);
-                            // Setting step to 16 before returning leaves the step counter at the
-                            // completion value, but the "Complete" record is never written because
-                            // the method returns immediately.
-                            step = 16; /* trimming cannot continue */
+                            // Setting step to TOTAL_TRIM_STEPS before returning leaves the step
+                            // counter at the completion value, but the "Complete" record is never
+                            // written because the method returns immediately.
+                            step = TOTAL_TRIM_STEPS; /* trimming cannot continue */
                             return;
                         }
                         // Maps the current position in the detected list to the Tunemaster axis
@@ -574,7 +574,7 @@ namespace TM2Base
                         record(step, "In default: Unknown step");
                         break;
                 }
-            } while (step++ < 16);
+            } while (step++ < TOTAL_TRIM_STEPS);
         }
 
         /// <summary>

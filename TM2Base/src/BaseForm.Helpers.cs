@@ -587,19 +587,19 @@ namespace TM2Base
         {
             // Enter PAGER mode
             //WHERE TO START
-            CurrentPage = currGsbLocIndex / 8 + 1;
+            CurrentPage = currGsbLocIndex / CONNEX_PER_PAGE + 1;
             // Devices are paged eight at a time. This starts on the current device's page.
-            StartIndex = (CurrentPage - 1) * 8;
+            StartIndex = (CurrentPage - 1) * CONNEX_PER_PAGE;
             //HOW MANY DEVICES AVAILABLE
             uint numDev = 0;
             EI.SPK_GetAvailableDevices(ref deviceInfo, ref numDev);
             // Ceiling division, (n-1)/8+1. For example, 17 devices give 3 pages. numDev is
             // unsigned, so with 0 devices numDev - 1 wraps round before the cast to int.
-            TotalPages = (int)(numDev - 1u) / 8 + 1;
+            TotalPages = (int)(numDev - 1u) / CONNEX_PER_PAGE + 1;
             if (TotalPages > 1)
             {
                 //FIRST PAGE HAS 8, UNLESS THERE ARE LESS THAN 8
-                NumberOfItemsOnCurrentPage = 8;
+                NumberOfItemsOnCurrentPage = CONNEX_PER_PAGE;
                 lblPageTitle.Text = "Page " + CurrentPage.ToString() + " of " + TotalPages.ToString();
                 lblPageTitle.Visible = true;
                 btnNext.Visible = btnPrev.Visible = true;
@@ -612,7 +612,7 @@ namespace TM2Base
             }
             // The end index is exclusive. On one page it equals the device count; otherwise it is
             // 8.
-            EndIndex = (CurrentPage - 1) * 8 + NumberOfItemsOnCurrentPage;
+            EndIndex = (CurrentPage - 1) * CONNEX_PER_PAGE + NumberOfItemsOnCurrentPage;
             IsFileLoaded = true;
             ProcessPage();
 

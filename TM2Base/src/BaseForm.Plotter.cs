@@ -794,7 +794,7 @@ namespace TM2Base
             string _output = string.Empty;
             step = 1;
 
-            while (step <= 6)
+            while (step <= TOTAL_TEST_PLOT_STEPS)
             {
 
                 switch (step)

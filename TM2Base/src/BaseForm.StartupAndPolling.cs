@@ -339,7 +339,7 @@ namespace TM2Base
                     // Eight status icons per page: i % 8 maps a global device index to its slot,
                     // e.g. device 10 goes to slot 2. StartIndex..EndIndex must stay within one
                     // page or slots are overwritten.
-                    indexOnPage = i % 8;
+                    indexOnPage = i % CONNEX_PER_PAGE;
                     // While polling is off, each tick swaps between the two disconnected images so
                     // the icons blink once a second.
                     _listOfServoStatuses[indexOnPage].Image = (_listOfServoStatuses[indexOnPage].Image == Disconnected_1) ? Disconnected_2 : Disconnected_1;
