@@ -13,9 +13,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 20 and 20b: Tools ▸ Domain Configuration opens the editor; a configuration opened from
-    /// a file, edited in the tree and saved to flash reaches the current device, and (SC500) comes
-    /// back from it into the tree.
+    /// Tools ▸ Domain Configuration opens the editor; a configuration opened from a file, edited in
+    /// the tree and saved to flash reaches the current device, and (SC500) comes back from it into
+    /// the tree.
     /// </summary>
     [Collection("SupportForm")]
     public class DomainConfigurationTests

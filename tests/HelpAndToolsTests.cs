@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 35-37 and 41-45: Health Monitor, Device Manager, Notepad, the message window's View
-    /// Log, Clear and Copy, Help ▸ System Info and Help ▸ About, run from the started program.
+    /// Health Monitor, Device Manager, Notepad, the message window's View Log, Clear and Copy,
+    /// Help ▸ System Info and Help ▸ About, run from the started program.
     /// </summary>
     [Collection("SupportForm")]
     public class HelpAndToolsTests

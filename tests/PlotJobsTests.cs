@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 29-34: the plots from the Tools menu, run against the controller stand-in once its
+    /// The plots from the Tools menu, run against the controller stand-in once its
     /// TuneMaster file is loaded. They leave the probes and the function generator changed:
     /// build.sh runs them in a process of their own.
     /// </summary>

@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 38-40: the Function Generator, Probe Setup and vScope toolbar buttons of the started
-    /// program, against the controller stand-in.
+    /// The Function Generator, Probe Setup and vScope toolbar buttons of the started program,
+    /// against the controller stand-in.
     /// </summary>
     [Collection("SupportForm")]
     public class ScopeJobsTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Start without a device (job 1) and exit (job 46), each in a process of the program itself
+    /// Start without a device and exit, each in a process of the program itself
     /// (TM2Support.exe beside the tests: a start that fails ends its process), under a HOME of its
     /// own so that its log and user settings are its own. The window is closed the way a window
     /// manager closes it, with WM_DELETE_WINDOW.

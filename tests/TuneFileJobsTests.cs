@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 9-19 of the Support program (retrieve, send, live-tune, extra features, undo, flash,
-    /// save, open), run from the started window against the controller stand-in's device 1.
+    /// The tune file jobs of the Support program (retrieve, send, live-tune, extra features, undo,
+    /// flash, save, open), run from the started window against the controller stand-in's device 1.
     /// </summary>
     [Collection("SupportForm")]
     public class TuneFileJobsTests
@@ -56,7 +56,7 @@ namespace Tests
             return BaseForm.Tunemaster.Axis[BaseForm._listOfReassignedIndex[0]].TargetNames.Trg_name[target].Servo_Target.Cfg_target_type.damping;
         }
 
-        /// <summary>Job 9: the Support toolbar's Retrieve; earlier edits are given up.</summary>
+        /// <summary>The Support toolbar's Retrieve; earlier edits are given up.</summary>
         private void Retrieve()
         {
             Run(() =>
@@ -66,7 +66,7 @@ namespace Tests
             });
         }
 
-        /// <summary>Job 11: the user picks a target in the tunes panel.</summary>
+        /// <summary>The user picks a target in the tunes panel.</summary>
         private void SelectTarget(string name)
         {
             Run(() =>
