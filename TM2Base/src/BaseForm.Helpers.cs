@@ -98,14 +98,14 @@ namespace TM2Base
             // driver values are always written, whichever target is selected.
             if (i < Tunemaster.Axis[iDevIndex].TargetNames.total_targets)
             {
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.bandwidth = (float)nudBandwidth.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.damping = (float)nudDamping.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.post_lim_filt_freq = (float)nudPostLimFilt.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.pre_lim_filt_freq = (float)nudPreLimFilt.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.cmd_gain = (float)nudCmdGain.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.cmd_offset = (float)nudCmdOffset.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.ack.position = (float)nudAckPos.Value;
-            Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.ack.velocity = (float)nudAckVel.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.bandwidth = (float)nudBandwidth.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.damping = (float)nudDamping.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.post_lim_filt_freq = (float)nudPostLimFilt.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.pre_lim_filt_freq = (float)nudPreLimFilt.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.cmd_gain = (float)nudCmdGain.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.cmd_offset = (float)nudCmdOffset.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.ack.position = (float)nudAckPos.Value;
+                Tunemaster.Axis[iDevIndex].TargetNames.Trg_name[i].Servo_Target.Cfg_target_type.ack.velocity = (float)nudAckVel.Value;
             }
 
             Tunemaster.Axis[iDevIndex].Motor.Cfg_sys_type.inertia = (float)nudInertia.Value;

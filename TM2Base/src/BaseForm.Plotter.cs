@@ -242,8 +242,7 @@ namespace TM2Base
 
             // The loop keeps waiting while no data is ready or fewer curves have arrived than the
             // plot shows (one for the friction plot's XY curve, else two), and pumps UI messages
-            // on each pass. Each pass sleeps 10 ms, so a limit of 500 would wait
-            // about 5 s.
+            // on each pass. Each pass sleeps 10 ms, so a limit of 500 would wait about 5 s.
             for (; ((!vsf.scopeControl1.HasDataToExport(out NumOfCurvesRecieved)) || (NumOfCurvesRecieved < ((pt == PlotType.FrictionWavePlot) ? 1 : 2))) && (i < waitTimeBetnDataCollection); i++)
             {
                 Thread.Sleep(10);

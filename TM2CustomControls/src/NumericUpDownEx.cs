@@ -718,7 +718,6 @@ namespace TM2CustomControls
 
             double digitToDecrement = Math.Pow(10, _cursorPosition);
             double oldValue = _value;
-            int oldCursorPosition = _cursorPosition;
 
             int digitsOnRightBeforeDec = 0;
             int digitsOnLeftBeforeDec = 0;

@@ -74,7 +74,8 @@ namespace VScope
 
         /// <summary>
         /// The brush is built lazily over the ClientRectangle at the moment of the first request.
-        /// It is reused until GradientFill is assigned, the control is resized or the control is disposed.
+        /// It is reused until GradientFill is assigned, the control is resized or the control is
+        /// disposed.
         /// </summary>
         private Brush GradientBrush
         {

@@ -375,10 +375,10 @@ namespace VScope
             UpdateAxisStyle();
             UpdatePlotCurvesFromChannelBuffers();
 
-            for (int i = 0; i < nCurvesImported && i < 4; i++)
+            for (int i = 0; i < nCurvesImported && i < NUM_CHANNELS; i++)
             {
-                // Channels 0 to nCurvesImported-1 get the imported curves in order and are
-                // switched on.
+                // Channels 0 to nCurvesImported-1, at most the input channels, get the imported
+                // curves in order and are switched on.
                 SetChannelSelectedItem(i , curvesImportedNames[i]);
                 listOfChannelControls[i].activateChannel(true);
             }
