@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -37,13 +38,18 @@ namespace Tests
             try
             {
                 // The cell takes the value as an in-place edit commits it (the Support program's
-                // editor itself refuses in-place edits; its tree is still what is saved).
+                // editor itself refuses in-place edits; its tree is still what is saved). The
+                // status line says "Ready" again when the pointer leaves the tree or a button, so
+                // every text it shows is kept.
+                var shown = new ConcurrentQueue<string>();
                 app.Ui(() =>
                 {
+                    ToolStripStatusLabel status = F<ToolStripStatusLabel>(f, "tsslMsg");
+                    status.TextChanged += (s, e) => shown.Enqueue(status.Text);
                     Leaf(F<TreeListView>(f, "tlvTreeView"), "DomainID").SubItems[1].Text = "300";
                     F<ToolStripButton>(f, "tsBtnFlashSave").PerformClick();
                 });
-                Until(() => F<ToolStripStatusLabel>(f, "tsslMsg").Text == fn + " Flashed successfully");
+                Until(() => shown.Contains(fn + " Flashed successfully"));
 
                 Assert.Contains("<DomainID>300</DomainID>", File.ReadAllText(fn));
                 Assert.Contains("<Size Unit=\"bytes\">3052</Size>", File.ReadAllText(fn));

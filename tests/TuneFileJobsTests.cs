@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BELVOLIO;
 using TM2Base;
@@ -59,11 +60,36 @@ namespace Tests
         /// <summary>The Support toolbar's Retrieve; earlier edits are given up.</summary>
         private void Retrieve()
         {
-            Run(() =>
+            GivingUpEdits(() => Run(() => Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick()));
+        }
+
+        /// <summary>
+        /// Runs a retrieve started by job. Edits of earlier steps are given up as the user gives
+        /// them up: the window's timer marks them changed, and "File Changed" is answered Yes.
+        /// </summary>
+        private void GivingUpEdits(Action job)
+        {
+            bool done = false;
+            Thread answer = new Thread(() =>
             {
-                app.Form.IsFileDirty = false;
-                Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick();
+                while (!Volatile.Read(ref done))
+                {
+                    Form ask = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "File Changed" && f.Visible));
+                    if (ask != null)
+                        ask.BeginInvoke(new Action(() => ((Button)ask.Controls.Find("btnLeft", true)[0]).PerformClick()));
+                    SupportFormFixture.Wait(100);
+                }
             });
+            answer.Start();
+            try
+            {
+                job();
+            }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                answer.Join();
+            }
         }
 
         /// <summary>The user picks a target in the tunes panel.</summary>
@@ -134,8 +160,8 @@ namespace Tests
         {
             string file = Path.Combine(dir, "retrieved.TM2");
             File.Delete(file);
-            app.RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripMenuItem>("tsmiRetrieveTuneMaster").PerformClick(); },
-                "Save Retrieved TuneMaster File As", SupportFormFixture.Choose(file));
+            GivingUpEdits(() => app.RunAnswering(() => Get<ToolStripMenuItem>("tsmiRetrieveTuneMaster").PerformClick(),
+                "Save Retrieved TuneMaster File As", SupportFormFixture.Choose(file)));
             Assert.Equal(file, app.Ui(() => app.Form.tsRtbFilename.Text));
             Assert.Contains("<file_name>" + file + "</file_name>", File.ReadAllText(file));
         }
@@ -148,8 +174,8 @@ namespace Tests
             try
             {
                 // The warning "Cannot read from Board..." comes in a message box titled so.
-                app.RunAnswering(() => { app.Form.IsFileDirty = false; Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick(); },
-                    "Read Tune Master", box => box.Close());
+                GivingUpEdits(() => app.RunAnswering(() => Get<ToolStripButton>("tsBtnRetrieveTuneMaster").PerformClick(),
+                    "Read Tune Master", box => box.Close()));
             }
             finally
             {
