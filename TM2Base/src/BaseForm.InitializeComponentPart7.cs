@@ -11,7 +11,7 @@ namespace TM2Base
         private void InitializeComponentPart7()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BaseForm));
-            int[] vs;
+            int[] values;
             this.lblTargetsTorqueCancel.BackColor = System.Drawing.Color.Transparent;
             this.lblTargetsTorqueCancel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTargetsTorqueCancel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -41,29 +41,29 @@ namespace TM2Base
             this.nudTargetsResPhase1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase1 = 
                 this.nudTargetsResPhase1;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase1.Increment = new decimal(vs);
+            nudTargetsResPhase1.Increment = new decimal(values);
             this.nudTargetsResPhase1.Location = new System.Drawing.Point(256, 157);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase11 = 
                 this.nudTargetsResPhase1;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase11.Maximum = new decimal(vs);
+            nudTargetsResPhase11.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase12 = 
                 this.nudTargetsResPhase1;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase12.Minimum = new decimal(vs);
+            nudTargetsResPhase12.Minimum = new decimal(values);
             this.nudTargetsResPhase1.Name = "nudTargetsResPhase1";
             this.nudTargetsResPhase1.PromptString = "Phase of 2nd Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase1.Size = new System.Drawing.Size(72, wait_interval);
@@ -72,12 +72,12 @@ namespace TM2Base
             this.nudTargetsResPhase1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase13 = 
                 this.nudTargetsResPhase1;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase13.Value = new decimal(vs);
+            nudTargetsResPhase13.Value = new decimal(values);
             this.nudTargetsResPhase1.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase1.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase1.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -115,29 +115,29 @@ namespace TM2Base
             this.nudTargetsResPhase2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase21 = 
                 this.nudTargetsResPhase2;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase21.Increment = new decimal(vs);
+            nudTargetsResPhase21.Increment = new decimal(values);
             this.nudTargetsResPhase2.Location = new System.Drawing.Point(256, 179);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase22 = 
                 this.nudTargetsResPhase2;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase22.Maximum = new decimal(vs);
+            nudTargetsResPhase22.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase23 = 
                 this.nudTargetsResPhase2;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase23.Minimum = new decimal(vs);
+            nudTargetsResPhase23.Minimum = new decimal(values);
             this.nudTargetsResPhase2.Name = "nudTargetsResPhase2";
             this.nudTargetsResPhase2.PromptString = "Phase of 3rd Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase2.Size = new System.Drawing.Size(72, wait_interval);
@@ -146,12 +146,12 @@ namespace TM2Base
             this.nudTargetsResPhase2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase24 = 
                 this.nudTargetsResPhase2;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase24.Value = new decimal(vs);
+            nudTargetsResPhase24.Value = new decimal(values);
             this.nudTargetsResPhase2.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase2.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase2.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -189,29 +189,29 @@ namespace TM2Base
             this.nudTargetsResPhase3.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase31 = 
                 this.nudTargetsResPhase3;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase31.Increment = new decimal(vs);
+            nudTargetsResPhase31.Increment = new decimal(values);
             this.nudTargetsResPhase3.Location = new System.Drawing.Point(256, 201);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase32 = 
                 this.nudTargetsResPhase3;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase32.Maximum = new decimal(vs);
+            nudTargetsResPhase32.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase33 = 
                 this.nudTargetsResPhase3;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase33.Minimum = new decimal(vs);
+            nudTargetsResPhase33.Minimum = new decimal(values);
             this.nudTargetsResPhase3.Name = "nudTargetsResPhase3";
             this.nudTargetsResPhase3.PromptString = "Phase of 4th Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase3.Size = new System.Drawing.Size(72, wait_interval);
@@ -220,12 +220,12 @@ namespace TM2Base
             this.nudTargetsResPhase3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase34 = 
                 this.nudTargetsResPhase3;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase34.Value = new decimal(vs);
+            nudTargetsResPhase34.Value = new decimal(values);
             this.nudTargetsResPhase3.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase3.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase3.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -263,29 +263,29 @@ namespace TM2Base
             this.nudTargetsCurLoopRelbw.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw = 
                 this.nudTargetsCurLoopRelbw;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsCurLoopRelbw.Increment = new decimal(vs);
+            nudTargetsCurLoopRelbw.Increment = new decimal(values);
             this.nudTargetsCurLoopRelbw.Location = new System.Drawing.Point(90, 113);
             TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw1 = 
                 this.nudTargetsCurLoopRelbw;
-            vs = new int[] {
+            values = new int[] {
             25,
             0,
             0,
             65536};
-            nudTargetsCurLoopRelbw1.Maximum = new decimal(vs);
+            nudTargetsCurLoopRelbw1.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw2 = 
                 this.nudTargetsCurLoopRelbw;
-            vs = new int[] {
+            values = new int[] {
             0,
             0,
             0,
             0};
-            nudTargetsCurLoopRelbw2.Minimum = new decimal(vs);
+            nudTargetsCurLoopRelbw2.Minimum = new decimal(values);
             this.nudTargetsCurLoopRelbw.Name = "nudTargetsCurLoopRelbw";
             this.nudTargetsCurLoopRelbw.PromptString = "Current Loop Bandwith (1.0=Full)";
             this.nudTargetsCurLoopRelbw.Size = new System.Drawing.Size(74, 22);
@@ -294,12 +294,12 @@ namespace TM2Base
             this.nudTargetsCurLoopRelbw.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw3 = 
                 this.nudTargetsCurLoopRelbw;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsCurLoopRelbw3.Value = new decimal(vs);
+            nudTargetsCurLoopRelbw3.Value = new decimal(values);
             this.nudTargetsCurLoopRelbw.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsCurLoopRelbw.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsCurLoopRelbw.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -350,29 +350,29 @@ namespace TM2Base
             this.nudTargetsResPhase0.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase01 = 
                 this.nudTargetsResPhase0;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase01.Increment = new decimal(vs);
+            nudTargetsResPhase01.Increment = new decimal(values);
             this.nudTargetsResPhase0.Location = new System.Drawing.Point(256, 135);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase02 = 
                 this.nudTargetsResPhase0;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase02.Maximum = new decimal(vs);
+            nudTargetsResPhase02.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase03 = 
                 this.nudTargetsResPhase0;
-            vs = new int[] {
+            values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase03.Minimum = new decimal(vs);
+            nudTargetsResPhase03.Minimum = new decimal(values);
             this.nudTargetsResPhase0.Name = "nudTargetsResPhase0";
             this.nudTargetsResPhase0.PromptString = "Phase of 1st Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase0.Size = new System.Drawing.Size(72, wait_interval);
@@ -381,12 +381,12 @@ namespace TM2Base
             this.nudTargetsResPhase0.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsResPhase04 = 
                 this.nudTargetsResPhase0;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase04.Value = new decimal(vs);
+            nudTargetsResPhase04.Value = new decimal(values);
             this.nudTargetsResPhase0.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase0.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase0.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -437,29 +437,29 @@ namespace TM2Base
             this.nudTargetsDamping.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsDamping = 
                 this.nudTargetsDamping;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsDamping.Increment = new decimal(vs);
+            nudTargetsDamping.Increment = new decimal(values);
             this.nudTargetsDamping.Location = new System.Drawing.Point(90, 47);
             TM2CustomControls.NumericUpDownEx nudTargetsDamping1 = 
                 this.nudTargetsDamping;
-            vs = new int[] {
+            values = new int[] {
             10,
             0,
             0,
             0};
-            nudTargetsDamping1.Maximum = new decimal(vs);
+            nudTargetsDamping1.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsDamping2 = 
                 this.nudTargetsDamping;
-            vs = new int[] {
+            values = new int[] {
             0,
             0,
             0,
             0};
-            nudTargetsDamping2.Minimum = new decimal(vs);
+            nudTargetsDamping2.Minimum = new decimal(values);
             this.nudTargetsDamping.Name = "nudTargetsDamping";
             this.nudTargetsDamping.PromptString = "Damping Factor (1=Critically Damped)";
             this.nudTargetsDamping.Size = new System.Drawing.Size(74, wait_interval);
@@ -468,12 +468,12 @@ namespace TM2Base
             this.nudTargetsDamping.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsDamping3 = 
                 this.nudTargetsDamping;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsDamping3.Value = new decimal(vs);
+            nudTargetsDamping3.Value = new decimal(values);
             this.nudTargetsDamping.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsDamping.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsDamping.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -487,29 +487,29 @@ namespace TM2Base
             this.nudTargetsBandwidth.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudTargetsBandwidth = 
                 this.nudTargetsBandwidth;
-            vs = new int[] {
+            values = new int[] {
             5,
             0,
             0,
             0};
-            nudTargetsBandwidth.Increment = new decimal(vs);
+            nudTargetsBandwidth.Increment = new decimal(values);
             this.nudTargetsBandwidth.Location = new System.Drawing.Point(90, 23);
             TM2CustomControls.NumericUpDownEx nudTargetsBandwidth1 = 
                 this.nudTargetsBandwidth;
-            vs = new int[] {
+            values = new int[] {
             10000,
             0,
             0,
             0};
-            nudTargetsBandwidth1.Maximum = new decimal(vs);
+            nudTargetsBandwidth1.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudTargetsBandwidth2 = 
                 this.nudTargetsBandwidth;
-            vs = new int[] {
+            values = new int[] {
             0,
             0,
             0,
             0};
-            nudTargetsBandwidth2.Minimum = new decimal(vs);
+            nudTargetsBandwidth2.Minimum = new decimal(values);
             this.nudTargetsBandwidth.Name = "nudTargetsBandwidth";
             this.nudTargetsBandwidth.PromptString = "Closed Loop 6db Bandwidth in Hz";
             this.nudTargetsBandwidth.Size = new System.Drawing.Size(74, wait_interval);
@@ -518,12 +518,12 @@ namespace TM2Base
             this.nudTargetsBandwidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudTargetsBandwidth3 = 
                 this.nudTargetsBandwidth;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsBandwidth3.Value = new decimal(vs);
+            nudTargetsBandwidth3.Value = new decimal(values);
             this.nudTargetsBandwidth.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsBandwidth.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsBandwidth.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -754,29 +754,29 @@ namespace TM2Base
             this.nudMotorInertia.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudMotorInertia = 
                 this.nudMotorInertia;
-            vs = new int[] {
+            values = new int[] {
             0,
             0,
             0,
             0};
-            nudMotorInertia.Increment = new decimal(vs);
+            nudMotorInertia.Increment = new decimal(values);
             this.nudMotorInertia.Location = new System.Drawing.Point(114, 146);
             TM2CustomControls.NumericUpDownEx nudMotorInertia1 = 
                 this.nudMotorInertia;
-            vs = new int[] {
+            values = new int[] {
             100000,
             0,
             0,
             0};
-            nudMotorInertia1.Maximum = new decimal(vs);
+            nudMotorInertia1.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudMotorInertia2 = 
                 this.nudMotorInertia;
-            vs = new int[] {
+            values = new int[] {
             0,
             0,
             0,
             0};
-            nudMotorInertia2.Minimum = new decimal(vs);
+            nudMotorInertia2.Minimum = new decimal(values);
             this.nudMotorInertia.Name = "nudMotorInertia";
             this.nudMotorInertia.PromptString = "Total System Inertia (Motor plus Mirror)";
             this.nudMotorInertia.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -786,12 +786,12 @@ namespace TM2Base
             this.nudMotorInertia.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             TM2CustomControls.NumericUpDownEx nudMotorInertia3 = 
                 this.nudMotorInertia;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             0};
-            nudMotorInertia3.Value = new decimal(vs);
+            nudMotorInertia3.Value = new decimal(values);
             this.nudMotorInertia.ValueChangedByUser += new System.EventHandler(this.MotorControl_ValueChangedByUser);
             this.nudMotorInertia.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudMotorInertia.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -1153,29 +1153,29 @@ namespace TM2Base
             this.nudMotorSpringConst.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             TM2CustomControls.NumericUpDownEx nudMotorSpringConst = 
                 this.nudMotorSpringConst;
-            vs = new int[] {
+            values = new int[] {
             1,
             0,
             0,
             196608};
-            nudMotorSpringConst.Increment = new decimal(vs);
+            nudMotorSpringConst.Increment = new decimal(values);
             this.nudMotorSpringConst.Location = new System.Drawing.Point(114, 256);
             TM2CustomControls.NumericUpDownEx nudMotorSpringConst1 = 
                 this.nudMotorSpringConst;
-            vs = new int[] {
+            values = new int[] {
             100000,
             0,
             0,
             0};
-            nudMotorSpringConst1.Maximum = new decimal(vs);
+            nudMotorSpringConst1.Maximum = new decimal(values);
             TM2CustomControls.NumericUpDownEx nudMotorSpringConst2 = 
                 this.nudMotorSpringConst;
-            vs = new int[] {
+            values = new int[] {
             0,
             0,
             0,
             0};
-            nudMotorSpringConst2.Minimum = new decimal(vs);
+            nudMotorSpringConst2.Minimum = new decimal(values);
             this.nudMotorSpringConst.Name = "nudMotorSpringConst";
             this.nudMotorSpringConst.PromptString = "Spring Constant of Motor in NM/Rad (used for flexture bearings)";
             this.nudMotorSpringConst.Size = new System.Drawing.Size(101, 22);
