@@ -39,45 +39,37 @@ namespace TM2Base
             this.nudTargetsResPhase1.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudTargetsResPhase1.DecimalPlaces = 2;
             this.nudTargetsResPhase1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase1 = 
-                this.nudTargetsResPhase1;
             values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase1.Increment = new decimal(values);
+            this.nudTargetsResPhase1.Increment = new decimal(values);
             this.nudTargetsResPhase1.Location = new System.Drawing.Point(256, 157);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase11 = 
-                this.nudTargetsResPhase1;
             values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase11.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase12 = 
-                this.nudTargetsResPhase1;
+            this.nudTargetsResPhase1.Maximum = new decimal(values);
             values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase12.Minimum = new decimal(values);
+            this.nudTargetsResPhase1.Minimum = new decimal(values);
             this.nudTargetsResPhase1.Name = "nudTargetsResPhase1";
             this.nudTargetsResPhase1.PromptString = "Phase of 2nd Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase1.Size = new System.Drawing.Size(72, wait_interval);
             this.nudTargetsResPhase1.TabIndex = 595;
             this.nudTargetsResPhase1.Text = "1.00";
             this.nudTargetsResPhase1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase13 = 
-                this.nudTargetsResPhase1;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase13.Value = new decimal(values);
+            this.nudTargetsResPhase1.Value = new decimal(values);
             this.nudTargetsResPhase1.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase1.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase1.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -113,45 +105,37 @@ namespace TM2Base
             this.nudTargetsResPhase2.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudTargetsResPhase2.DecimalPlaces = 2;
             this.nudTargetsResPhase2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase21 = 
-                this.nudTargetsResPhase2;
             values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase21.Increment = new decimal(values);
+            this.nudTargetsResPhase2.Increment = new decimal(values);
             this.nudTargetsResPhase2.Location = new System.Drawing.Point(256, 179);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase22 = 
-                this.nudTargetsResPhase2;
             values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase22.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase23 = 
-                this.nudTargetsResPhase2;
+            this.nudTargetsResPhase2.Maximum = new decimal(values);
             values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase23.Minimum = new decimal(values);
+            this.nudTargetsResPhase2.Minimum = new decimal(values);
             this.nudTargetsResPhase2.Name = "nudTargetsResPhase2";
             this.nudTargetsResPhase2.PromptString = "Phase of 3rd Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase2.Size = new System.Drawing.Size(72, wait_interval);
             this.nudTargetsResPhase2.TabIndex = 596;
             this.nudTargetsResPhase2.Text = "1.00";
             this.nudTargetsResPhase2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase24 = 
-                this.nudTargetsResPhase2;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase24.Value = new decimal(values);
+            this.nudTargetsResPhase2.Value = new decimal(values);
             this.nudTargetsResPhase2.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase2.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase2.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -187,45 +171,37 @@ namespace TM2Base
             this.nudTargetsResPhase3.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudTargetsResPhase3.DecimalPlaces = 2;
             this.nudTargetsResPhase3.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase31 = 
-                this.nudTargetsResPhase3;
             values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase31.Increment = new decimal(values);
+            this.nudTargetsResPhase3.Increment = new decimal(values);
             this.nudTargetsResPhase3.Location = new System.Drawing.Point(256, 201);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase32 = 
-                this.nudTargetsResPhase3;
             values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase32.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase33 = 
-                this.nudTargetsResPhase3;
+            this.nudTargetsResPhase3.Maximum = new decimal(values);
             values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase33.Minimum = new decimal(values);
+            this.nudTargetsResPhase3.Minimum = new decimal(values);
             this.nudTargetsResPhase3.Name = "nudTargetsResPhase3";
             this.nudTargetsResPhase3.PromptString = "Phase of 4th Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase3.Size = new System.Drawing.Size(72, wait_interval);
             this.nudTargetsResPhase3.TabIndex = 597;
             this.nudTargetsResPhase3.Text = "1.00";
             this.nudTargetsResPhase3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase34 = 
-                this.nudTargetsResPhase3;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase34.Value = new decimal(values);
+            this.nudTargetsResPhase3.Value = new decimal(values);
             this.nudTargetsResPhase3.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase3.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase3.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -261,45 +237,37 @@ namespace TM2Base
             this.nudTargetsCurLoopRelbw.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudTargetsCurLoopRelbw.DecimalPlaces = 2;
             this.nudTargetsCurLoopRelbw.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw = 
-                this.nudTargetsCurLoopRelbw;
             values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsCurLoopRelbw.Increment = new decimal(values);
+            this.nudTargetsCurLoopRelbw.Increment = new decimal(values);
             this.nudTargetsCurLoopRelbw.Location = new System.Drawing.Point(90, 113);
-            TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw1 = 
-                this.nudTargetsCurLoopRelbw;
             values = new int[] {
             25,
             0,
             0,
             65536};
-            nudTargetsCurLoopRelbw1.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw2 = 
-                this.nudTargetsCurLoopRelbw;
+            this.nudTargetsCurLoopRelbw.Maximum = new decimal(values);
             values = new int[] {
             0,
             0,
             0,
             0};
-            nudTargetsCurLoopRelbw2.Minimum = new decimal(values);
+            this.nudTargetsCurLoopRelbw.Minimum = new decimal(values);
             this.nudTargetsCurLoopRelbw.Name = "nudTargetsCurLoopRelbw";
             this.nudTargetsCurLoopRelbw.PromptString = "Current Loop Bandwith (1.0=Full)";
             this.nudTargetsCurLoopRelbw.Size = new System.Drawing.Size(74, 22);
             this.nudTargetsCurLoopRelbw.TabIndex = 591;
             this.nudTargetsCurLoopRelbw.Text = "1.00";
             this.nudTargetsCurLoopRelbw.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsCurLoopRelbw3 = 
-                this.nudTargetsCurLoopRelbw;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsCurLoopRelbw3.Value = new decimal(values);
+            this.nudTargetsCurLoopRelbw.Value = new decimal(values);
             this.nudTargetsCurLoopRelbw.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsCurLoopRelbw.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsCurLoopRelbw.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -348,45 +316,37 @@ namespace TM2Base
             this.nudTargetsResPhase0.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudTargetsResPhase0.DecimalPlaces = 2;
             this.nudTargetsResPhase0.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase01 = 
-                this.nudTargetsResPhase0;
             values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsResPhase01.Increment = new decimal(values);
+            this.nudTargetsResPhase0.Increment = new decimal(values);
             this.nudTargetsResPhase0.Location = new System.Drawing.Point(256, 135);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase02 = 
-                this.nudTargetsResPhase0;
             values = new int[] {
             314,
             0,
             0,
             131072};
-            nudTargetsResPhase02.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase03 = 
-                this.nudTargetsResPhase0;
+            this.nudTargetsResPhase0.Maximum = new decimal(values);
             values = new int[] {
             314,
             0,
             0,
             -2147352576};
-            nudTargetsResPhase03.Minimum = new decimal(values);
+            this.nudTargetsResPhase0.Minimum = new decimal(values);
             this.nudTargetsResPhase0.Name = "nudTargetsResPhase0";
             this.nudTargetsResPhase0.PromptString = "Phase of 1st Resonance Damping in Radians (Nominally 0)";
             this.nudTargetsResPhase0.Size = new System.Drawing.Size(72, wait_interval);
             this.nudTargetsResPhase0.TabIndex = 593;
             this.nudTargetsResPhase0.Text = "1.00";
             this.nudTargetsResPhase0.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsResPhase04 = 
-                this.nudTargetsResPhase0;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsResPhase04.Value = new decimal(values);
+            this.nudTargetsResPhase0.Value = new decimal(values);
             this.nudTargetsResPhase0.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsResPhase0.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsResPhase0.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -435,45 +395,37 @@ namespace TM2Base
             this.nudTargetsDamping.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.nudTargetsDamping.DecimalPlaces = 3;
             this.nudTargetsDamping.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsDamping = 
-                this.nudTargetsDamping;
             values = new int[] {
             1,
             0,
             0,
             131072};
-            nudTargetsDamping.Increment = new decimal(values);
+            this.nudTargetsDamping.Increment = new decimal(values);
             this.nudTargetsDamping.Location = new System.Drawing.Point(90, 47);
-            TM2CustomControls.NumericUpDownEx nudTargetsDamping1 = 
-                this.nudTargetsDamping;
             values = new int[] {
             10,
             0,
             0,
             0};
-            nudTargetsDamping1.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsDamping2 = 
-                this.nudTargetsDamping;
+            this.nudTargetsDamping.Maximum = new decimal(values);
             values = new int[] {
             0,
             0,
             0,
             0};
-            nudTargetsDamping2.Minimum = new decimal(values);
+            this.nudTargetsDamping.Minimum = new decimal(values);
             this.nudTargetsDamping.Name = "nudTargetsDamping";
             this.nudTargetsDamping.PromptString = "Damping Factor (1=Critically Damped)";
             this.nudTargetsDamping.Size = new System.Drawing.Size(74, wait_interval);
             this.nudTargetsDamping.TabIndex = 572;
             this.nudTargetsDamping.Text = "1.000";
             this.nudTargetsDamping.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsDamping3 = 
-                this.nudTargetsDamping;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsDamping3.Value = new decimal(values);
+            this.nudTargetsDamping.Value = new decimal(values);
             this.nudTargetsDamping.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsDamping.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsDamping.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -485,45 +437,37 @@ namespace TM2Base
             this.nudTargetsBandwidth.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.nudTargetsBandwidth.DecimalPlaces = 0;
             this.nudTargetsBandwidth.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudTargetsBandwidth = 
-                this.nudTargetsBandwidth;
             values = new int[] {
             5,
             0,
             0,
             0};
-            nudTargetsBandwidth.Increment = new decimal(values);
+            this.nudTargetsBandwidth.Increment = new decimal(values);
             this.nudTargetsBandwidth.Location = new System.Drawing.Point(90, 23);
-            TM2CustomControls.NumericUpDownEx nudTargetsBandwidth1 = 
-                this.nudTargetsBandwidth;
             values = new int[] {
             10000,
             0,
             0,
             0};
-            nudTargetsBandwidth1.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudTargetsBandwidth2 = 
-                this.nudTargetsBandwidth;
+            this.nudTargetsBandwidth.Maximum = new decimal(values);
             values = new int[] {
             0,
             0,
             0,
             0};
-            nudTargetsBandwidth2.Minimum = new decimal(values);
+            this.nudTargetsBandwidth.Minimum = new decimal(values);
             this.nudTargetsBandwidth.Name = "nudTargetsBandwidth";
             this.nudTargetsBandwidth.PromptString = "Closed Loop 6db Bandwidth in Hz";
             this.nudTargetsBandwidth.Size = new System.Drawing.Size(74, wait_interval);
             this.nudTargetsBandwidth.TabIndex = 571;
             this.nudTargetsBandwidth.Text = "1";
             this.nudTargetsBandwidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudTargetsBandwidth3 = 
-                this.nudTargetsBandwidth;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudTargetsBandwidth3.Value = new decimal(values);
+            this.nudTargetsBandwidth.Value = new decimal(values);
             this.nudTargetsBandwidth.ValueChangedByUser += new System.EventHandler(this.TargetsControl_ValueChangedByUser);
             this.nudTargetsBandwidth.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudTargetsBandwidth.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -752,31 +696,25 @@ namespace TM2Base
             this.nudMotorInertia.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudMotorInertia.DecimalPlaces = 10;
             this.nudMotorInertia.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudMotorInertia = 
-                this.nudMotorInertia;
             values = new int[] {
             0,
             0,
             0,
             0};
-            nudMotorInertia.Increment = new decimal(values);
+            this.nudMotorInertia.Increment = new decimal(values);
             this.nudMotorInertia.Location = new System.Drawing.Point(114, 146);
-            TM2CustomControls.NumericUpDownEx nudMotorInertia1 = 
-                this.nudMotorInertia;
             values = new int[] {
             100000,
             0,
             0,
             0};
-            nudMotorInertia1.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudMotorInertia2 = 
-                this.nudMotorInertia;
+            this.nudMotorInertia.Maximum = new decimal(values);
             values = new int[] {
             0,
             0,
             0,
             0};
-            nudMotorInertia2.Minimum = new decimal(values);
+            this.nudMotorInertia.Minimum = new decimal(values);
             this.nudMotorInertia.Name = "nudMotorInertia";
             this.nudMotorInertia.PromptString = "Total System Inertia (Motor plus Mirror)";
             this.nudMotorInertia.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -784,14 +722,12 @@ namespace TM2Base
             this.nudMotorInertia.TabIndex = 715;
             this.nudMotorInertia.Text = "1.0000000000";
             this.nudMotorInertia.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            TM2CustomControls.NumericUpDownEx nudMotorInertia3 = 
-                this.nudMotorInertia;
             values = new int[] {
             1,
             0,
             0,
             0};
-            nudMotorInertia3.Value = new decimal(values);
+            this.nudMotorInertia.Value = new decimal(values);
             this.nudMotorInertia.ValueChangedByUser += new System.EventHandler(this.MotorControl_ValueChangedByUser);
             this.nudMotorInertia.MouseLeave += new System.EventHandler(this.SetReady);
             this.nudMotorInertia.MouseHover += new System.EventHandler(this.nudEx_showMinMax);
@@ -1151,31 +1087,25 @@ namespace TM2Base
             this.nudMotorSpringConst.Cursor = System.Windows.Forms.Cursors.Default;
             this.nudMotorSpringConst.DecimalPlaces = 7;
             this.nudMotorSpringConst.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            TM2CustomControls.NumericUpDownEx nudMotorSpringConst = 
-                this.nudMotorSpringConst;
             values = new int[] {
             1,
             0,
             0,
             196608};
-            nudMotorSpringConst.Increment = new decimal(values);
+            this.nudMotorSpringConst.Increment = new decimal(values);
             this.nudMotorSpringConst.Location = new System.Drawing.Point(114, 256);
-            TM2CustomControls.NumericUpDownEx nudMotorSpringConst1 = 
-                this.nudMotorSpringConst;
             values = new int[] {
             100000,
             0,
             0,
             0};
-            nudMotorSpringConst1.Maximum = new decimal(values);
-            TM2CustomControls.NumericUpDownEx nudMotorSpringConst2 = 
-                this.nudMotorSpringConst;
+            this.nudMotorSpringConst.Maximum = new decimal(values);
             values = new int[] {
             0,
             0,
             0,
             0};
-            nudMotorSpringConst2.Minimum = new decimal(values);
+            this.nudMotorSpringConst.Minimum = new decimal(values);
             this.nudMotorSpringConst.Name = "nudMotorSpringConst";
             this.nudMotorSpringConst.PromptString = "Spring Constant of Motor in NM/Rad (used for flexture bearings)";
             this.nudMotorSpringConst.Size = new System.Drawing.Size(101, 22);
