@@ -238,6 +238,32 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void EveryBoardsCommandChannelIsSetAndRestoredBeyondTheFirstPage()
+        {
+            PlugDevices("9");
+            // The boards of a loaded file, as GsbLocationCheck lists them when all nine have axes.
+            var loaded = BaseForm._listOfDetectedGsbLocs;
+            BaseForm._listOfDetectedGsbLocs = Enumerable.Range(1, 9).ToList();
+            try
+            {
+                int from = Log.Length;
+                app.Ui(() => app.Form.UpdateCommandChannels(3));
+                WaitLog(from, "Changed Gsb Loc 9 Command Channel from 0 to 3.");
+                uint back = 0;
+                Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_Get_CmdChan(9, ref back));
+                Assert.Equal(3u, back);
+                app.Ui(() => app.Form.UpdateCommandChannels(100));
+                Assert.Equal(SPK_RC.SPK_OPERATION_OK, EI.SendMsg_Get_CmdChan(9, ref back));
+                Assert.Equal(0u, back);
+            }
+            finally
+            {
+                BaseForm._listOfDetectedGsbLocs = loaded;
+                PlugDevices(null);
+            }
+        }
+
         /// <summary>Hovers over and clicks the status LED in the slot; waits for the reset of that location.</summary>
         private void ResetByLed(int slot, int gsb)
         {

@@ -97,6 +97,18 @@ namespace Tests
                 Until(() => F<ToolStripItem>(f, "tsRtbFile").Text == back);
                 Assert.Contains("<MaxWait>9</MaxWait>", File.ReadAllText(fn));
                 Assert.Equal("7", app.Ui(() => Leaf(tlv, "MaxWait").SubItems[1].Text));
+
+                // An unsaved edit, not kept (No), is replaced by the binary structure from flash,
+                // written to the open file.
+                app.Ui(() => Leaf(tlv, "MaxWait").SubItems[1].Text = "5");
+                Until(() => F<ToolStripItem>(f, "tsRtbFile").Text == back + "*");
+                app.Ui(() => F<ToolStripMenuItem>(f, "tsmiBinStruct").PerformClick());
+                f.BeginInvoke(new Action(() => F<ToolStripButton>(f, "tsBtnFlashRetrieve").PerformClick()));
+                Notification n = (Notification)WaitForm(d => d is Notification);
+                n.BeginInvoke(new Action(() => ((Button)n.Controls.Find("btnMiddle", true)[0]).PerformClick()));
+                Until(() => !F<Control>(f, "progressBarSC500").Visible && F<ToolStripItem>(f, "tsRtbFile").Text == back);
+                Assert.Contains("<MaxWait>7</MaxWait>", File.ReadAllText(back));
+                Assert.False(File.Exists(back + "*"));
             }
             finally
             {

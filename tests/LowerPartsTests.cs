@@ -59,5 +59,28 @@ namespace Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void SettingsFileKeepsAPathWithACommaInItsField()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                using (var sw = new StreamWriter(file))
+                    Assert.True(ObjectSerializerCSV.WriteObject(sw, new TM2Base.FunctionGeneratorSettings
+                        { GCXFileName = "/tmp/a,b/x.gcx", GCXFileDirectory = "/tmp/a,b", RepeatON = true, DelayInMilliSeconds = 250 }));
+                TM2Base.FunctionGeneratorSettings read;
+                using (var sr = new StreamReader(file))
+                    read = (TM2Base.FunctionGeneratorSettings)ObjectSerializerCSV.ReadObject(sr);
+                Assert.Equal("/tmp/a,b/x.gcx", read.GCXFileName);
+                Assert.Equal("/tmp/a,b", read.GCXFileDirectory);
+                Assert.True(read.RepeatON);
+                Assert.Equal(250m, read.DelayInMilliSeconds);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

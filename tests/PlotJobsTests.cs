@@ -146,6 +146,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ClosingTheFrictionTestWhileItRunsEndsTheTest()
+        {
+            app.Ui(() => Item("tsmiRunGcxWithFrictionTest").PerformClick());
+            Form dlg = app.Ui(() => Application.OpenForms.Cast<Form>().Single(f => f.Text == "FrictionTest"));
+            app.Ui(() =>
+            {
+                Field<VScope2Form>("vsf").saveDataFolder = Path.GetTempPath();
+                dlg.Controls.Find("txtFilePathName", true)[0].Text = Path.Combine(Bin, "Standard Files", "StepResponse.gcx");
+                ((RadioButton)dlg.Controls.Find("rdoLoop", true)[0]).Checked = true;
+                dlg.Controls.Find("txtLoop", true)[0].Text = "50";
+            });
+            bool running = true;
+            app.Form.BeginInvoke(new Action(() =>
+            {
+                ((Button)dlg.Controls.Find("btnStart", true)[0]).PerformClick();
+                running = false;
+            }));
+            SupportFormFixture.Wait(3000);
+            app.Form.BeginInvoke(new Action(() => dlg.Close()));
+            for (int t = 0; t < 15000 && running; t += 200)
+                SupportFormFixture.Wait(200);
+            Assert.False(running);
+        }
+
+        [Fact]
         public void BatchRunExportsThePlotsAndZipsThem()
         {
             string dir = BaseForm.Production_PlotsDir, zip = Path.Combine(dir, "support_plots.zip");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -125,7 +126,7 @@ namespace Tests
 
                 app.Ui(() => Field<ToolStripButton>(fg, "tsBtnSave").PerformClick());
                 string fgFile = File.ReadAllText(Path.Combine(dir, "Sine.fg"));
-                Assert.Contains("GCXFileName,System.String," + gcx + ",", fgFile);
+                Assert.Contains("GCXFileName,System.String,\"" + gcx + "\",", fgFile);
                 Assert.Contains("RepeatON,System.Boolean,True", fgFile);
             }
             finally
@@ -253,6 +254,50 @@ namespace Tests
                 app.RunAnswering(() => Field<ToolStripButton>(vsf, "tsBtnExport").PerformClick(), "Export Curve to File...", SupportFormFixture.Choose(file));
                 Assert.Contains("Number of Points: " + n, File.ReadAllText(file));
                 Assert.Equal(dir, Settings["VScope_ExportDir"]);
+            }
+            finally
+            {
+                app.Ui(() => vsf.Close());
+            }
+        }
+
+        [Fact]
+        public void VScopeMathChannelsComputeFromTwoExternalCurves()
+        {
+            VScope2Form vsf = Open<VScope2Form>("tsBtnVScope", "vsf");
+            try
+            {
+                VScope.ScopeControl scope = vsf.scopeControl1;
+                // Two external curves on CH 1 and CH 2 (A and B), then the form's own math choices.
+                var a = new ZedGraph.PointPairList();
+                var b = new ZedGraph.PointPairList();
+                for (int i = 0; i < 64; i++)
+                {
+                    a.Add(i * 0.0001, 5 + Math.Sin(i * 0.7));
+                    b.Add(i * 0.0001, 2 + 0.5 * Math.Sin(i * 0.7));
+                }
+                VScope.Channel math = app.Ui(() =>
+                {
+                    scope.SetChannelChoices(new List<VScope.ChannelParameters> { new VScope.ChannelParameters(ref a, "A", 0.0001), new VScope.ChannelParameters(ref b, "B", 0.0001) });
+                    scope.SetChannelSelectedItem(0, "A");
+                    scope.SetChannelSelectedItem(1, "B");
+                    scope.SetChannelSelectedItem(4, "A - B");
+                    scope.RefreshDisplay();
+                    return scope.GetChannelFromList(4);
+                });
+                Assert.Equal(a[3].Y - b[3].Y, app.Ui(() => math.PointsBufferA[3].Y), 9);
+
+                // The response of B to A: magnitude in dB on the first axis, phase in degrees on
+                // the second.
+                math = app.Ui(() =>
+                {
+                    scope.SetChannelSelectedItem(4, "Freq Resp & Phase");
+                    scope.RefreshDisplay();
+                    return scope.GetChannelFromList(4);
+                });
+                Assert.Equal(33, app.Ui(() => math.PointsBufferA.Count));
+                Assert.Equal(AxisUnits.dB, math.Parameters.YAxisUnitsType);
+                Assert.Equal(AxisUnits.Degrees, math.Parameters.YAxisUnitsType2);
             }
             finally
             {

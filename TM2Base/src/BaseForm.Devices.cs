@@ -116,9 +116,11 @@ namespace TM2Base
 
                 for (int i = 0; i < nConnectedDevices; i++)
                 {
-                    // Update the Command Cahnnel array and labels.
-                    _listOfCmdChans[i].Text = channelNo.ToString();
-                    gsbLoc = (UInt32)Convert.ToInt32(_listOfGsbLocations[i].Text);
+                    // Update the Command Cahnnel array and labels; only one page of boards
+                    // has labels.
+                    if (i < _listOfCmdChans.Count)
+                        _listOfCmdChans[i].Text = channelNo.ToString();
+                    gsbLoc = deviceInfo.Devices[i].gsbLocation;
                     EI.SendMsg_Set_CmdChan(gsbLoc, channelNo);                    
                     strMsg = string.Format("Changed Gsb Loc {0} Command Channel from {1} to {2}.", gsbLoc, listOfOriginalCmdChans[i], channelNo);                    
                     StatusMsg(strMsg + BaseForm.CRLF);
@@ -304,10 +306,10 @@ namespace TM2Base
         
         protected void DrawBodePlots(BODE_DATA bodeData)
         {
-            // Fixed 2000-point buffers. nPoints must not exceed 2000. The full arrays are passed
-            // to AddCurve, so the points past nPoints go in as zeros.
-            double[] xArray = new double[2000];
-            double[] yArray = new double[2000];
+            // One entry per point returned. nPoints must not exceed 2000, the size of the Bode
+            // data arrays.
+            double[] xArray = new double[bodeData.nPoints];
+            double[] yArray = new double[bodeData.nPoints];
 
             #region ZGP STUFF
             for (int index = 0; index < (int)(BodeType.NumBodeTypes); index++)

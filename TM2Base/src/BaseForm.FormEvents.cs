@@ -170,9 +170,9 @@ namespace TM2Base
 
             //Start Setup TuneMaster and load specified file.
             SetupTuneMaster stm = SetupTuneMaster.Instance(filename);
-            // Setup TuneMaster is obtained through Instance and shown modelessly, so this method
-            // goes on at once instead of waiting for that window to close.
-            stm.Show();
+            // Setup TuneMaster is shown modally, so the timestamp check below runs after the user
+            // has closed it.
+            stm.ShowDialog();
             stm.BringToFront();
 
             if (BaseForm.IsFileLoaded && fi != null)
@@ -356,10 +356,10 @@ namespace TM2Base
         ///<returns>None</returns>
         private void tabPositionDetector_MouseHover(object sender, EventArgs e)
         {
-            // Assumes currGsbLocIndex is a valid index into _listOfReassignedIndex and that the
-            // position detector type is not null. Either fault throws from inside a hover event.
+            // Assumes currGsbLocIndex is a valid index into _listOfReassignedIndex. A position
+            // detector without a type is shown as an encoder.
             int axisIndex = _listOfReassignedIndex[BaseForm.currGsbLocIndex];
-            if (Tunemaster.Axis[axisIndex].Motor.PositionDetector.type.Contains("Analog"))
+            if (Tunemaster.Axis[axisIndex].Motor.PositionDetector.type != null && Tunemaster.Axis[axisIndex].Motor.PositionDetector.type.Contains("Analog"))
                 tsslMsg.Text = this.tabPositionDetector.ToolTipText + ": CONFIG_ANALOG_PD_TYPE parameters";
             else
                 tsslMsg.Text = this.tabPositionDetector.ToolTipText + ": CONFIG_ENCODER_TYPE parameters";
@@ -735,8 +735,8 @@ namespace TM2Base
             string message = string.Empty;
 
             XMLwrapper.XML xml = new XMLwrapper.XML();
-            // The label text is used as the path as is. This assumes no "*" dirty marker is
-            // present when saving.
+            // The label text is passed as is; SaveTuneMaster strips the "*" dirty marker from
+            // the path.
             if (xml.SaveTuneMaster(this.tsRtbFilename.Text, Tunemaster) == TM2ENGINE_RC.SUCCESS)
             {
                 // On success the saved copy becomes the new baseline for dirty detection, and undo

@@ -562,8 +562,8 @@ namespace TM2Base
             }
 
             string lastTargetName = string.Empty;
-            // SelectedItem still refers to the old binding here, so the previous name can be
-            // selected again after the rebind.
+            // The lists were emptied above, so SelectedItem is null here and the first item is
+            // selected; the callers select the location's current tune themselves.
             if (cbAPTarget.SelectedItem != null)
             {
                 lastTargetName = cbAPTarget.SelectedItem.ToString();

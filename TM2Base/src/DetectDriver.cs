@@ -144,8 +144,10 @@ namespace TM2Base
         /// <param name="UseWindowHandle">
         /// True to pass the callback parameter as a window handle and 
         /// false to pass the callback parameter as a service handle</param>
-        public void HookHardwareNotifications( IntPtr callback, bool UseWindowHandle) {
+        /// <returns>The notification handle, to be passed to UnHookHardwareNotifications</returns>
+        public IntPtr HookHardwareNotifications( IntPtr callback, bool UseWindowHandle) {
 
+            IntPtr notificationHandle;
             try
             {
                 //Structure to place filter information
@@ -163,7 +165,7 @@ namespace TM2Base
                     // 4 is DEVICE_NOTIFY_WINDOW_HANDLE (0) combined with
                     // DEVICE_NOTIFY_ALL_INTERFACE_CLASSES (4). Notices arrive for every interface
                     // class, not just one GUID.
-                    Interop.RegisterDeviceNotification(callback, 
+                    notificationHandle = Interop.RegisterDeviceNotification(callback, 
                                                         deviceInterface, 
                                                         4);
                 }
@@ -171,16 +173,22 @@ namespace TM2Base
                 {
                     // 5 is DEVICE_NOTIFY_SERVICE_HANDLE (1) combined with
                     // DEVICE_NOTIFY_ALL_INTERFACE_CLASSES (4).
-                    Interop.RegisterDeviceNotification(callback, 
+                    notificationHandle = Interop.RegisterDeviceNotification(callback, 
                                                         deviceInterface, 
                                                         5);
                 }                
+                // A null handle means the registration failed; the catch below wraps this.
+                if (notificationHandle == IntPtr.Zero)
+                {
+                    throw new Exception("Exception: Invalid Handle in HookHardwareNotifications()");
+                }
             }
             catch (Exception ex)
             {
                 //Throw the inner exception to calling code
                 throw new Exception("Exception: RegisterDeviceNotification() failed!", ex);
             }
+            return notificationHandle;
         }
 
 

@@ -422,10 +422,11 @@ namespace TM2Base
         }
 
         /// <summary>
-        /// Restores the generator state saved at load.
+        /// Ends a running test, as Stop does, and restores the generator state saved at load.
         /// </summary>
         private void FrictionTest_FormClosed(object sender, FormClosedEventArgs e)
         {
+            this.isAbort = true;
             if (fg != null)
             {
                 this.fg.Enabled = true;

@@ -893,7 +893,7 @@ namespace TM2Base
                 if (channelA.PointsBufferA.Count <= i + offset || channelB.PointsBufferA.Count <= i + offset)
                     break;  // count changed
 
-                y = channelB.PointsBufferA[i + offset].Y - channelA.PointsBufferA[i + offset].Y;
+                y = channelA.PointsBufferA[i + offset].Y - channelB.PointsBufferA[i + offset].Y;
                 outputChannel.PointsBufferA.Add(x, y, z);
             }
 
@@ -1076,9 +1076,10 @@ namespace TM2Base
                 if (channelB.Parameters.SourceType == ChannelParameters.ChannelSource.StaticData)
                 {
                     // presume that the FFT was pre-caluclated in the PointPair Buffer A
-                    nsamples = channelA.PointsBufferB.Count;
+                    nsamples = Math.Min(nsamples, channelB.PointsBufferA.Count);
                     if (nsamples == 0)
                         return false;
+                    bufferOfResponse = new float[nsamples];
                     for (int i = 0; i < nsamples; i++)
                     {
                         bufferOfResponse[i] = (float)channelB.PointsBufferA[i].Y;
@@ -1146,7 +1147,7 @@ namespace TM2Base
                 outputChannel.Parameters.DescriptionSubA = "Mag";
 
                 outputChannel.Parameters.YAxisTitle2 = null;
-                outputChannel.Parameters.YAxisUnitsType = AxisUnits.Degrees;
+                outputChannel.Parameters.YAxisUnitsType2 = AxisUnits.Degrees;
                 outputChannel.Parameters.DescriptionSubB = "Phase";
             }
             catch (Exception e)

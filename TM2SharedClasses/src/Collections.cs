@@ -106,14 +106,14 @@ namespace TM2SharedClasses
   public class ColorAndStyle
   {
     /// <summary>
-    /// The forecol argument is stored as the back colour and backcol as the fore colour, so callers
-    /// get the two swapped relative to the parameter names.
+    /// The back colour comes first: every caller names the pair by it ("Black" is a black
+    /// background with white text).
     /// </summary>
-    public ColorAndStyle(string txt, Color forecol, Color backcol, FillStyle fs)
+    public ColorAndStyle(string txt, Color backcol, Color forecol, FillStyle fs)
     {
       text = txt;
-      backColor = forecol;
-      foreColor = backcol;
+      backColor = backcol;
+      foreColor = forecol;
       fillStyle = fs;
     }
 

@@ -175,8 +175,9 @@ namespace TM2SharedClasses
             // are there any '\n' in the text?
             val = val.Replace('\n', '^');
 
-            // Values are not quoted, so a comma inside a string value shifts every later field
-            // when read back.
+            // A string value is quoted, so a comma inside it stays in its field when read back.
+            if (pt == typeof(string))
+              val = qm + val + qm;
             strBuffer = strBuffer + fieldSeparator + val;
 
             index++;
@@ -333,7 +334,7 @@ namespace TM2SharedClasses
           propName = fields[i];
           propType = fields[i + 1];
           propType = propType.Trim(charsToTrim);
-          propValue = fields[i + 2];
+          propValue = fields[i + 2].Trim(charsToTrim);
 
           Type t1 = obj.GetType();
           PropertyInfo p1 = t1.GetProperty(propName);

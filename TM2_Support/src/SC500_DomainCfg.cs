@@ -1209,7 +1209,7 @@ namespace TM2_Support
 			RetCode.RC res;
 			if (currBkgrdProcess == SC500DomCfgBkgrdProcessType.Retrieve_Binary_Struct)
 			{
-				fn = tsRtbFile.Text;
+				fn = tsRtbFile.Text.Replace("*", "");
 				if (isFileReadOnly(fn)) return;
 				TM2ENGINE_RC te_rc = EI.Write_SC500_DomainConfig(fn, ref SC500_DomCfg);
 				if (te_rc == TM2ENGINE_RC.FAILED)
@@ -1221,7 +1221,7 @@ namespace TM2_Support
 			}
 			else if (currBkgrdProcess == SC500DomCfgBkgrdProcessType.Retrieve_XML_File)
 			{
-				fn = tsRtbFile.Text;
+				fn = tsRtbFile.Text.Replace("*", "");
 				bool bRes = ut.SaveFileAs("Save Retrieved SC500 Domain Configuration XML File As",
 												"Domain Configuration",
 												"xml",
