@@ -28,7 +28,7 @@ namespace TM2SharedClasses
 {
   /// <summary>
   /// Each object becomes one line: the quoted assembly-qualified type name, then a name, type,
-  /// value triple per public property, all comma separated.
+  /// value triple per public property (a string value quoted), all comma separated.
   /// </summary>
   public class ObjectSerializerCSV     // CSV = comma-seperated variable representation
   {
